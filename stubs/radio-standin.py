@@ -11,10 +11,11 @@ Scenario file shape:
   "wifi_adapters": [{"interface": "wlan0", "enabled": true, "metered": 4}],
   "access_points": [{"adapter": "wlan0", "ssid": "Cafe", "bssid": "02:00:00:00:00:01",
                      "frequency": 2412, "strength": 70, "flags": 1, "wpa_flags": 0, "rsn_flags": 392,
-                     "max_bitrate": 54000, "seen": true}],
+                     "max_bitrate": 54000, "seen": true, "connectivity": 4}],
   "saved_connections": [{"id": "Cafe", "uuid": "...", "ssid": "Cafe", "key_mgmt": "wpa-psk",
                          "autoconnect": true, "psk_flags": 0}],
   "permissions": {"org.freedesktop.NetworkManager.network-control": "yes"},
+  "metered": 4,
   "bluetooth_adapters": [{"name": "hci0", "address": "02:00:00:00:10:00", "powered": true}],
   "bluetooth_devices": [{"adapter": "hci0", "address": "02:00:00:00:10:01", "name": "Headset",
                          "rssi": -60, "class": 2360324, "icon": "audio-headset", "paired": false,
@@ -131,7 +132,7 @@ class ActiveConnection(PropertyObject):
     pass
 
 
-class Manager(dbus.service.Object):
+class Manager(PropertyObject):
     def __init__(self, bus):
         super().__init__(bus, "/org/freedesktop/NetworkManager")
         self.bus = bus
@@ -141,6 +142,7 @@ class Manager(dbus.service.Object):
         self.counter = 0
         self.settings = Settings(bus, self)
         self.load(seen_now=True)
+        self.props[NM] = {"Metered": dbus.UInt32(scenario().get("metered", 4)), "WirelessEnabled": dbus.Boolean(True)}
 
     def next_path(self, kind):
         self.counter += 1
@@ -269,7 +271,11 @@ class Manager(dbus.service.Object):
                                                    "SpecificObject": dbus.ObjectPath(specific_object), "State": dbus.UInt32(2),
                                                    "Devices": dbus.Array([dbus.ObjectPath(device.path)], signature="o")}
         self.active[active.path] = (active, device)
-        device.update(NM + ".Device", {"ActiveConnection": dbus.ObjectPath(active.path), "State": dbus.UInt32(100)})
+        point = next((p for p in device.points.values() if p.path == str(specific_object)), None)
+        connectivity = next((a.get("connectivity", 4) for a in scenario().get("access_points", [])
+                             if point is not None and a["bssid"].upper() == str(point.props[NM + ".AccessPoint"]["HwAddress"])), 4)
+        device.update(NM + ".Device", {"ActiveConnection": dbus.ObjectPath(active.path), "State": dbus.UInt32(100),
+                                       "Ip4Connectivity": dbus.UInt32(connectivity)})
         device.update(NM + ".Device.Wireless", {"ActiveAccessPoint": dbus.ObjectPath(specific_object)})
         return dbus.ObjectPath(active.path)
 
@@ -286,7 +292,8 @@ class Manager(dbus.service.Object):
         active, device = entry
         active.update(NM + ".Connection.Active", {"State": dbus.UInt32(4)})
         active.remove_from_connection()
-        device.update(NM + ".Device", {"ActiveConnection": dbus.ObjectPath("/"), "State": dbus.UInt32(30)})
+        device.update(NM + ".Device", {"ActiveConnection": dbus.ObjectPath("/"), "State": dbus.UInt32(30),
+                                       "Ip4Connectivity": dbus.UInt32(0)})
         device.update(NM + ".Device.Wireless", {"ActiveAccessPoint": dbus.ObjectPath("/")})
 
 

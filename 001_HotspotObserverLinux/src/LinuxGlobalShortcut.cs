@@ -8,7 +8,7 @@ namespace HotspotObserver.Linux;
 /// </summary>
 internal sealed class LinuxGlobalShortcut(Action activated) : IAsyncDisposable
 {
-    private readonly Connection _connection = new(Address.Session!);
+    private readonly Connection _connection = new(new ClientConnectionOptions(Address.Session!) { AutoConnect = true });
     private string _sender = "";
     private ObjectPath? _session;
     private IDisposable? _activation;

@@ -14,7 +14,8 @@ namespace HotspotObserver.Linux;
 /// </summary>
 sealed class LinuxUpdateService(SystemBus bus, Version installed, string directory, HttpMessageHandler? handler = null) : IAsyncDisposable
 {
-    internal const string Site = "https://hotspot-observer.example";
+    /// <summary>The update site; HOTSPOT_OBSERVER_UPDATE_URL replaces the product site (e.g. with a local stand-in).</summary>
+    internal static readonly string Site = Environment.GetEnvironmentVariable("HOTSPOT_OBSERVER_UPDATE_URL") is { Length: > 0 } site ? site.TrimEnd('/') : "https://hotspot-observer.example";
     /// <summary>
     /// No client-wide timeout, because package downloads can run for minutes; the feed request
     /// applies its own 30-second limit through a linked token source instead.

@@ -1,4 +1,3 @@
-using HotspotObserver.Core;
 using Tmds.DBus;
 
 namespace HotspotObserver.Linux;
@@ -59,7 +58,7 @@ internal sealed class LinuxWiFiAutomation(NetworkManagerConnections connections)
             var saved=await connections.ProfilesAsync(token);var now=DateTimeOffset.UtcNow;
             // Only Wi-Fi observations at most two minutes old are scored, so stale scan entries
             // cannot win.
-            var fresh=visible.Where(o=>o.Kind==WirelessDeviceKind.WiFi&&now-o.Timestamp<=TimeSpan.FromMinutes(2)).ToArray();
+            var fresh=visible.Where(o=>o.Kind==WirelessDeviceKind.WiFiNetwork&&now-o.Timestamp<=TimeSpan.FromMinutes(2)).ToArray();
             var recommendations=await Task.Run(()=>NetworkRecommendations.Build(profiles,fresh.Select(o=>new RecommendationObservation(
                 o.Name,o.Address,o.Timestamp,o.SignalDbm,o.TechnicalDetails)).ToArray(),history,now,token,
                 sessions:sessions,weightMode:settings.WiFiRatingWeightMode),token);
@@ -68,7 +67,7 @@ internal sealed class LinuxWiFiAutomation(NetworkManagerConnections connections)
             // could not be judged fairly.
             if(currentAdapter is not null&&connectedObservation is null)
                 return"The connected network is missing from the current scan; selection is deferred.";
-            var currentKey=connectedObservation is null?null:ActivityStatistics.Identity(WirelessDeviceKind.WiFi,connectedObservation.Name,connectedObservation.Address);
+            var currentKey=connectedObservation is null?null:ActivityStatistics.Identity(WirelessDeviceKind.WiFiNetwork,connectedObservation.Name,connectedObservation.Address);
             var scores=recommendations.ToDictionary(r=>r.Key,r=>r.Score,StringComparer.Ordinal);
             var permissions=automatic?await connections.AutomaticConnectionPermissionsAsync(token):null;
             // A snapshot of the set is taken because the lambda below runs on another thread while
@@ -81,7 +80,7 @@ internal sealed class LinuxWiFiAutomation(NetworkManagerConnections connections)
                 // brings up a second adapter.
                 var adapter=adapters.FirstOrDefault(a=>a.Path==o.Adapter&&a.Available&&(currentAdapter is null||currentAdapter.Path==a.Path));
                 var profile=adapter is null?null:NetworkManagerConnections.Match(o,adapter,saved);
-                var key=ActivityStatistics.Identity(WirelessDeviceKind.WiFi,o.Name,o.Address);
+                var key=ActivityStatistics.Identity(WirelessDeviceKind.WiFiNetwork,o.Name,o.Address);
                 var score=scores.GetValueOrDefault(key);
                 // Manual selection skips the known-internet and open-network limits; only
                 // automatic selection applies them.

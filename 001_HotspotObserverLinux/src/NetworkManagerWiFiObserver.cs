@@ -7,7 +7,6 @@ using System.Text;
 using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
-using HotspotObserver.Core;
 using Tmds.DBus;
 
 namespace HotspotObserver.Linux;
@@ -108,17 +107,17 @@ internal sealed class NetworkManagerWiFiObserver : IRadioObserver, IAsyncDisposa
             if (_adapterPaths is { Count: > 0 } && !_adapterPaths.SetEquals(adapterPaths))
                 errors.Add("Wi-Fi adapters changed. Current presence remains uncertain.");
             _adapterPaths = adapterPaths;
-            // Errors count as user-actionable only when the sole problem is missing measured
-            // signal. That includes the case of no errors at all.
-            bool userActionable = errors.All(error => error.Contains("Measured signal unavailable:", StringComparison.Ordinal));
-            return new RadioSnapshot(WirelessDeviceKind.Wifi, observations
-                .GroupBy(o => (o.Adapter, o.Address)).Select(g => g.First()).ToArray(), userActionable,
+            // The scan succeeded only when the sole problem is missing measured signal. That
+            // includes the case of no errors at all.
+            bool succeeded = errors.All(error => error.Contains("Measured signal unavailable:", StringComparison.Ordinal));
+            return new RadioSnapshot(WirelessDeviceKind.WiFiNetwork, observations
+                .GroupBy(o => (o.Adapter, o.Address)).Select(g => g.First()).ToArray(), succeeded,
                 errors.Count == 0 ? "Wi-Fi observations updated." : string.Join("\n", errors),
                 !unexpectedFailure && errors.All(error => error.Contains("unavailable or turned off.", StringComparison.Ordinal) || error == "No Wi-Fi adapter detected." || error.StartsWith("Wi-Fi adapters changed.", StringComparison.Ordinal) || error.Contains("Measured signal unavailable:", StringComparison.Ordinal)),
                 !unexpectedFailure && availableAdapterCount == 0);
         }
         catch (OperationCanceledException) when (token.IsCancellationRequested) { throw; }
-        catch (Exception error) { return new RadioSnapshot(WirelessDeviceKind.Wifi, observations, false, "Wi-Fi: " + error.Message, false, false); }
+        catch (Exception error) { return new RadioSnapshot(WirelessDeviceKind.WiFiNetwork, observations, false, "Wi-Fi: " + error.Message, false, false); }
     }
 
     internal static RadioObservation? Parse(IDictionary<string, object> fields, string adapter, string path, long scanStartedMilliseconds, IReadOnlyDictionary<string, LinuxSignalReading> signals, DateTimeOffset now, uint maximumSignalAge = 5000)
@@ -145,7 +144,7 @@ internal sealed class NetworkManagerWiFiObserver : IRadioObserver, IAsyncDisposa
         int frequency = checked((int)Value<uint>(fields, "Frequency") * 1000);
         var (band, channel) = WiFiTechnicalDetails.Frequency(frequency);
         var frequencyDisplay = frequency > 0 ? (frequency / 1000d).ToString("0.###", CultureInfo.InvariantCulture) + " MHz" : "unknown";
-        return new RadioObservation(WirelessDeviceKind.Wifi, WirelessDeviceIdentity.FormatWiFiName(name, address), WirelessDeviceIdentity.FormatMacIdentifier(address),
+        return new RadioObservation(WirelessDeviceKind.WiFiNetwork, WirelessDeviceIdentity.FormatWiFiName(name, address), WirelessDeviceIdentity.FormatMacIdentifier(address),
             adapter, signal, now,
             $"SSID: {name}, BSSID {address}, RSSI: {SignalStrengthDisplay.Format(signal)}, " +
             $"Band: {band}, Center frequency: {frequencyDisplay}, Center channel: {channel?.ToString() ?? "unknown"}, " +

@@ -43,7 +43,7 @@ internal sealed class ObservationWorkspace
     internal static string Key(RadioObservation item) => $"{item.Kind}:{item.Address}";
 
     /// <summary>Loads persisted observations and migrates the legacy JSON file on first launch.</summary>
-    internal async Task LoadAsync(CancellationToken token)
+    internal async Task LoadAsync(CancellationToken token = default)
     {
         // Resume runs before the store is opened so an interrupted earlier migration is completed
         // first and Exists reflects its result.
@@ -53,7 +53,7 @@ internal sealed class ObservationWorkspace
         {
             Data = await Task.Run(() => DesktopWorkspaceMapping.Read(_storage.Load(), LicenseAcceptanceStore.IsAccepted(_directory)), token).ConfigureAwait(false);
         }
-        else if (File.Exists(_path))
+        else if (File.Exists(_path) && LicenseAcceptanceStore.IsAccepted(_directory))
         {
             await using var stream = File.OpenRead(_path);
             Data = await JsonSerializer
@@ -80,7 +80,7 @@ internal sealed class ObservationWorkspace
         // would create duplicate profiles.
         foreach (var profile in Data.Profiles) _profiles[profile.Kind + ":" + profile.Address] = profile;
         // History entries may refer to devices that have no profile row yet.
-        foreach (var item in Data.History.Where(e => e.Kind != null && e.HotspotName != null && e.HotspotAddress != null))
+        foreach (var item in Data.History.Where(e => e.Kind != null && e.HotspotName != null && e.HotspotAddress != null && !_profiles.ContainsKey(e.Kind + ":" + e.HotspotAddress)).ToArray())
             EnsureProfile(new(item.Kind!.Value, item.HotspotName!, item.HotspotAddress!, "", null, item.Timestamp, "", "", "", ""));
     }
 
@@ -197,6 +197,7 @@ internal sealed class ObservationWorkspace
                 AddObservation(item, ActivityLogDeviceActivity.Changed, now);
             _visible[key] = item;
         }
+        if (snapshot.Kind == WirelessDeviceKind.WiFiNetwork) Locations.Observe(current.Values.Select(item => (item.Ssid, item.Address)), now);
         // ToArray is needed because the loop removes entries from _visible while iterating. Only
         // keys of this snapshot's kind are considered, so a Wi-Fi scan never drops Bluetooth
         // devices.
@@ -215,7 +216,7 @@ internal sealed class ObservationWorkspace
             _onlineSince.Remove(removed.Key);
             _visible.Remove(removed.Key);
         }
-        Log(snapshot.Kind == WirelessDeviceKind.Wifi ? $"Wi-Fi scan returned {current.Count} networks." : "Bluetooth observation completed.", now);
+        Log(snapshot.Kind == WirelessDeviceKind.WiFiNetwork ? $"Wi-Fi scan returned {current.Count} networks." : "Bluetooth observation completed.", now);
         var retention = Data.Settings.ActivityLogRetentionMinutes;
         // A retention of zero or less keeps history indefinitely. For example 60 minutes at 12:00
         // removes every entry stamped before 11:00 from both the persisted and in-memory history.
@@ -231,7 +232,7 @@ internal sealed class ObservationWorkspace
     /// <summary>Adds the shared record used by both persistent storage and the grid model.</summary>
     private void AddObservation(RadioObservation item, ActivityLogDeviceActivity activity, DateTimeOffset now)
     {
-        var type = item.Kind == WirelessDeviceKind.Wifi ? "Hotspot" : "Device";
+        var type = item.Kind == WirelessDeviceKind.WiFiNetwork ? "Hotspot" : "Device";
         var activityText = activity switch { ActivityLogDeviceActivity.Appeared => "appeared", ActivityLogDeviceActivity.Disappeared => "disappeared", _ => "observation changed" };
         var observedSignal = SignalStrengthDisplay.Format(item.SignalDbm);
         var entry = new ActivityLogEntry
@@ -274,7 +275,7 @@ internal sealed class ObservationWorkspace
         var key = Key(item);
         // Seeing a Wi-Fi network again undoes an earlier deletion of it; the name is stripped of
         // its display prefix to match how DeletedNetworks is keyed.
-        if (item.Kind == WirelessDeviceKind.Wifi) Data.DeletedNetworks.Remove(WirelessDeviceIdentity.StripNetworkDisplayNamePrefix(item.Name));
+        if (item.Kind == WirelessDeviceKind.WiFiNetwork) Data.DeletedNetworks.Remove(WirelessDeviceIdentity.StripNetworkDisplayNamePrefix(item.Name));
         if (!_profiles.TryGetValue(key, out var profile))
         {
             profile = new() { Kind = item.Kind, Key = item.Name, Name = item.Name, Address = item.Address, Annotation = Data.Notes.GetValueOrDefault(Key(item), "") };
@@ -348,7 +349,7 @@ internal sealed class ObservationWorkspace
     internal void Interrupt(WirelessDeviceKind kind)
     {
         _monitoring[kind] = false;
-        Log($"{(kind == WirelessDeviceKind.Wifi ? "Wi-Fi" : "Bluetooth")} scan interrupted. Observation scope changed.", DateTimeOffset.UtcNow);
+        Log($"{(kind == WirelessDeviceKind.WiFiNetwork ? "Wi-Fi" : "Bluetooth")} scan interrupted. Observation scope changed.", DateTimeOffset.UtcNow);
     }
 
     /// <summary>Adds an entry to the history kept in memory and on disk.</summary>
@@ -416,10 +417,10 @@ internal sealed class ObservationWorkspace
     internal NetworkHotspotRecord? NetworkPreference(string name) => WirelessDeviceIdentity.IsNetworkDisplayName(name)
         ? Data.Original.Networks.GetValueOrDefault(WirelessDeviceIdentity.StripNetworkDisplayNamePrefix(name))
         : null;
-    internal ProfileRecord? DeviceProfile(string address) => _profiles.GetValueOrDefault(WirelessDeviceKind.Wifi + ":" + address)
+    internal ProfileRecord? DeviceProfile(string address) => _profiles.GetValueOrDefault(WirelessDeviceKind.WiFiNetwork + ":" + address)
         ?? _profiles.GetValueOrDefault(WirelessDeviceKind.Bluetooth + ":" + address);
     internal string StoredAnnotation(WirelessDeviceKind kind, string key)
-        => kind == WirelessDeviceKind.Wifi ? Data.Original.Networks.GetValueOrDefault(key)?.Annotation ?? ""
+        => kind == WirelessDeviceKind.WiFiNetwork ? Data.Original.Networks.GetValueOrDefault(key)?.Annotation ?? ""
            : DeviceProfile(key)?.Annotation ?? "";
     internal (Func<ActivityLogEntry, bool> Predicate, string PolicyKey) CaptureInclusion()
     {
@@ -450,7 +451,7 @@ internal sealed class ObservationWorkspace
     internal void SetStoredProfile(WirelessDeviceKind kind, string key, string name, string annotation,
         bool important, bool ignored)
     {
-        if (kind == WirelessDeviceKind.Wifi)
+        if (kind == WirelessDeviceKind.WiFiNetwork)
         {
             Data.DeletedNetworks.Remove(key);
             // Creating the stored network entry also undoes a prior deletion of the same key
@@ -468,7 +469,7 @@ internal sealed class ObservationWorkspace
 
     internal void RemoveStoredProfile(WirelessDeviceKind kind, string key)
     {
-        if (kind == WirelessDeviceKind.Wifi)
+        if (kind == WirelessDeviceKind.WiFiNetwork)
         {
             Data.Original.Networks.Remove(key); Data.DeletedNetworks.Add(key);
             Changed();
@@ -548,5 +549,5 @@ internal sealed class ObservationWorkspace
     }
 
     internal static string LicenseHash(byte[] agreement) => Convert.ToHexString(System.Security.Cryptography.SHA256.HashData(agreement));
-    private static string RadioName(WirelessDeviceKind kind) => kind == WirelessDeviceKind.Wifi ? "Wi-Fi" : "Bluetooth";
+    private static string RadioName(WirelessDeviceKind kind) => kind == WirelessDeviceKind.WiFiNetwork ? "Wi-Fi" : "Bluetooth";
 }

@@ -68,9 +68,9 @@ public sealed class ActivityLogDisplayItem : ObservableObject
     public Visibility StatisticsVisibility
         => Source is { } source
            && !ActivityLogEventAnalyzer.IsProgramEntry(source)
-           && (source.Kind is WirelessDeviceKind.WiFiNetwork or WirelessDeviceKind.Device
+           && (source.Kind is WirelessDeviceKind.WiFiNetwork or WirelessDeviceKind.Bluetooth
                || ActivityLogEventAnalyzer.ExtractMentions(source).Any(
-                   mention => mention.Kind is WirelessDeviceKind.WiFiNetwork or WirelessDeviceKind.Device))
+                   mention => mention.Kind is WirelessDeviceKind.WiFiNetwork or WirelessDeviceKind.Bluetooth))
             ? Visibility.Visible
             : Visibility.Collapsed;
     public Visibility NetworkLinkVisibility => HasNetworkLink ? Visibility.Visible : Visibility.Collapsed;

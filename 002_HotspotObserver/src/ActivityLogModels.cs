@@ -217,7 +217,7 @@ namespace HotspotObserver
             ActivityLogRelatedIdItem second)
             => first.Kind == second.Kind &&
                string.Equals(first.Key, second.Key,
-                   first.Kind == WirelessDeviceKind.NetworkName
+                   first.Kind == WirelessDeviceKind.WiFiNetwork
                        ? StringComparison.Ordinal
                        : StringComparison.OrdinalIgnoreCase);
 
@@ -313,7 +313,7 @@ namespace HotspotObserver
         public WirelessDeviceKind Kind { get; }
         public string Key { get; }
         public string KeyDisplay =>
-            Kind == WirelessDeviceKind.NetworkName
+            Kind == WirelessDeviceKind.WiFiNetwork
                 ? WirelessDeviceIdentity.FormatWiFiName(Key) : $"Device ID: {Key}";
     }
     public sealed class AboutNewsItem : ObservableObject

@@ -25,10 +25,10 @@ namespace HotspotObserver
 				/// Each holder wraps one element of the row; the typed properties below cast its
 				/// Instance back to the element type.
 				/// </summary>
-				private  global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_0_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isDependencyObject: true);
-				private  global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_1_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isDependencyObject: true);
-				private  global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_2_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isDependencyObject: true);
-				private  global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_3_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isDependencyObject: true);
+				private  global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_0_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isWeak: true);
+				private  global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_1_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isWeak: true);
+				private  global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_2_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isWeak: true);
+				private  global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_3_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isWeak: true);
 				private global::Microsoft.UI.Xaml.Controls.Grid _component_3
 				{
 					get
@@ -40,7 +40,7 @@ namespace HotspotObserver
 						_component_3_Holder.Instance = value;
 					}
 				}
-				private  global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_4_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isDependencyObject: true);
+				private  global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_4_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isWeak: true);
 				private global::Microsoft.UI.Xaml.Controls.TextBlock _component_4
 				{
 					get
@@ -52,7 +52,7 @@ namespace HotspotObserver
 						_component_4_Holder.Instance = value;
 					}
 				}
-				private  global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_5_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isDependencyObject: true);
+				private  global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_5_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isWeak: true);
 				private global::Microsoft.UI.Xaml.Controls.FontIcon _component_5
 				{
 					get
@@ -64,7 +64,7 @@ namespace HotspotObserver
 						_component_5_Holder.Instance = value;
 					}
 				}
-				private  global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_6_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isDependencyObject: true);
+				private  global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_6_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isWeak: true);
 				private global::Microsoft.UI.Xaml.Controls.Button _component_6
 				{
 					get
@@ -76,7 +76,7 @@ namespace HotspotObserver
 						_component_6_Holder.Instance = value;
 					}
 				}
-				private  global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_7_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isDependencyObject: true);
+				private  global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_7_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isWeak: true);
 				private global::Microsoft.UI.Xaml.Controls.Border _component_7
 				{
 					get
@@ -240,7 +240,7 @@ namespace HotspotObserver
 				/// Builds one row of the repeater: a label button, a 100-pixel timeline grid and
 				/// selectable detail text, stacked with 4 pixels between them.
 				/// </summary>
-				public global::Microsoft.UI.Xaml.UIElement Build(  object __ResourceOwner_1, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings)
+				public global::Microsoft.UI.Xaml.UIElement Build(  object __ResourceOwner_1, global::Uno.UI.TemplateMaterializationSettings __settings)
 				{
 					this.__ResourceOwner_1 = __ResourceOwner_1;
 					var __that = this;
@@ -306,11 +306,8 @@ namespace HotspotObserver
 							);
 							// The handler holds the owner only through a weak reference, so a
 							// dropped view can be collected while this row still exists.
-							__p1.AddHandler(
-								global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.ClickEvent,
-								new global::Microsoft.UI.Xaml.RoutedEventHandler(new global::HotspotObserver.StatisticsView.__StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47.__UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ11_StaPanΞ3_GriΞ0_IteRep_IteTemΞ0_DatTemΞ0_StaPanΞ0_But_Cli_Click_Handler((( global::Uno.UI.DataBinding.IWeakReferenceProvider)__ResourceOwner_1).WeakReference).Invoke),
-								false
-							);
+							__p1.Click +=
+								new global::Microsoft.UI.Xaml.RoutedEventHandler(new global::HotspotObserver.StatisticsView.__StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47.__UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ11_StaPanΞ3_GriΞ0_IteRep_IteTemΞ0_DatTemΞ0_StaPanΞ0_But_Cli_Click_Handler((( global::Uno.UI.DataBinding.IWeakReferenceProvider)__ResourceOwner_1).WeakReference).Invoke);
 							global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47);
 							__p1.CreationComplete();
 						}))
@@ -385,7 +382,7 @@ namespace HotspotObserver
 							__that._component_3 = __p1;
 							// The background comes from a theme resource and is refreshed by
 							// UpdateResourceBindings when the theme changes.
-							global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, "ControlFillColorSecondaryBrush", true, false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+							global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Controls.Panel.BackgroundProperty, "ControlFillColorSecondaryBrush", true, false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 							global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47);
 							__p1.CreationComplete();
 							}))

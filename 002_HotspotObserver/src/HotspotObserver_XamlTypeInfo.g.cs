@@ -13,7 +13,7 @@ namespace HotspotObserver
 		[global::System.Diagnostics.CodeAnalysis.UnconditionalSuppressMessage("Trimming", "IL2111", Justification="Generated code")]
 		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
 		[global::System.Runtime.CompilerServices.CreateNewOnMetadataUpdate]
-		public partial class __UseCon_ResΞ1_DatTem 
+		public partial class __UseCon_ResΞ0_DatTem 
 		{
 			[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
 			private const string __baseUri_prefix_StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47 = "ms-appx:///";
@@ -125,7 +125,7 @@ namespace HotspotObserver
 			}
 		#endregion Binding configuration methods
 		#region Template building method
-				public global::Microsoft.UI.Xaml.UIElement Build(object __ResourceOwner_1, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings)
+				public global::Microsoft.UI.Xaml.UIElement Build(object __ResourceOwner_1, global::Uno.UI.TemplateMaterializationSettings __settings)
 				{
 					var __that = this;
 					this.__ResourceOwner_1 = __ResourceOwner_1;
@@ -205,7 +205,7 @@ namespace HotspotObserver
 					__that.__rootInstance = global::HotspotObserver.Ubuntu.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.Controls.Border>(global::HotspotObserver.Ubuntu.StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47XamlApplyExtensions.StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47_XamlApply(card, (global::Microsoft.UI.Xaml.Controls.Border __P_0) =>{
 						__that._component_4 = __P_0;
 						global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__P_0, global::Microsoft.UI.Xaml.Controls.Border.BorderBrushProperty, "ControlStrokeColorDefaultBrush", isThemeResourceExtension: true, isHotReloadSupported: false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
-						global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__P_0, global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, "ControlFillColorSecondaryBrush", isThemeResourceExtension: true, isHotReloadSupported: false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+						global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__P_0, global::Microsoft.UI.Xaml.Controls.Border.BackgroundProperty, "ControlFillColorSecondaryBrush", isThemeResourceExtension: true, isHotReloadSupported: false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 						global::Uno.UI.FrameworkElementHelper.SetBaseUri(__P_0, "ms-appx:///StatisticsView.xaml");
 						(__P_0 as global::Microsoft.UI.Xaml.FrameworkElement)?.CreationComplete();
 					}));

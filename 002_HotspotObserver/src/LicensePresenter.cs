@@ -1,4 +1,7 @@
 using Microsoft.UI.Text;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Documents;
 
 namespace HotspotObserver;
 
@@ -89,13 +92,13 @@ internal static class LicensePresenter
             }
         }
 
-        ScrollViewer document = new()
+        ScrollViewer viewer = new()
         {
             Content = text,
             HorizontalScrollBarVisibility = ScrollBarVisibility.Disabled,
             VerticalScrollBarVisibility = ScrollBarVisibility.Auto
         };
-        return new LicenseDialog(DesktopDialogs.License(root, document), document);
+        return new LicenseDialog(DesktopDialogs.License(root, viewer), viewer);
     }
 
     internal sealed class LicenseDialog(DesktopDialogs.LicenseView view, FrameworkElement document) : IDisposable

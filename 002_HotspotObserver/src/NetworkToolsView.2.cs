@@ -67,7 +67,7 @@ namespace HotspotObserver
                 Child = headingIcon
             };
             _component_1 = headingIconBorder;
-            ApplyResource(headingIconBorder, FrameworkElement.BackgroundProperty, "ControlFillColorSecondaryBrush", true);
+            ApplyResource(headingIconBorder, Border.BackgroundProperty, "ControlFillColorSecondaryBrush", true);
             headerGrid.Children.Add(headingIconBorder);
 
             ToolTitleText = new TextBlock { Name = "ToolTitleText" };
@@ -115,7 +115,6 @@ namespace HotspotObserver
 
             HostTextBox = new TextBox { Name = "HostTextBox" };
             __nameScope.RegisterName("HostTextBox", HostTextBox);
-            HostTextBox.SetBinding(TextBox.TextProperty, Localized("[S70cc79f13fb5d742]"));
             var hostTextChangedHandler = new __NetworkToolsView_3f5e6ab5609b95e9483518c3cfc11cfa.__UseConΞ0_ScrVieΞ0_StaPanΞ2_StaPanΞ1_TexBox_TexCha_TextChanged_Handler(weakReference);
             HostTextBox.TextChanged += hostTextChangedHandler.Invoke;
             HostTextBox.SetBinding(TextBox.PlaceholderTextProperty, Localized("[S70cc79f13fb5d742]"));
@@ -367,7 +366,7 @@ namespace HotspotObserver
                 Child = liveStack
             };
             _component_3 = liveBorder;
-            ApplyResource(liveBorder, FrameworkElement.BackgroundProperty, "CardBackgroundFillColorDefaultBrush", true);
+            ApplyResource(liveBorder, Border.BackgroundProperty, "CardBackgroundFillColorDefaultBrush", true);
             ApplyResource(liveBorder, Border.BorderBrushProperty, "CardStrokeColorDefaultBrush", true);
             rootPanel.Children.Add(liveBorder);
 
@@ -422,7 +421,7 @@ namespace HotspotObserver
             DnsTimingItems = new ItemsControl
             {
                 Name = "DnsTimingItems",
-                ItemTemplate = new DataTemplate(this, Build_UseConΞ0_ScrVieΞ0_StaPanΞ7_StaPanΞ1_GriΞ0_BorΞ0_StaPanΞ1_StaPanΞ1_IteCon_IteTemΞ0_DatTem)
+                ItemTemplate = CreateMeasurementRowTemplate()
             };
             __nameScope.RegisterName("DnsTimingItems", DnsTimingItems);
             DnsTimingPanel.Children.Add(DnsTimingItems);
@@ -449,7 +448,7 @@ namespace HotspotObserver
             };
             _component_4 = CompletedResultsContent;
             __nameScope.RegisterName("CompletedResultsContent", CompletedResultsContent);
-            ApplyResource(CompletedResultsContent, FrameworkElement.BackgroundProperty, "CardBackgroundFillColorDefaultBrush", true);
+            ApplyResource(CompletedResultsContent, Border.BackgroundProperty, "CardBackgroundFillColorDefaultBrush", true);
             ApplyResource(CompletedResultsContent, Border.BorderBrushProperty, "CardStrokeColorDefaultBrush", true);
             CompletedResultsRefreshHost.Children.Add(CompletedResultsContent);
             completedPanel.Children.Add(CompletedResultsRefreshHost);

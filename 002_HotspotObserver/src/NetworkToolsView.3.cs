@@ -8,7 +8,6 @@ using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media;
 using Windows.UI.Core;
 using Windows.UI.Popups;
-using HotspotObserver.Helpers;
 
 namespace HotspotObserver
 {

@@ -103,7 +103,7 @@ namespace HotspotObserver
 
 namespace HotspotObserver
 {
-    [Bindable]
+    [Microsoft.UI.Xaml.Data.Bindable]
     public sealed class LocalizedStrings
         : INotifyPropertyChanged
     {

@@ -7,7 +7,7 @@ namespace HotspotObserver;
 
 public sealed partial class NetworkToolsView : UserControl
 {
-    private static DataTemplate CreateMeasurementRowTemplate() => new(() => BuildMeasurementRow());
+    private static DataTemplate CreateMeasurementRowTemplate() => global::Uno.UI.Helpers.MarkupHelper.CreateDataTemplate(null, (_, _) => BuildMeasurementRow());
 
     private static UIElement BuildMeasurementRow()
     {

@@ -4,7 +4,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
-using LocationBar;
+using static HotspotObserver.LocationBar;
 
 namespace HotspotObserver;
 

@@ -64,12 +64,13 @@ public sealed class ProfileItem : ObservableObject
     public string Name
     {
         get => _name;
-        // Name also raises ServicesDisplay and ServicesVisibility, because any property that
-        // depends on it must refresh when it changes.
+        // Name also raises KeyDisplay, ServicesDisplay and ServicesVisibility, because any property
+        // that depends on it must refresh when it changes.
         set => SetProperty(
             ref _name,
             value,
             nameof(Name),
+            nameof(KeyDisplay),
             nameof(NameDisplay),
             nameof(NameVisibility),
             nameof(ServicesDisplay),

@@ -11,14 +11,16 @@ namespace HotspotObserver;
 
 internal sealed class ProfileListPresenter
 {
-    private readonly ObservableCollection<ProfileItem> _items;
-    private readonly ListView _list;
-    private readonly ProfileDetailsView _details;
-    private readonly Dictionary<string, ProfileItem> _rows;
-    private readonly Dictionary<WirelessDeviceKind, string> _selectionKeys;
+    private ObservableCollection<ProfileItem> _items;
+    private ListView _list;
+    private ProfileDetailsView _details;
+    private readonly Dictionary<string, ProfileItem> _rows = new(StringComparer.Ordinal);
+    private readonly Dictionary<WirelessDeviceKind, string> _selectionKeys = [];
     private bool _reconciling;
 
-    public ProfileListPresenter(
+    // The page creates the presenter with its fields and attaches the list and details view
+    // once its builder has made them.
+    internal void Attach(
         ObservableCollection<ProfileItem> items,
         ListView list,
         ProfileDetailsView details)
@@ -26,8 +28,6 @@ internal sealed class ProfileListPresenter
         _items = items;
         _list = list;
         _details = details;
-        _rows = new Dictionary<string, ProfileItem>(StringComparer.Ordinal);
-        _selectionKeys = [];
     }
 
     internal bool IsApplying { get; private set; }

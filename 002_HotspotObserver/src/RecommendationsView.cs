@@ -71,12 +71,12 @@ public sealed partial class RecommendationsView : UserControl
     /// </summary>
     private async void OnConnectClicked(object sender, RoutedEventArgs args)
     {
-        if (ConnectRequested is null) return;
-        try { await ConnectRequested(); }
+        if (ConnectRequested is null || sender is not FrameworkElement { DataContext: RecommendationItem item }) return;
+        try { await ConnectRequested(item.Result); }
         catch (Exception error) { ShowError(error); }
     }
 
     internal Action? RefreshRequested { get; set; }
     internal Action<NetworkRecommendation>? StatisticsRequested { get; set; }
-    internal Func<Task>? ConnectRequested { get; set; }
+    internal Func<NetworkRecommendation, Task>? ConnectRequested { get; set; }
 }

@@ -1,3 +1,8 @@
+using System.ComponentModel;
+using System.Runtime.InteropServices.WindowsRuntime;
+using Microsoft.UI.Xaml.Media;
+using Microsoft.UI.Xaml.Media.Imaging;
+
 namespace HotspotObserver;
 
 /// <summary>

@@ -21,9 +21,9 @@ namespace HotspotObserver
 		/// timeline strip, and a secondary detail line. The factory runs once for each realized
 		/// row.
 		/// </summary>
-		private DataTemplate CreateStatisticRowTemplate()
+		private DataTemplate CreatePresenceTemplate()
 		{
-			return new DataTemplate(() =>
+			return Uno.UI.Helpers.MarkupHelper.CreateDataTemplate(this, (_, _) =>
 			{
 				// The converter is looked up again for every row it builds. If the resource is
 				// missing or is not an IValueConverter, it is null and the bindings show the raw
@@ -131,7 +131,7 @@ namespace HotspotObserver
 
 		private static ItemsPanelTemplate CreateTimelineItemsPanelTemplate()
 		{
-			return new ItemsPanelTemplate(() => new StackPanel { Orientation = Orientation.Horizontal });
+			return Uno.UI.Helpers.MarkupHelper.CreateItemsPanelTemplate(null, (_, _) => new StackPanel { Orientation = Orientation.Horizontal });
 		}
 	}
 }

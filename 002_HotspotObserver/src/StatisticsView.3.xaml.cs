@@ -23,7 +23,6 @@ using Uno.UI;
 using Uno.UI.DataBinding;
 using Uno.UI.Helpers;
 using Uno.UI.Helpers.Xaml;
-using Uno.UI.Toolkit;
 using Uno.UI.Xaml;
 
 namespace HotspotObserver
@@ -33,7 +32,7 @@ namespace HotspotObserver
 		// Using a private class avoids the source generator to reference the type in this file.
 		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
 		[global::System.Runtime.CompilerServices.CreateNewOnMetadataUpdate]
-		private class __StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47
+		private partial class __StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47
 		{
 		/// <summary>
 		/// Forwards SelectionChanged from the first ComboBox to OnFilterChanged. The view is held

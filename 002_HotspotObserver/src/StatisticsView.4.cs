@@ -45,9 +45,9 @@ public sealed partial class StatisticsView : UserControl
         try
         {
             _selectedItemKey = data.SelectedKey;
-            // First throws when no choice carries the selected peer's tag, so the reconciled
+            // First throws when no choice carries the selected key, so the reconciled
             // choices must contain it.
-            ItemFilter.SelectedItem = _choices.First(row => StringComparer.OrdinalIgnoreCase.Equals(row.Tag, data.SelectedPeer));
+            ItemFilter.SelectedItem = _choices.First(row => StringComparer.OrdinalIgnoreCase.Equals(row.Key, data.SelectedKey));
         }
         finally { _applyingSelection = false; }
         UpdateComparisonControls();

@@ -54,6 +54,7 @@ public sealed partial class StatisticsView : Microsoft.UI.Xaml.Controls.UserCont
             "Time patterns"
         }[Math.Clamp(selectedTab, 0, 4)];
         var tables = new List<ExportTable>();
+        var builder = new ExportBuilder { request = request, tables = tables, data = data };
 
         if (visual)
         {
@@ -73,7 +74,7 @@ public sealed partial class StatisticsView : Microsoft.UI.Xaml.Controls.UserCont
                 tables.Add(new ExportTable("Weekday and hour heatmap",
                            Enumerable.ToArray(Enumerable.Concat(new[] { "Weekday" },
                                Enumerable.Select(Enumerable.Range(0, 24), hour => hour.ToString("00")))),
-                           Enumerable.ToArray(Enumerable.Select(data.Heatmap, WeekdayHeatmapRow)))
+                           Enumerable.ToArray(Enumerable.Select(data.Heatmap, builder.WeekdayRow)))
                 {
                     NumericColumns = hours,
                     HeatmapColumns = hours,
@@ -85,9 +86,9 @@ public sealed partial class StatisticsView : Microsoft.UI.Xaml.Controls.UserCont
                 await AddImageTableAsync("Day of week charts", data.WeekdayDistribution, wraps: true);
                 if (data.TimeDistribution is { } distribution)
                 {
-                    AddDistributionTables("Time of day data", distribution.Hours);
-                    AddDistributionTables("Day of week data", distribution.Weekdays);
-                    AddDistributionTables("Weekday and hour data", distribution.WeekdayHours);
+                    AddDistributionTables("Time of day data", data.Hours);
+                    AddDistributionTables("Day of week data", data.Weekdays);
+                    builder.AddDistributionTable("Weekday and hour data", distribution.WeekdayHours);
                 }
                 break;
             }
@@ -121,15 +122,10 @@ public sealed partial class StatisticsView : Microsoft.UI.Xaml.Controls.UserCont
                 tables.Add(new ExportTable(
                     "Visible item counts",
                     new[] { "Monitoring window", "Timestamp", "Visible items" },
-                    Enumerable.ToArray(Enumerable.SelectMany(data.Figures, (points, figureIndex) => points.Select(point => new[]
-                    {
-                        Localization.Display($"Figure {figureIndex + 1}"),
-                        Localization.RelativeTime(point.X),
-                        point.Y
-                    })))) { NumericColumns = [0, 2] });
+                    Enumerable.ToArray(Enumerable.SelectMany(data.Figures, (points, figureIndex) => builder.FigureRows(points, figureIndex)))) { NumericColumns = [0, 2] });
 
                 // The comparison chart exists only for adapter requests.
-                if (request.Kind == WirelessDeviceKind.Adapter)
+                if (request.Kind == WirelessDeviceKind.WiFiNetwork)
                     await AddImageTableAsync("Comparison", data.Comparison, data.ComparisonDrawing);
                 break;
         }
@@ -162,32 +158,25 @@ public sealed partial class StatisticsView : Microsoft.UI.Xaml.Controls.UserCont
         return tables;
 
         // Each chart adds a value table and an image table under the same name. An explicit
-        // drawing takes the place of the row's own timeline drawing.
-        async Task AddImageTableAsync(string name, StatisticRow row, StatisticsDrawing? drawing = null, bool wraps = false)
+        // drawing takes the place of the rows' own drawings; wrapping sections are drawn as bars.
+        async Task AddImageTableAsync(string name, StatisticsRowData[] rows, StatisticsDrawing? drawing = null, bool wraps = false)
         {
-            AddValueTable(name, row, drawing, wraps);
-            tables.Add(new ExportTable(name, new[] { row.Label, "Details" }, new[] { new[] { row.Value, row.Detail } })
-            {
-                Images = new[] { await EncodeChartAsync(0, row.Label, drawing ?? row.ExportDrawing) }
-            });
+            AddValueTable(name, rows);
+            await builder.AddTableAsync(name, rows, wraps, drawing);
         }
 
-        void AddValueTable(string name, StatisticRow row, StatisticsDrawing? drawing = null, bool wraps = false)
-        {
-            var effectiveDrawing = drawing ?? row.ExportDrawing;
-            tables.Add(CreateValueTable(name, row, effectiveDrawing, wraps));
-        }
+        void AddValueTable(string name, StatisticsRowData[] rows) => builder.AddDetailTable(name, rows);
 
-        void AddDistributionTables(string characteristic, IEnumerable<StatisticRow> rows)
+        void AddDistributionTables(string characteristic, IEnumerable<StatisticsRowData> rows)
         {
             const string HeadCaption = "The table values record visible activity. The chart scale is for comparison.";
             // Only rows whose Detail starts with "Head: " take part, and each keeps its original
             // position so its pairs can be matched later.
             var data = Enumerable.ToArray(Enumerable.Where(Enumerable.Select(rows, (row, rowPosition) => (Row: row, RowPosition: rowPosition)), item => item.Row.Detail.StartsWith("Head: ", StringComparison.Ordinal)));
             // A Detail such as "Head: A:3/5 · Head: B:1/2" splits into one entry per head. Head
-            // drops the six-character "Head: " prefix. Pair splits the text after the first colon
-            // on '/', giving ["3", "5"].
-            var pairs = Enumerable.SelectMany(data, (item, dataPosition) => item.Row.Detail.Split(new[] { " · " }, StringSplitOptions.RemoveEmptyEntries), (item, detail) => new { item.Row, item.RowPosition, Head = detail[6..], Pair = detail.Split(':', 2)[1].Split('/') });
+            // drops the six-character "Head: " prefix up to the next colon ("A"). Pair splits the
+            // text after that colon on '/', giving ["3", "5"].
+            var pairs = Enumerable.SelectMany(data, (item, dataPosition) => item.Row.Detail.Split(new[] { " · " }, StringSplitOptions.RemoveEmptyEntries), (item, detail) => new { item.Row, item.RowPosition, Head = detail[6..].Split(':', 2)[0], Pair = detail[6..].Split(':', 2)[1].Split('/') });
             // Heads are deduplicated by text in first-seen order, and each one becomes two
             // columns.
             var heads = Enumerable.ToArray(Enumerable.DistinctBy(Enumerable.Select(pairs, pair => (pair.RowPosition, pair.Head)), pair => pair.Head));

@@ -40,7 +40,7 @@ public sealed partial class StatisticsView : UserControl
             __that._component_1 = __p1;
             
                     // ThemeResource BackgroundProperty
-            global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, "ControlFillColorSecondaryBrush", isThemeResourceExtension: true, isHotReloadSupported: false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_ );
+            global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Controls.Border.BackgroundProperty, "ControlFillColorSecondaryBrush", isThemeResourceExtension: true, isHotReloadSupported: false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_ );
             global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47);
             __p1.CreationComplete();
         }

@@ -25,7 +25,7 @@ namespace HotspotObserver
                 // point at the same instance.
                 byv.__nameScope.RegisterName("KindFilter", (object)__p1);
                 __that.KindFilter = __p1;
-                ((global::Microsoft.UI.Xaml.UIElement)__p1).SetBinding((global::Microsoft.UI.Xaml.DependencyProperty)global::Microsoft.UI.Xaml.Controls.ComboBox.HeaderProperty, (global::Microsoft.UI.Xaml.Data.BindingBase)new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)"[S0df6f1cad36c49da]", Source = global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("LocalizedStrings", typeof(object), global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay});
+                ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding((global::Microsoft.UI.Xaml.DependencyProperty)global::Microsoft.UI.Xaml.Controls.ComboBox.HeaderProperty, (global::Microsoft.UI.Xaml.Data.BindingBase)new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)"[S0df6f1cad36c49da]", Source = global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("LocalizedStrings", typeof(object), global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay});
                 // The handler object holds only a weak reference to byv, so the ComboBox's event
                 // subscription does not keep the view alive after it leaves the visual tree.
                 // Invoke forwards to the view only while that reference still resolves.
@@ -45,7 +45,7 @@ namespace HotspotObserver
             {
                 byv.__nameScope.RegisterName("RangeFilter", (object)__p1);
                 __that.RangeFilter = __p1;
-                ((global::Microsoft.UI.Xaml.UIElement)__p1).SetBinding((global::Microsoft.UI.Xaml.DependencyProperty)global::Microsoft.UI.Xaml.Controls.ComboBox.HeaderProperty, (global::Microsoft.UI.Xaml.Data.BindingBase)new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)"[S6e795d4d3cc21c5c]", Source = global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("LocalizedStrings", typeof(object), global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay});
+                ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding((global::Microsoft.UI.Xaml.DependencyProperty)global::Microsoft.UI.Xaml.Controls.ComboBox.HeaderProperty, (global::Microsoft.UI.Xaml.Data.BindingBase)new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)"[S6e795d4d3cc21c5c]", Source = global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("LocalizedStrings", typeof(object), global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay});
                 // Same weak-reference pattern as the kind filter, with a separate handler type so
                 // range changes are routed to their own view method.
                 global::Microsoft.UI.Xaml.Controls.SelectionChangedEventHandler SelectionChangedEventHandler1 = new global::HotspotObserver.StatisticsView.__StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47.__UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ2_HorFloPanΞ1_ComBox_SelCha_SelectionChanged_Handler(((global::Uno.UI.DataBinding.IWeakReferenceProvider)byv).WeakReference).Invoke;
@@ -104,7 +104,7 @@ namespace HotspotObserver
                 // does not extend the view's lifetime.
                 global::Microsoft.UI.Xaml.RoutedEventHandler RoutedEventHandler1 = new global::HotspotObserver.StatisticsView.__StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47.__UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ2_HorFloPanΞ3_But_Cli_Click_Handler(((global::Uno.UI.DataBinding.IWeakReferenceProvider)byv).WeakReference).Invoke;
                 ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)__p1).Click += new global::Microsoft.UI.Xaml.RoutedEventHandler(RoutedEventHandler1);
-                ((global::Microsoft.UI.Xaml.UIElement)__p1).SetBinding((global::Microsoft.UI.Xaml.DependencyProperty)global::Microsoft.UI.Xaml.Automation.AutomationProperties.NameProperty, (global::Microsoft.UI.Xaml.Data.BindingBase)new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)"[S0e91610117029a62]", Source = global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("LocalizedStrings", typeof(object), global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay});
+                ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding((global::Microsoft.UI.Xaml.DependencyProperty)global::Microsoft.UI.Xaml.Automation.AutomationProperties.NameProperty, (global::Microsoft.UI.Xaml.Data.BindingBase)new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)"[S0e91610117029a62]", Source = global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("LocalizedStrings", typeof(object), global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay});
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).CreationComplete();
             }
@@ -129,7 +129,7 @@ namespace HotspotObserver
             {
                 byv.__nameScope.RegisterName("FromDate", (object)__p1);
                 __that.FromDate = __p1;
-                ((global::Microsoft.UI.Xaml.UIElement)__p1).SetBinding((global::Microsoft.UI.Xaml.DependencyProperty)global::Microsoft.UI.Xaml.Controls.CalendarDatePicker.HeaderProperty, (global::Microsoft.UI.Xaml.Data.BindingBase)new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)"[S58157ae23bd9320b]", Source = global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("LocalizedStrings", typeof(object), global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay});
+                ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding((global::Microsoft.UI.Xaml.DependencyProperty)global::Microsoft.UI.Xaml.Controls.CalendarDatePicker.HeaderProperty, (global::Microsoft.UI.Xaml.Data.BindingBase)new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)"[S58157ae23bd9320b]", Source = global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("LocalizedStrings", typeof(object), global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay});
                 // The start and end pickers use distinct handler types, so the view knows which
                 // bound of the custom range changed.
                 global::Windows.Foundation.TypedEventHandler<global::Microsoft.UI.Xaml.Controls.CalendarDatePicker, global::Microsoft.UI.Xaml.Controls.CalendarDatePickerDateChangedEventArgs> TypedEventHandler1 = new global::HotspotObserver.StatisticsView.__StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47.__UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ3_HorFloPanΞ0_CalDatPic_DatCha_DateChanged_Handler(((global::Uno.UI.DataBinding.IWeakReferenceProvider)byv).WeakReference).Invoke;
@@ -146,7 +146,7 @@ namespace HotspotObserver
             {
                 byv.__nameScope.RegisterName("ToDate", (object)__p1);
                 __that.ToDate = __p1;
-                ((global::Microsoft.UI.Xaml.UIElement)__p1).SetBinding((global::Microsoft.UI.Xaml.DependencyProperty)global::Microsoft.UI.Xaml.Controls.CalendarDatePicker.HeaderProperty, (global::Microsoft.UI.Xaml.Data.BindingBase)new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)"[Sa29fdbce7585e254]", Source = global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("LocalizedStrings", typeof(object), global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay});
+                ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding((global::Microsoft.UI.Xaml.DependencyProperty)global::Microsoft.UI.Xaml.Controls.CalendarDatePicker.HeaderProperty, (global::Microsoft.UI.Xaml.Data.BindingBase)new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)"[Sa29fdbce7585e254]", Source = global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("LocalizedStrings", typeof(object), global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay});
                 global::Windows.Foundation.TypedEventHandler<global::Microsoft.UI.Xaml.Controls.CalendarDatePicker, global::Microsoft.UI.Xaml.Controls.CalendarDatePickerDateChangedEventArgs> TypedEventHandler1 = new global::HotspotObserver.StatisticsView.__StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47.__UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ3_HorFloPanΞ1_CalDatPic_DatCha_DateChanged_Handler(((global::Uno.UI.DataBinding.IWeakReferenceProvider)byv).WeakReference).Invoke;
                 ((global::Microsoft.UI.Xaml.Controls.CalendarDatePicker)__p1).DateChanged += new global::Windows.Foundation.TypedEventHandler<global::Microsoft.UI.Xaml.Controls.CalendarDatePicker, global::Microsoft.UI.Xaml.Controls.CalendarDatePickerDateChangedEventArgs>(TypedEventHandler1);
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47);
@@ -219,7 +219,7 @@ namespace HotspotObserver
                 // Tab switches use the same weak-reference handler pattern as the filters.
                 global::Windows.Foundation.TypedEventHandler<global::Microsoft.UI.Xaml.Controls.SelectorBar, global::Microsoft.UI.Xaml.Controls.SelectorBarSelectionChangedEventArgs> TypedEventHandler1 = new global::HotspotObserver.StatisticsView.__StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47.__UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ8_SelBar_SelCha_SelectionChanged_Handler(((global::Uno.UI.DataBinding.IWeakReferenceProvider)byv).WeakReference).Invoke;
                 ((global::Microsoft.UI.Xaml.Controls.SelectorBar)__p1).SelectionChanged += new global::Windows.Foundation.TypedEventHandler<global::Microsoft.UI.Xaml.Controls.SelectorBar, global::Microsoft.UI.Xaml.Controls.SelectorBarSelectionChangedEventArgs>(TypedEventHandler1);
-                ((global::Microsoft.UI.Xaml.UIElement)__p1).SetBinding((global::Microsoft.UI.Xaml.DependencyProperty)global::Microsoft.UI.Xaml.Automation.AutomationProperties.NameProperty, (global::Microsoft.UI.Xaml.Data.BindingBase)new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)"[Sb59a7027107d1366]", Source = global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("LocalizedStrings", typeof(object), global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay});
+                ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding((global::Microsoft.UI.Xaml.DependencyProperty)global::Microsoft.UI.Xaml.Automation.AutomationProperties.NameProperty, (global::Microsoft.UI.Xaml.Data.BindingBase)new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)"[Sb59a7027107d1366]", Source = global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("LocalizedStrings", typeof(object), global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay});
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).CreationComplete();
             }
@@ -282,7 +282,7 @@ namespace HotspotObserver
                 byv.__nameScope.RegisterName("CoverageChart", (object)__p1);
                 __that.CoverageChart = __p1;
                 // Column 1 is zero-based, so this is the second column of the parent grid.
-                global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.UIElement)__p1, 1);
+                global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.FrameworkElement)__p1, 1);
                 global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1, global::Microsoft.UI.Xaml.Controls.ItemsRepeater.ItemTemplateProperty, "ChartLegendTemplate", false, false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).CreationComplete();
@@ -355,7 +355,7 @@ namespace HotspotObserver
             internal void bzw(global::Microsoft.UI.Xaml.Controls.Border __p1)
             {
                 __that._component_8 = __p1;
-                global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1, global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, "ControlFillColorDefaultBrush", true, false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+                global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1, global::Microsoft.UI.Xaml.Controls.Border.BackgroundProperty, "ControlFillColorDefaultBrush", true, false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).CreationComplete();
             }
@@ -366,7 +366,7 @@ namespace HotspotObserver
             internal void bzx(global::Microsoft.UI.Xaml.Controls.Border __p1)
             {
                 __that._component_9 = __p1;
-                global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1, global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, "ControlFillColorDefaultBrush", true, false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+                global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1, global::Microsoft.UI.Xaml.Controls.Border.BackgroundProperty, "ControlFillColorDefaultBrush", true, false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).CreationComplete();
             }
@@ -389,7 +389,7 @@ namespace HotspotObserver
             internal void bzz(global::Microsoft.UI.Xaml.Controls.Grid __p1)
             {
                 __that._component_10 = __p1;
-                global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1, global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, "ControlFillColorSecondaryBrush", true, false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+                global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1, global::Microsoft.UI.Xaml.Controls.Panel.BackgroundProperty, "ControlFillColorSecondaryBrush", true, false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).CreationComplete();
             }
@@ -435,7 +435,7 @@ namespace HotspotObserver
             internal void cad(global::Microsoft.UI.Xaml.Controls.TextBlock __p1)
             {
                 __that._component_11 = __p1;
-                ((global::Microsoft.UI.Xaml.UIElement)__p1).SetBinding((global::Microsoft.UI.Xaml.DependencyProperty)global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, (global::Microsoft.UI.Xaml.Data.BindingBase)new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)"[S2898984077482e02]", Source = global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("LocalizedStrings", typeof(object), global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay});
+                ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding((global::Microsoft.UI.Xaml.DependencyProperty)global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, (global::Microsoft.UI.Xaml.Data.BindingBase)new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)"[S2898984077482e02]", Source = global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("LocalizedStrings", typeof(object), global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay});
                 global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1, global::Microsoft.UI.Xaml.Controls.TextBlock.ForegroundProperty, "TextFillColorSecondaryBrush", true, false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).CreationComplete();

@@ -9,7 +9,7 @@ namespace HotspotObserver
 {
     public sealed partial class StatisticsView : UserControl
     {
-        private static object? FindResource(string key)
+        private static object? FindAppResource(string key)
         {
             // Returns null when there is no current application, no resource dictionary or no
             // entry under the key, so every caller must tolerate a missing resource instead of
@@ -26,7 +26,7 @@ namespace HotspotObserver
             return new Binding
             {
                 Path = new PropertyPath(path),
-                Source = FindResource("LocalizedStrings"),
+                Source = FindAppResource("LocalizedStrings"),
                 Mode = BindingMode.OneWay,
             };
         }
@@ -41,7 +41,7 @@ namespace HotspotObserver
             {
                 Path = new PropertyPath("Text"),
                 ElementName = elementName,
-                Converter = FindResource("LocalizedText") as IValueConverter,
+                Converter = FindAppResource("LocalizedText") as IValueConverter,
             };
         }
 
@@ -49,7 +49,7 @@ namespace HotspotObserver
         {
             // The pattern match skips assignment when the brush is missing or of another type, so
             // the text keeps its inherited foreground rather than being cleared to null.
-            if (FindResource("TextFillColorSecondaryBrush") is Brush brush)
+            if (FindAppResource("TextFillColorSecondaryBrush") is Brush brush)
             {
                 textBlock.Foreground = brush;
             }
@@ -70,8 +70,8 @@ namespace HotspotObserver
             button.Name = "AddComparison";
             AddComparison = button;
             // Every call adds another Click handler, so calling this twice on one button runs
-            // AddComparison_Click twice per click.
-            button.Click += AddComparison_Click;
+            // OnAddComparisonClicked twice per click.
+            button.Click += OnAddComparisonClicked;
             // An icon-only button needs an automation name so screen readers have something to
             // announce. Binding it keeps that name in the current language.
             button.SetBinding(AutomationProperties.NameProperty, LocalizedBinding("[S68aa2d1aff1d2b46]"));

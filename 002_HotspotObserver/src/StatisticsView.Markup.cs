@@ -12,14 +12,10 @@ namespace HotspotObserver
 {
 	public sealed partial class StatisticsView : global::Microsoft.UI.Xaml.Controls.UserControl
 	{
-		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-		[global::System.Runtime.CompilerServices.CreateNewOnMetadataUpdate]
 		private partial class __StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47
 		{
             [global::System.Diagnostics.CodeAnalysis.UnconditionalSuppressMessage("Trimming", "IL2026", Justification = "Generated code")]
             [global::System.Diagnostics.CodeAnalysis.UnconditionalSuppressMessage("Trimming", "IL2111", Justification = "Generated code")]
-            [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-            [global::System.Runtime.CompilerServices.CreateNewOnMetadataUpdate]
             public partial class __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ11_StaPanΞ3_GriΞ0_IteRep_IteTemΞ0_DatTem
             {
                 #region NameScope
@@ -272,7 +268,7 @@ namespace HotspotObserver
                 /// StatisticsView, or a weak provider for it, because the click handler is bound
                 /// through it.
                 /// </summary>
-                public global::Microsoft.UI.Xaml.UIElement Build(object __ResourceOwner_1, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings)
+                public global::Microsoft.UI.Xaml.UIElement Build(object __ResourceOwner_1, global::Uno.UI.TemplateMaterializationSettings __settings)
 			    {
                     var __that = this;
 				    this.__ResourceOwner_1 = __ResourceOwner_1;
@@ -484,7 +480,7 @@ namespace HotspotObserver
 		
 			    private global::Microsoft.UI.Xaml.UIElement __rootInstance;
 		
-                public global::Microsoft.UI.Xaml.UIElement Build(object __ResourceOwner_1, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings)
+                public global::Microsoft.UI.Xaml.UIElement Build(object __ResourceOwner_1, global::Uno.UI.TemplateMaterializationSettings __settings)
 			    {
                     var __that = this;
 				    this.__ResourceOwner_1 = __ResourceOwner_1;

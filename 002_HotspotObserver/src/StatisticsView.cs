@@ -8,7 +8,6 @@ using GridUnitType = Microsoft.UI.Xaml.GridUnitType;
 using Orientation = Microsoft.UI.Xaml.Controls.Orientation;
 using UIElement = Microsoft.UI.Xaml.UIElement;
 using Visibility = Microsoft.UI.Xaml.Visibility;
-using HotspotObserver.Models;
 
 namespace HotspotObserver;
 
@@ -61,7 +60,7 @@ public sealed partial class StatisticsView : UserControl
         }
         return new PreparedRows(items, byKey);
     }
-    internal static void SetDrawing(Image image, StatisticsDrawing drawing, StatisticsDrawing? previous)
+    internal static void ApplyDrawingImage(Image image, StatisticsDrawing? drawing, StatisticsDrawing? previous)
     {
         WorkbookGuiCapture.Register(image, drawing);
         // Reload the image only when the drawing differs, so unchanged charts keep their current

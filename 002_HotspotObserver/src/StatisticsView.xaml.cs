@@ -11,7 +11,7 @@ public sealed partial class StatisticsView : UserControl
 	/// <summary>
 	/// Each realized row gets its own grid built by BuildStatisticRow.
 	/// </summary>
-	private DataTemplate CreateStatisticRowTemplate() => new DataTemplate(BuildStatisticRow);
+	private DataTemplate CreateHeatmapTemplate() => Uno.UI.Helpers.MarkupHelper.CreateDataTemplate(this, (_, _) => BuildStatisticRow());
 
 	private UIElement BuildStatisticRow()
 	{

@@ -13,7 +13,7 @@ namespace HotspotObserver
 		/// </summary>
 		private static DataTemplate CreateStatisticRowTemplate()
 		{
-			return new DataTemplate(() =>
+			return Uno.UI.Helpers.MarkupHelper.CreateDataTemplate(null, (_, _) =>
 			{
 				// Looked up each time a row is built, so the resource must exist before the first
 				// row appears.

@@ -58,9 +58,10 @@ public sealed class WorkbookGuiLayout : NonVirtualizingLayout
         if (_grid is not null)
         {
             var minWidth = double.IsFinite(_grid.MinItemWidth) && _grid.MinItemWidth > 0 ? _grid.MinItemWidth : w;
-            // Columns fit as (w + spacing) / (minWidth + spacing), capped by MaximumRowsOrColumns.
+            // Columns fit as (w + spacing) / (minWidth + spacing), capped by MaximumRowsOrColumns
+            // when it is set (the default -1 means no cap).
             // Example: w 500, min width 150, spacing 10 gives floor(510 / 160) = 3 columns.
-            _columns = Math.Max(1, Math.Min(_grid.MaximumRowsOrColumns, (int)Math.Floor((w + _grid.MinColumnSpacing) / (minWidth + _grid.MinColumnSpacing))));
+            _columns = Math.Max(1, Math.Min(_grid.MaximumRowsOrColumns > 0 ? _grid.MaximumRowsOrColumns : int.MaxValue, (int)Math.Floor((w + _grid.MinColumnSpacing) / (minWidth + _grid.MinColumnSpacing))));
             // Leftover width is shared out evenly: 500 wide with 3 columns and spacing 10 gives
             // (500 - 20) / 3 = 160 per cell.
             _cellWidth = Math.Max(1, (w - (_columns - 1) * _grid.MinColumnSpacing) / _columns);

@@ -9,12 +9,12 @@ namespace HotspotObserver
 {
     public sealed partial class StatisticsView : UserControl
     {
-        private DataTemplate CreateStatisticRowTemplate()
+        private DataTemplate CreateComparisonCardTemplate()
         {
-            return new DataTemplate(BuildStatisticRowCard);
+            return Uno.UI.Helpers.MarkupHelper.CreateDataTemplate(this, (_, _) => BuildComparisonCard());
         }
 
-        private UIElement BuildStatisticRowCard()
+        private UIElement BuildComparisonCard()
         {
             var localizedText = (IValueConverter)FindTemplateResource("LocalizedText");
             var localizedStrings = FindTemplateResource("LocalizedStrings");
@@ -117,7 +117,7 @@ namespace HotspotObserver
             {
                 Mode = BindingMode.OneTime
             });
-            detailsButton.Click += OpenDetails;
+            detailsButton.Click += OnRemoveComparisonClicked;
             detailsButton.SetBinding(AutomationProperties.NameProperty, new Binding
             {
                 Path = new PropertyPath("[S061403f00a45375a]"),

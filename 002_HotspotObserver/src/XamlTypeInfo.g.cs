@@ -12,12 +12,12 @@ namespace HotspotObserver
     {
         private static DataTemplate CreateStatisticRowCardTemplate()
         {
-            return new DataTemplate(BuildStatisticRowCard);
+            return Uno.UI.Helpers.MarkupHelper.CreateDataTemplate(null, (_, _) => BuildStatisticRowCard());
         }
 
         private static UIElement BuildStatisticRowCard()
         {
-            IValueConverter localizedText = FindResource("LocalizedText") as IValueConverter;
+            IValueConverter localizedText = FindAppResource("LocalizedText") as IValueConverter;
 
             Grid grid = new Grid { ColumnSpacing = 8d };
             grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(12d, GridUnitType.Pixel) });
@@ -56,7 +56,7 @@ namespace HotspotObserver
             {
                 Padding = new Thickness(8d),
                 CornerRadius = new CornerRadius(12d),
-                Background = FindResource("ControlFillColorSecondaryBrush") as Brush,
+                Background = FindAppResource("ControlFillColorSecondaryBrush") as Brush,
                 Child = grid
             };
             card.SetBinding(ToolTipService.ToolTipProperty, OneTimeBinding("Detail", localizedText));
@@ -73,11 +73,6 @@ namespace HotspotObserver
                 Mode = BindingMode.OneTime,
                 Converter = converter
             };
-        }
-
-        private static object FindResource(string key)
-        {
-            return Application.Current.Resources.TryGetValue(key, out object resource) ? resource : null;
         }
     }
 }

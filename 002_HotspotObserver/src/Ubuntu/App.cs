@@ -17,6 +17,7 @@ public partial class App : Application
         FeedbackEnvironment.PlatformVersion = () => LinuxPlatformInfo.UbuntuVersion;
         if (OperatingSystem.IsLinux()) FeedbackView.InitializePlatformBrowserAsync = LinuxFeedbackWebContext.InitializeAsync;
         InitializeComponent();
+        GlobalStaticResources.ResourceDictionarySingleton__SharedApplicationResources_4b6e14005295bb02c1084797e8653429.Apply(Resources);
     }
 
     protected override async void OnLaunched(LaunchActivatedEventArgs args)
@@ -44,6 +45,14 @@ public partial class App : Application
                 return;
             }
             var workspace = new ObservationWorkspace(AppDataPaths.ForFile("ubuntu-observations.json"));
+            // No history is read before the current licence is accepted; declining closes the app.
+            if (!LicenseAcceptanceStore.IsAccepted(AppDataPaths.Directory))
+            {
+                var loading = (FrameworkElement)_window.Content;
+                if (loading.XamlRoot is null) { var loaded = new TaskCompletionSource(); loading.Loaded += (_, _) => loaded.TrySetResult(); await loaded.Task; }
+                if (!await LicensePresenter.AcceptAsync(loading.XamlRoot!, LicenseAcceptanceStore.Document)) { _window.Close(); return; }
+                LicenseAcceptanceStore.Save(AppDataPaths.Directory);
+            }
             await workspace.LoadAsync();
             Localization.Initialize(Localization.ResolveLanguage(workspace.Data.Language, [System.Globalization.CultureInfo.CurrentUICulture.Name]));
             _window.Content = new MainPage(_window, workspace, natureLifeActive: false);

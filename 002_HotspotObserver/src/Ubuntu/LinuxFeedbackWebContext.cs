@@ -4,6 +4,7 @@ using GLib;
 using Microsoft.Web.WebView2.Core;
 using Uno.UI.WebView.Skia.X11;
 using WebKit;
+using Task = System.Threading.Tasks.Task;
 
 namespace HotspotObserver.Ubuntu;
 
@@ -44,7 +45,7 @@ internal static class LinuxFeedbackWebContext
             try
             {
                 var context = WebContext.Default;
-                using var launchMessage = new Variant("hotspot-observer.example");
+                using var launchMessage = new Variant(FeedbackView.Address.Host);
                 // The extensions directory and user data are set on the default context so web
                 // processes it starts later load the adapter.
                 webkit_web_context_set_web_extensions_directory(context.Handle, directory);

@@ -1,10 +1,6 @@
 using System;
 using System.ComponentModel;
 using HotspotObserver;
-using HotspotObserver.Ubuntu.Admin;
-using HotspotObserver.Ubuntu.Core;
-using HotspotObserver.Ubuntu.Firewall;
-using HotspotObserver.Ubuntu.Hotspot;
 using Microsoft.UI;
 using Microsoft.UI.Text;
 using Microsoft.UI.Windowing;
@@ -24,10 +20,6 @@ using WUXControls = Microsoft.UI.Xaml.Controls;
 #if !WINDOWS
 using SkiaSharp;
 #endif
-using HotspotObserver.Core.Updates;
-using HotspotObserver.Core.Help;
-using HotspotObserver.Core.Feedback;
-using HotspotObserver.Core.AboutContent;
 
 namespace HotspotObserver.Ubuntu
 {
@@ -49,25 +41,6 @@ namespace HotspotObserver.Ubuntu
             return null;
         }
 
-        private Binding LocalizedStringBinding(string indexedKey)
-        {
-            return new Binding
-            {
-                Path = new PropertyPath(indexedKey),
-                Source = LookupLayoutResource("LocalizedStrings"),
-                Mode = BindingMode.OneWay
-            };
-        }
-
-        private Binding LocalizedTextBinding(string path)
-        {
-            return new Binding
-            {
-                Path = new PropertyPath(path),
-                Converter = LookupLayoutResource("LocalizedText") as IValueConverter
-            };
-        }
-
         private void ApplySymbolFontFamily(FontIcon icon)
         {
             if (LookupLayoutResource("SymbolThemeFontFamily") is FontFamily family)
@@ -86,7 +59,7 @@ namespace HotspotObserver.Ubuntu
 
         private void SetUpSecondaryCaption(TextBlock caption, string indexedKey)
         {
-            caption.SetBinding(TextBlock.TextProperty, LocalizedStringBinding(indexedKey));
+            caption.SetBinding(TextBlock.TextProperty, CreateLocalizedBinding(indexedKey));
             caption.Foreground = LookupLayoutResource("TextFillColorSecondaryBrush") as Brush;
         }
 
@@ -134,7 +107,7 @@ namespace HotspotObserver.Ubuntu
         {
             tab.Name = "OptionsTab";
             OptionsTab = tab;
-            tab.SetBinding(TabViewItem.HeaderProperty, LocalizedStringBinding("[Sd0db8b5e364b6989]"));
+            tab.SetBinding(TabViewItem.HeaderProperty, CreateLocalizedBinding("[Sd0db8b5e364b6989]"));
         }
 
         private void SetUpTabIconSource(FontIconSource iconSource)
@@ -155,7 +128,7 @@ namespace HotspotObserver.Ubuntu
         {
             tab.Name = "FeedbackTab";
             FeedbackTab = tab;
-            tab.SetBinding(TabViewItem.HeaderProperty, LocalizedStringBinding("[Saac77df347205252]"));
+            tab.SetBinding(TabViewItem.HeaderProperty, CreateLocalizedBinding("[Saac77df347205252]"));
         }
 
         private void SetUpAboutRefreshRotation(RotateTransform rotation)
@@ -177,7 +150,7 @@ namespace HotspotObserver.Ubuntu
                 LocalizedTextBinding("AboutRefreshActionText"));
             button.SetBinding(
                 Microsoft.UI.Xaml.Automation.AutomationProperties.HelpTextProperty,
-                LocalizedStringBinding("[S2929566041f06b92]"));
+                CreateLocalizedBinding("[S2929566041f06b92]"));
             if (click != null)
             {
                 button.Click += click;
@@ -205,7 +178,7 @@ namespace HotspotObserver.Ubuntu
 
         private void SetUpAboutLinkButton(HyperlinkButton button)
         {
-            button.SetBinding(ContentControl.ContentProperty, LocalizedStringBinding("[S15bf74726c6b4017]"));
+            button.SetBinding(ContentControl.ContentProperty, CreateLocalizedBinding("[S15bf74726c6b4017]"));
             button.Style = LookupLayoutResource("InlineHyperlinkButtonStyle") as Style;
         }
     }

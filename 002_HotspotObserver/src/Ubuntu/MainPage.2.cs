@@ -1,4 +1,3 @@
-using HotspotObserver.Core;
 using HotspotObserver.Linux;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -15,23 +14,9 @@ namespace HotspotObserver.Ubuntu;
 
 public sealed partial class MainPage : Page, INotifyPropertyChanged
 {
-    private LinuxDesktopSession _desktop;
     public bool ScanBluetoothOption { get; set; }
     public bool ScanWiFiOption { get; set; }
-    private bool _explicitQuit;
-    private readonly ObservableCollection<DeviceListItem> _desktopOnline = [];
-    private readonly ActivityLogRowCache _activityLogRows = new();
-    private readonly CancellationTokenSource _lifetime = new();
-    private readonly ObservationWorkspace _workspace;
-    private readonly Dictionary<string, RefreshingPanel> _regions = [];
-    private readonly Dictionary<string, string> _projectionKeys = [];
-    private StatisticsView? _statistics;
     public bool IsScanNowEnabled => _scans.CanScanNow;
-    private readonly BusyOperationTracker _busy = new();
-    private readonly ScanRefreshCoordinator _scans;
-    private readonly DispatcherTimer _timer = new() { Interval = TimeSpan.FromSeconds(1) };
-    private readonly bool _uiCheckMode;
-    private Exception? _uiCheckFailure;
 
     private async Task PersistConnectionRatingAsync(
         string key,
@@ -68,7 +53,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
     {
         // This assumes the statistics view was created earlier and throws if it is still null.
         _statistics!.ShowItem(
-            WirelessDeviceKind.WiFi,
+            WirelessDeviceKind.WiFiNetwork,
             item.Name,
             item.Address);
         Navigate("statistics");
@@ -99,7 +84,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
     {
         // The flag for the given radio kind is cleared; any kind other than Wi-Fi counts as
         // Bluetooth.
-        if (kind == WirelessDeviceKind.WiFi)
+        if (kind == WirelessDeviceKind.WiFiNetwork)
             ScanWiFiOption = false;
         else
             ScanBluetoothOption = false;
@@ -111,7 +96,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
         // Only Wi-Fi rows can match a channel-usage key. With no match the current selection stays
         // as it is.
         var row = _desktopOnline.FirstOrDefault(r =>
-            r.Kind == WirelessDeviceKind.WiFi &&
+            r.Kind == WirelessDeviceKind.WiFiNetwork &&
             ChannelUsageView.Key(r) == key);
         if (row is not null)
         {
@@ -137,7 +122,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
             Timestamp = DateTimeOffset.UtcNow,
             LocationId = session.LocationId,
             LocationVisitId = session.LocationVisitId,
-            Kind = WirelessDeviceKind.WiFi,
+            Kind = WirelessDeviceKind.WiFiNetwork,
             HotspotName = network.Name,
             HotspotAddress = session.Bssid,
             Activity = ActivityLogDeviceActivity.Smartphone,

@@ -13,7 +13,7 @@ namespace HotspotObserver.Ubuntu
             [global::System.Runtime.CompilerServices.CreateNewOnMetadataUpdateAttribute]
             public partial class __PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ0_GriΞ1_LisVie_IteTemΞ0_DatTem
             {
-                public global::Microsoft.UI.Xaml.UIElement Build(object __ResourceOwner_1, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings)
+                public global::Microsoft.UI.Xaml.UIElement Build(object __ResourceOwner_1, global::Uno.UI.TemplateMaterializationSettings __settings)
                 {
                     var __that = this;
                     // The owner is stored before any child is built. The click handlers read it
@@ -110,7 +110,7 @@ namespace HotspotObserver.Ubuntu
 									{
 										// Begin HorizontalFlowPanel
 										var __rootInstance = 
-											new global::HotspotObserver.Ubuntu.HorizontalFlowPanel()
+											new global::HotspotObserver.HorizontalFlowPanel()
 											{
 												IsParsing=true,
 												Name="ActivityLogNetworkLinks",
@@ -158,7 +158,7 @@ namespace HotspotObserver.Ubuntu
 											var __HorizontalFlowPanel_Children = __instance.Children;
 											// Begin HorizontalFlowPanel
 											var __item_1 =
-												new global::HotspotObserver.Ubuntu.HorizontalFlowPanel()
+												new global::HotspotObserver.HorizontalFlowPanel()
 												{
 													IsParsing=true,
 													Spacing=4.0
@@ -430,7 +430,7 @@ namespace HotspotObserver.Ubuntu
 									{
 										// Begin HorizontalFlowPanel
 										var __rootInstance = 
-											new global::HotspotObserver.Ubuntu.HorizontalFlowPanel()
+											new global::HotspotObserver.HorizontalFlowPanel()
 											{
 												IsParsing=true,
 												Name="ActivityLogDeviceLinks",
@@ -469,7 +469,7 @@ namespace HotspotObserver.Ubuntu
 											var __HorizontalFlowPanel_Children = __instance.Children;
 											// Begin HorizontalFlowPanel
 											var __item_1 =
-												new global::HotspotObserver.Ubuntu.HorizontalFlowPanel()
+												new global::HotspotObserver.HorizontalFlowPanel()
 												{
 													IsParsing=true,
 													Spacing=4.0

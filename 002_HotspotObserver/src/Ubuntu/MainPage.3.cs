@@ -8,7 +8,6 @@ using Microsoft.UI.Xaml.Shapes;
 using System.Runtime.CompilerServices;
 using System.Text.Json;
 using System.ComponentModel;
-using HotspotObserver.Core;
 namespace HotspotObserver.Ubuntu;
 public sealed partial class MainPage : Page, INotifyPropertyChanged
 {
@@ -33,7 +32,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
             /// Strong holders keep each element alive for as long as this template instance exists;
             /// the properties below only cast and forward to the holder.
             /// </summary>
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_0_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_0_Holder = new(isWeak: false);
             private TextBlock _component_0
             {
                 get
@@ -140,7 +139,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                 global::Uno.UI.Xaml.BindingHelper.SuspendXBind(_component_23);
                 global::Uno.UI.Xaml.BindingHelper.SuspendXBind(_component_25);
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_1_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_1_Holder = new(isWeak: false);
             private HyperlinkButton _component_1
             {
                 get
@@ -152,7 +151,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                     _component_1_Holder.Instance = value;
                 }
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_2_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_2_Holder = new(isWeak: false);
             private HyperlinkButton _component_2
             {
                 get
@@ -164,7 +163,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                     _component_2_Holder.Instance = value;
                 }
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_3_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_3_Holder = new(isWeak: false);
             private HyperlinkButton _component_3
             {
                 get
@@ -176,7 +175,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                     _component_3_Holder.Instance = value;
                 }
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_4_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_4_Holder = new(isWeak: false);
             private StackPanel _component_4
             {
                 get
@@ -188,7 +187,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                     _component_4_Holder.Instance = value;
                 }
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_5_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_5_Holder = new(isWeak: false);
             private TextBlock _component_5
             {
                 get
@@ -200,7 +199,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                     _component_5_Holder.Instance = value;
                 }
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_6_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_6_Holder = new(isWeak: false);
             private HyperlinkButton _component_6
             {
                 get
@@ -212,7 +211,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                     _component_6_Holder.Instance = value;
                 }
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_7_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_7_Holder = new(isWeak: false);
             private HyperlinkButton _component_7
             {
                 get
@@ -224,7 +223,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                     _component_7_Holder.Instance = value;
                 }
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_8_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_8_Holder = new(isWeak: false);
             private HyperlinkButton _component_8
             {
                 get
@@ -236,7 +235,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                     _component_8_Holder.Instance = value;
                 }
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_9_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_9_Holder = new(isWeak: false);
             private TextBlock _component_9
             {
                 get
@@ -248,7 +247,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                     _component_9_Holder.Instance = value;
                 }
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_10_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_10_Holder = new(isWeak: false);
             private TextBlock _component_10
             {
                 get
@@ -260,7 +259,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                     _component_10_Holder.Instance = value;
                 }
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_11_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_11_Holder = new(isWeak: false);
             private HorizontalFlowPanel _component_11
             {
                 get
@@ -272,7 +271,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                     _component_11_Holder.Instance = value;
                 }
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_12_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_12_Holder = new(isWeak: false);
             private TextBlock _component_12
             {
                 get
@@ -284,7 +283,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                     _component_12_Holder.Instance = value;
                 }
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_13_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_13_Holder = new(isWeak: false);
             private TextBlock _component_13
             {
                 get
@@ -307,7 +306,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                 o = ___tctx.PrimaryIdentityDisplay;
                 return true;
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_14_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_14_Holder = new(isWeak: false);
             private Expander _component_14
             {
                 get
@@ -329,7 +328,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                 o = ___tctx;
                 return true;
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_15_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_15_Holder = new(isWeak: false);
             private TextBlock _component_15
             {
                 get
@@ -347,7 +346,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                 o = ___tctx;
                 return true;
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_16_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_16_Holder = new(isWeak: false);
             private FontIcon _component_16
             {
                 get
@@ -365,7 +364,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                 o = ___tctx;
                 return true;
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_17_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_17_Holder = new(isWeak: false);
             private TextBlock _component_17
             {
                 get
@@ -383,7 +382,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                 o = ___tctx.PrimaryIdentityLinkVisibility;
                 return true;
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_18_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_18_Holder = new(isWeak: false);
             private StackPanel _component_18
             {
                 get
@@ -401,7 +400,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                 o = ___tctx.DeviceIDDisplay;
                 return true;
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_19_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_19_Holder = new(isWeak: false);
             private Rectangle _component_19
             {
                 get
@@ -419,7 +418,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                 o = ___tctx;
                 return true;
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_20_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_20_Holder = new(isWeak: false);
             private Rectangle _component_20
             {
                 get
@@ -437,7 +436,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                 o = ___tctx;
                 return true;
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_21_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_21_Holder = new(isWeak: false);
             private Rectangle _component_21
             {
                 get
@@ -455,7 +454,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                 o = ___tctx;
                 return true;
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_22_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_22_Holder = new(isWeak: false);
             private Rectangle _component_22
             {
                 get
@@ -473,7 +472,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                 o = ___tctx.NetworkOnlineCategoryBrush;
                 return true;
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_23_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_23_Holder = new(isWeak: false);
             private ProgressBar _component_23
             {
                 get
@@ -491,7 +490,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                 o = ___tctx.NetworkObservedCategoryBrush;
                 return true;
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_24_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_24_Holder = new(isWeak: false);
             private FontIcon _component_24
             {
                 get
@@ -509,7 +508,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                 o = ___tctx.NetworkCategoryVisibility;
                 return true;
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_25_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_25_Holder = new(isWeak: false);
             private Button _component_25
             {
                 get
@@ -527,7 +526,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                 o = ___tctx.DeviceOnlineCategoryBrush;
                 return true;
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_26_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_26_Holder = new(isWeak: false);
             private FontIcon _component_26
             {
                 get
@@ -545,7 +544,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
                 o = ___tctx.DeviceObservedCategoryBrush;
                 return true;
             }
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_27_Holder = new(isStrong: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_27_Holder = new(isWeak: false);
             private FontIcon _component_27
             {
                 get

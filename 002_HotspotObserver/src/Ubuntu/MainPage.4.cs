@@ -1,3 +1,4 @@
+using Uno.UI.Helpers.Xaml;
 namespace HotspotObserver.Ubuntu
 {
     public sealed partial class MainPage
@@ -10,13 +11,13 @@ namespace HotspotObserver.Ubuntu
             /// Builds one related-ID entry: the ID text, then a bracketed row of three links.
             /// Children are added in visual order, so reordering the Add calls reorders the row.
             /// </summary>
-            public global::Microsoft.UI.Xaml.UIElement Build(object __ResourceOwner_1, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings)
+            public global::Microsoft.UI.Xaml.UIElement Build(object __ResourceOwner_1, global::Uno.UI.TemplateMaterializationSettings __settings)
             {
                 this.__ResourceOwner_1 = __ResourceOwner_1;
                     var __that = this;
     // The outer panel holds the ID text and the link row side by side, with a gap of 4 between
     // them.
-    var _rootInstance = new global::HotspotObserver.Ubuntu.HorizontalFlowPanel{
+    var _rootInstance = new global::HotspotObserver.HorizontalFlowPanel{
 IsParsing=true,
 Spacing = (double)4,
 };
@@ -30,16 +31,16 @@ Opacity = (double)0.7,
 IsTextSelectionEnabled= true,
 }.MainPage_dec071949c7d0832876d5bc1f86d4aad_XamlApply(__p1 => {
 __that._component_0 = __p1;
-((global::Microsoft.UI.Xaml.UIElement)__p1).SetBinding(global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, new global::Microsoft.UI.Xaml.Data.Binding()
+((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, new global::Microsoft.UI.Xaml.Data.Binding()
 {
 // OneTime, so the text is read when the binding is applied. A later change to KeyDisplay on the
 // same item is not shown until bindings are applied again.
 Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneTime,
-}.BindingApply(( ___b)=> ___b.SetBindingXBindProvider(null, 
+}.BindingApply(( ___b)=> global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, null, 
 (___ctx) => {
 // If the data context is not an ActivityLogRelatedIdItem, the binding reports no value and the
 // text is left unset, with no cast exception.
-if (!(___ctx is global::HotspotObserver.Ubuntu.ActivityLogRelatedIdItem ___tctx))
+if (!(___ctx is global::HotspotObserver.ActivityLogRelatedIdItem ___tctx))
 {
 	return (false, default);
 }
@@ -54,7 +55,7 @@ Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, global::System.String.Intern("ms-
 })));
     var _rootInstance_Children = _rootInstance.Children;
     // The inner panel holds the brackets, links and separators, spaced by 4.
-    var _1 = new global::HotspotObserver.Ubuntu.HorizontalFlowPanel{
+    var _1 = new global::HotspotObserver.HorizontalFlowPanel{
 IsParsing=true,
 Spacing = (double)4,
 };
@@ -75,7 +76,7 @@ IsParsing=true,
 FontSize = (double)12,
 }.MainPage_dec071949c7d0832876d5bc1f86d4aad_XamlApply(__p1 => {
 __that._component_1 = __p1;
-((global::Microsoft.UI.Xaml.UIElement)__p1).SetBinding(
+((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(
 global::Microsoft.UI.Xaml.Controls.ContentControl.ContentProperty, 
 new global::Microsoft.UI.Xaml.Data.Binding()
 {
@@ -85,14 +86,14 @@ Path = "[Sd696a35bdd1883da]",
 Source = global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("LocalizedStrings", typeof(object), GlobalStaticResources.__ParseContext_),
 Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay,
 });
-((global::Microsoft.UI.Xaml.UIElement)__p1).SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.TagProperty, new global::Microsoft.UI.Xaml.Data.Binding()
+((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.TagProperty, new global::Microsoft.UI.Xaml.Data.Binding()
 {
 // The Tag carries the entry itself, so a click handler can find which item was acted on.
 Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneTime,
-}.BindingApply(( ___b)=> ___b.SetBindingXBindProvider(null, 
+}.BindingApply(( ___b)=> global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, null, 
 (___ctx) => {
 // For any other context type the Tag stays unset.
-if (!(___ctx is global::HotspotObserver.Ubuntu.ActivityLogRelatedIdItem ___tctx))
+if (!(___ctx is global::HotspotObserver.ActivityLogRelatedIdItem ___tctx))
 {
 	return (false, default);
 }
@@ -111,7 +112,7 @@ global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,
 isThemeResourceExtension: false,
 isHotReloadSupported: false, 
 context: GlobalStaticResources.__ParseContext_);
-((global::Microsoft.UI.Xaml.UIElement)__p1).SetBinding(
+((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(
 global::Microsoft.UI.Xaml.Controls.ToolTipService.ToolTipProperty, 
 new global::Microsoft.UI.Xaml.Data.Binding()
 {
@@ -145,7 +146,7 @@ IsParsing=true,
 FontSize = (double)12,
 }.MainPage_dec071949c7d0832876d5bc1f86d4aad_XamlApply(__p1 => {
 __that._component_2 = __p1;
-((global::Microsoft.UI.Xaml.UIElement)__p1).SetBinding(
+((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(
 global::Microsoft.UI.Xaml.Controls.ContentControl.ContentProperty, 
 new global::Microsoft.UI.Xaml.Data.Binding()
 {
@@ -154,13 +155,13 @@ Path = "[S21e49eb2b299c9f7]",
 Source = global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("LocalizedStrings", typeof(object), GlobalStaticResources.__ParseContext_),
 Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay,
 });
-((global::Microsoft.UI.Xaml.UIElement)__p1).SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.TagProperty, new global::Microsoft.UI.Xaml.Data.Binding()
+((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.TagProperty, new global::Microsoft.UI.Xaml.Data.Binding()
 {
 // The Tag is again the whole entry, the same as for the first link.
 Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneTime,
-}.BindingApply(( ___b)=> ___b.SetBindingXBindProvider(null, 
+}.BindingApply(( ___b)=> global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, null, 
 (___ctx) => {
-if (!(___ctx is global::HotspotObserver.Ubuntu.ActivityLogRelatedIdItem ___tctx))
+if (!(___ctx is global::HotspotObserver.ActivityLogRelatedIdItem ___tctx))
 {
 	return (false, default);
 }
@@ -179,7 +180,7 @@ global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,
 isThemeResourceExtension: false,
 isHotReloadSupported: false, 
 context: GlobalStaticResources.__ParseContext_);
-((global::Microsoft.UI.Xaml.UIElement)__p1).SetBinding(
+((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(
 global::Microsoft.UI.Xaml.Controls.ToolTipService.ToolTipProperty, 
 new global::Microsoft.UI.Xaml.Data.Binding()
 {
@@ -210,7 +211,7 @@ IsParsing=true,
 FontSize = (double)12,
 }.MainPage_dec071949c7d0832876d5bc1f86d4aad_XamlApply(__p1 => {
 __that._component_3 = __p1;
-((global::Microsoft.UI.Xaml.UIElement)__p1).SetBinding(
+((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(
 global::Microsoft.UI.Xaml.Controls.ContentControl.ContentProperty, 
 new global::Microsoft.UI.Xaml.Data.Binding()
 {
@@ -219,13 +220,13 @@ Path = "[S8ce46267c8c80672]",
 Source = global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("LocalizedStrings", typeof(object), GlobalStaticResources.__ParseContext_),
 Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay,
 });
-((global::Microsoft.UI.Xaml.UIElement)__p1).SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.TagProperty, new global::Microsoft.UI.Xaml.Data.Binding()
+((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.TagProperty, new global::Microsoft.UI.Xaml.Data.Binding()
 {
 // The Tag is the whole entry, the same as for the other links.
 Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneTime,
-}.BindingApply(( ___b)=> ___b.SetBindingXBindProvider(null, 
+}.BindingApply(( ___b)=> global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, null, 
 (___ctx) => {
-if (!(___ctx is global::HotspotObserver.Ubuntu.ActivityLogRelatedIdItem ___tctx))
+if (!(___ctx is global::HotspotObserver.ActivityLogRelatedIdItem ___tctx))
 {
 	return (false, default);
 }
@@ -244,7 +245,7 @@ global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,
 isThemeResourceExtension: false,
 isHotReloadSupported: false, 
 context: GlobalStaticResources.__ParseContext_);
-((global::Microsoft.UI.Xaml.UIElement)__p1).SetBinding(
+((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(
 global::Microsoft.UI.Xaml.Controls.ToolTipService.ToolTipProperty, 
 new global::Microsoft.UI.Xaml.Data.Binding()
 {
@@ -379,7 +380,7 @@ return __rootInstance;
             /// Supplies the text of the ID line: the item's KeyDisplay, boxed as object. This
             /// always reports success, so a null KeyDisplay is passed through as a null value.
             /// </summary>
-            private static bool TryGetInstance_xBind_58(global::HotspotObserver.Ubuntu.ActivityLogRelatedIdItem ___tctx, out object o)
+            private static bool TryGetInstance_xBind_58(global::HotspotObserver.ActivityLogRelatedIdItem ___tctx, out object o)
             {
                 o = default!;
                 o = (object)(___tctx.KeyDisplay);
@@ -389,7 +390,7 @@ return __rootInstance;
             /// <summary>
             /// Supplies the first link's Tag: the item itself. This always reports success.
             /// </summary>
-            private static bool TryGetInstance_xBind_59(global::HotspotObserver.Ubuntu.ActivityLogRelatedIdItem ___tctx, out object o)
+            private static bool TryGetInstance_xBind_59(global::HotspotObserver.ActivityLogRelatedIdItem ___tctx, out object o)
             {
                 o = default!;
                 o = (object)(___tctx);
@@ -399,7 +400,7 @@ return __rootInstance;
             /// <summary>
             /// The same as for the first link, for the second link's Tag.
             /// </summary>
-            private static bool TryGetInstance_xBind_60(global::HotspotObserver.Ubuntu.ActivityLogRelatedIdItem ___tctx, out object o)
+            private static bool TryGetInstance_xBind_60(global::HotspotObserver.ActivityLogRelatedIdItem ___tctx, out object o)
             {
                 o = default!;
                 o = (object)(___tctx);
@@ -409,7 +410,7 @@ return __rootInstance;
             /// <summary>
             /// The same as for the first link, for the third link's Tag.
             /// </summary>
-            private static bool TryGetInstance_xBind_61(global::HotspotObserver.Ubuntu.ActivityLogRelatedIdItem ___tctx, out object o)
+            private static bool TryGetInstance_xBind_61(global::HotspotObserver.ActivityLogRelatedIdItem ___tctx, out object o)
             {
                 o = default!;
                 o = (object)(___tctx);

@@ -75,7 +75,6 @@ namespace HotspotObserver.Ubuntu
 		private void InitializeActivityLogGroupingTabs(TabView tabs)
 		{
 			ActivityLogGroupingTabs = tabs;
-			tabs.SelectionChanged += ActivityLogGroupingTabs_SelectionChanged;
 		}
 
 		private void InitializeActivityLogDeviceSearchTextBox(TextBox textBox)
@@ -85,20 +84,17 @@ namespace HotspotObserver.Ubuntu
 			// search box, which reuses one key for both.
 			textBox.SetBinding(AutomationProperties.NameProperty, CreateLocalizedBinding("[S14c5359961d65ee9]"));
 			textBox.SetBinding(TextBox.PlaceholderTextProperty, CreateLocalizedBinding("[S185ab4156ec1da0b]"));
-			textBox.TextChanged += ActivityLogDeviceSearchTextBox_TextChanged;
 		}
 
 		private void InitializeClearActivityLogDeviceSearchButton(Button button)
 		{
 			ClearActivityLogDeviceSearchButton = button;
 			button.SetBinding(ToolTipService.ToolTipProperty, CreateLocalizedBinding("[S41ca4dec7701272b]"));
-			button.Click += ClearActivityLogDeviceSearchButton_Click;
 		}
 
 		private void InitializeActivityLogDevicesList(ListView list)
 		{
 			ActivityLogDevicesList = list;
-			list.SelectionChanged += ActivityLogDevicesList_SelectionChanged;
 		}
 
 		private void InitializeActivityLogDevicesListRefreshHost(Grid host)
@@ -113,8 +109,6 @@ namespace HotspotObserver.Ubuntu
 		{
 			// Row 3 sits under the device list refresh host in row 2.
 			Grid.SetRow(actions, 3);
-			actions.ExportRequested += ActivityLogDataTransferActions_ExportRequested;
-			actions.CopyRequested += ActivityLogDataTransferActions_CopyRequested;
 		}
 
 		private void InitializeActivityLogGrid(Grid grid)
@@ -182,7 +176,6 @@ namespace HotspotObserver.Ubuntu
 		private void InitializeProfilesTabs(TabView tabs)
 		{
 			ProfilesTabs = tabs;
-			tabs.SelectionChanged += ProfilesTabs_SelectionChanged;
 		}
 
 		private void InitializeProfileSearchTextBox(TextBox textBox)
@@ -192,7 +185,6 @@ namespace HotspotObserver.Ubuntu
 			// text changes both.
 			textBox.SetBinding(AutomationProperties.NameProperty, CreateLocalizedBinding("[S6ed7c6a74827095e]"));
 			textBox.SetBinding(TextBox.PlaceholderTextProperty, CreateLocalizedBinding("[S6ed7c6a74827095e]"));
-			textBox.TextChanged += ProfileSearchTextBox_TextChanged;
 		}
 	}
 }

@@ -271,7 +271,7 @@ __that._component_59 = __p1;
 			/// Names the responsive column panel that holds the automation options so code-behind
 			/// can reach it. No style or bindings are applied to it here.
 			/// </summary>
-			internal void efk( global::HotspotObserver.Ubuntu.ResponsiveColumnsPanel __p1 )
+			internal void efk( global::HotspotObserver.ResponsiveColumnsPanel __p1 )
 			{
 ebd.__nameScope.RegisterName("WiFiAutomationOptionsPanel", __p1);
 

@@ -2,8 +2,6 @@ namespace HotspotObserver.Ubuntu;
 
 public sealed partial class MainPage
 {
-	[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-	[global::System.Runtime.CompilerServices.CreateNewOnMetadataUpdate]
 	private partial class __MainPage_dec071949c7d0832876d5bc1f86d4aad
 	{
 		/// <summary>
@@ -35,7 +33,7 @@ public sealed partial class MainPage
 			/// The caller owns the returned element; this builder stays reachable through the
 			/// object reference attached to the root.
 			/// </summary>
-			public Microsoft.UI.Xaml.UIElement Build(object __ResourceOwner_1, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings)
+			public Microsoft.UI.Xaml.UIElement Build(object __ResourceOwner_1, global::Uno.UI.TemplateMaterializationSettings __settings)
 			{
 				var __that = this;
 				this.__ResourceOwner_1 = __ResourceOwner_1;

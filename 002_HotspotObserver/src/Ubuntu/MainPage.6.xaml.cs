@@ -2,9 +2,6 @@ using System.ComponentModel;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media;
-using HotspotObserver.Core.Monitoring;
-using HotspotObserver.Core.Notifications;
-using HotspotObserver.Core.Settings;
 using Microsoft.UI.Xaml.Data;
 
 namespace HotspotObserver.Ubuntu

@@ -13,9 +13,7 @@ namespace HotspotObserver.Ubuntu
 		/// names the event. Reordering or inserting elements in MainPage.xaml renames these
 		/// classes, so nothing else should refer to them by name.
 		/// </summary>
-		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-		[global::System.Runtime.CompilerServices.CreateNewOnMetadataUpdate]
-		private class __MainPage_dec071949c7d0832876d5bc1f86d4aad
+		private partial class __MainPage_dec071949c7d0832876d5bc1f86d4aad
 		{
 			public class __PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ1_GriΞ0_TexBox_TexCha_TextChanged_Handler
 			{

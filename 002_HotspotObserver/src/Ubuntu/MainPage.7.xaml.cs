@@ -4,8 +4,8 @@ using System.Threading.Tasks;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using HotspotObserver.Linux;
-using DesktopDialogs = HotspotObserver.Ubuntu.Views.DesktopDialogs;
-using DesktopIgnoreDialogView = HotspotObserver.Ubuntu.Views.DesktopDialogs.IgnoreMethodView;
+using DesktopDialogs = HotspotObserver.DesktopDialogs;
+using DesktopIgnoreDialogView = HotspotObserver.DesktopDialogs.IgnoreMethodView;
 
 namespace HotspotObserver.Ubuntu;
 
@@ -18,7 +18,7 @@ public sealed partial class MainPage : Page, System.ComponentModel.INotifyProper
         var byName = false;
         DesktopIgnoreDialogView? ignoreView = null;
         ContentDialog dialog;
-        if (identity.Value.Kind == WirelessDeviceKind.Network) { ignoreView = DesktopDialogs.IgnoreMethod(XamlRoot); dialog = ignoreView.Dialog; }
+        if (identity.Value.Kind == WirelessDeviceKind.WiFiNetwork) { ignoreView = DesktopDialogs.IgnoreMethod(XamlRoot); dialog = ignoreView.Dialog; }
         else dialog = DesktopDialogs.IgnoreSelection(XamlRoot, "device");
         var result = await dialog.ShowAsync();
         // Only the two confirming buttons continue. Primary also clears the matching history
@@ -36,13 +36,13 @@ public sealed partial class MainPage : Page, System.ComponentModel.INotifyProper
             // The existing annotation and importance are carried over so that ignoring does not
             // wipe them.
             var pref = _workspace.NetworkPreference(identity.Value.Name);
-            _workspace.SetStoredProfile(WirelessDeviceKind.Network, WirelessDeviceIdentity.StripNetworkDisplayNamePrefix(identity.Value.Name), identity.Value.Name, pref?.Annotation ?? "", pref?.Important ?? false, true);
+            _workspace.SetStoredProfile(WirelessDeviceKind.WiFiNetwork, WirelessDeviceIdentity.StripNetworkDisplayNamePrefix(identity.Value.Name), identity.Value.Name, pref?.Annotation ?? "", pref?.Important ?? false, true);
         }
         if (byDevice)
         {
             // A device is only marked when a stored profile already exists for its address.
             if (_workspace.DeviceProfile(identity.Value.Address) is { } device)
-                _workspace.SetStoredProfile(WirelessDeviceKind.Device, identity.Value.Address, device.Name, device.Annotation, device.Important, true);
+                _workspace.SetStoredProfile(WirelessDeviceKind.Bluetooth, identity.Value.Address, device.Name, device.Annotation, device.Important, true);
         }
         if (result == ContentDialogResult.Primary)
         {
@@ -59,7 +59,7 @@ public sealed partial class MainPage : Page, System.ComponentModel.INotifyProper
     {
         // The sender must resolve to an identity and also carry a ProfileItem.
         if (ItemIdentity(sender) is null || !(sender is FrameworkElement { DataContext: ProfileItem item })) return;
-        var result = await DesktopDialogs.DeleteProfile(XamlRoot, item, item.Kind == WirelessDeviceKind.Network ? "networks.json" : "devices.json").ShowAsync();
+        var result = await DesktopDialogs.DeleteProfile(XamlRoot, item, item.Kind == WirelessDeviceKind.WiFiNetwork ? "networks.json" : "devices.json").ShowAsync();
         if (result != ContentDialogResult.Primary) return;
         using var lease = _busy.Begin();
         _workspace.RemoveStoredProfile(item.Kind, item.Key);

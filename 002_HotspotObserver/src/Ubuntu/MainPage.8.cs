@@ -8,8 +8,6 @@ using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Controls.Primitives;
 using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Media;
-using HotspotObserver.Core;
-using HotspotObserver.Infrastructure;
 using WindowsPage = Microsoft.UI.Xaml.Controls.Page;
 
 namespace HotspotObserver.Ubuntu;

@@ -25,7 +25,7 @@ namespace HotspotObserver.Ubuntu
 				// Section headings use SectionTitleTextStyle through an explicit style lookup.
 				// That key must exist in the resources reachable from the parse context, or the
 				// heading keeps the default style.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"SectionTitleTextStyle",isImplicit:false, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"SectionTitleTextStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				// The base URI lets relative resource paths inside this element resolve against
 				// the page's own location.
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
@@ -38,7 +38,7 @@ namespace HotspotObserver.Ubuntu
 				this.__that._component_72 = __p1;
 				// Each icon gets its look only from InlineIconStyle; no glyph or binding is set
 				// here, so the style or markup provides the glyph.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isImplicit:false, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
@@ -56,13 +56,13 @@ namespace HotspotObserver.Ubuntu
 				// The foreground is looked up as an implicit resource, unlike the explicit style
 				// lookups on titles and icons; description lines take the secondary text brush
 				// from the active theme resources.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.Controls.TextBlock.ForegroundProperty,(object)(string)"TextFillColorSecondaryBrush",isImplicit:true, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.Controls.TextBlock.ForegroundProperty,(object)(string)"TextFillColorSecondaryBrush",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
 			internal void egb(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
 				this.__that._component_74 = __p1;
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isImplicit:false, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
@@ -77,13 +77,13 @@ namespace HotspotObserver.Ubuntu
 						Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
 					}
 				);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.Controls.TextBlock.ForegroundProperty,(object)(string)"TextFillColorSecondaryBrush",isImplicit:true, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.Controls.TextBlock.ForegroundProperty,(object)(string)"TextFillColorSecondaryBrush",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
 			internal void egd(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
 				this.__that._component_76 = __p1;
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isImplicit:false, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
@@ -91,7 +91,7 @@ namespace HotspotObserver.Ubuntu
 				this.__that._component_77 = __p1;
 				// The style is applied before the IsChecked binding is set, so a value from the
 				// binding is not replaced by a setter in BinaryOptionCheckBoxStyle.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"BinaryOptionCheckBoxStyle",isImplicit:false, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"BinaryOptionCheckBoxStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				__p1.SetBinding (
 					global::Microsoft.UI.Xaml.Controls.Primitives.ToggleButton.IsCheckedProperty,
 					new global::Microsoft.UI.Xaml.Data.Binding 
@@ -117,19 +117,19 @@ namespace HotspotObserver.Ubuntu
 						Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
 					}
 				);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.Controls.TextBlock.ForegroundProperty,(object)(string)"TextFillColorSecondaryBrush",isImplicit:true, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.Controls.TextBlock.ForegroundProperty,(object)(string)"TextFillColorSecondaryBrush",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
 			internal void egg(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
 				this.__that._component_79 = __p1;
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isImplicit:false, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
 			internal void egh(global::Microsoft.UI.Xaml.Controls.CheckBox __p1) {
 				this.__that._component_80 = __p1;
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"BinaryOptionCheckBoxStyle",isImplicit:false, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"BinaryOptionCheckBoxStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				__p1.SetBinding (
 					global::Microsoft.UI.Xaml.Controls.Primitives.ToggleButton.IsCheckedProperty,
 					new global::Microsoft.UI.Xaml.Data.Binding 
@@ -155,7 +155,7 @@ namespace HotspotObserver.Ubuntu
 						Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
 					}
 				);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.Controls.TextBlock.ForegroundProperty,(object)(string)"TextFillColorSecondaryBrush",isImplicit:true, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.Controls.TextBlock.ForegroundProperty,(object)(string)"TextFillColorSecondaryBrush",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
@@ -174,7 +174,7 @@ namespace HotspotObserver.Ubuntu
 						Converter = (global::Microsoft.UI.Xaml.Data.IValueConverter)global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("LocalizedText",typeof(global::Microsoft.UI.Xaml.Data.IValueConverter), global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_)
 					}
 				);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.Controls.TextBlock.ForegroundProperty,(object)(string)"TextFillColorSecondaryBrush",isImplicit:true, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.Controls.TextBlock.ForegroundProperty,(object)(string)"TextFillColorSecondaryBrush",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
@@ -189,13 +189,13 @@ namespace HotspotObserver.Ubuntu
 						Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
 					}
 				);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"SectionTitleTextStyle",isImplicit:false, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"SectionTitleTextStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
 			internal void egl(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
 				this.__that._component_84 = __p1;
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isImplicit:false, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
@@ -207,7 +207,7 @@ namespace HotspotObserver.Ubuntu
 				// otherwise it gets null.
 				ebd.__nameScope.RegisterName("ScanBluetoothCheckBox", __p1);
 				this.__that.ScanBluetoothCheckBox = __p1;
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"BinaryOptionCheckBoxStyle",isImplicit:false, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"BinaryOptionCheckBoxStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				__p1.SetBinding (
 					global::Microsoft.UI.Xaml.Controls.Primitives.ToggleButton.IsCheckedProperty,
 					new global::Microsoft.UI.Xaml.Data.Binding 
@@ -233,19 +233,19 @@ namespace HotspotObserver.Ubuntu
 						Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
 					}
 				);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.Controls.TextBlock.ForegroundProperty,(object)(string)"TextFillColorSecondaryBrush",isImplicit:true, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.Controls.TextBlock.ForegroundProperty,(object)(string)"TextFillColorSecondaryBrush",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
 			internal void ego(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
 				this.__that._component_87 = __p1;
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isImplicit:false, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
 			internal void egp(global::Microsoft.UI.Xaml.Controls.CheckBox __p1) {
 				this.__that._component_88 = __p1;
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"BinaryOptionCheckBoxStyle",isImplicit:false, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"BinaryOptionCheckBoxStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				// Two-way, like the other option boxes, but only meaningful to change while
 				// Bluetooth scanning is on, as the next binding enforces.
 				__p1.SetBinding (
@@ -283,13 +283,13 @@ namespace HotspotObserver.Ubuntu
 						Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
 					}
 				);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.Controls.TextBlock.ForegroundProperty,(object)(string)"TextFillColorSecondaryBrush",isImplicit:true, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.Controls.TextBlock.ForegroundProperty,(object)(string)"TextFillColorSecondaryBrush",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
 			internal void egr(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
 				this.__that._component_90 = __p1;
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isImplicit:false, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
@@ -300,7 +300,7 @@ namespace HotspotObserver.Ubuntu
 				// edits. The name must match what the page code expects.
 				ebd.__nameScope.RegisterName("ScanWiFiCheckBox", __p1);
 				this.__that.ScanWiFiCheckBox = __p1;
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"BinaryOptionCheckBoxStyle",isImplicit:false, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"BinaryOptionCheckBoxStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				__p1.SetBinding (
 					global::Microsoft.UI.Xaml.Controls.Primitives.ToggleButton.IsCheckedProperty,
 					new global::Microsoft.UI.Xaml.Data.Binding 
@@ -325,19 +325,19 @@ namespace HotspotObserver.Ubuntu
 						Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
 					}
 				);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.Controls.TextBlock.ForegroundProperty,(object)(string)"TextFillColorSecondaryBrush",isImplicit:true, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.Controls.TextBlock.ForegroundProperty,(object)(string)"TextFillColorSecondaryBrush",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
 			internal void egu(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
 				this.__that._component_93 = __p1;
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isImplicit:false, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
 			internal void egv(global::Microsoft.UI.Xaml.Controls.CheckBox __p1) {
 				this.__that._component_94 = __p1;
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"BinaryOptionCheckBoxStyle",isImplicit:false, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"BinaryOptionCheckBoxStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				// Two-way binding for forced Wi-Fi scans; it can be edited only while Wi-Fi
 				// scanning is on.
 				__p1.SetBinding (
@@ -373,13 +373,13 @@ namespace HotspotObserver.Ubuntu
 						Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
 					}
 				);
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.Controls.TextBlock.ForegroundProperty,(object)(string)"TextFillColorSecondaryBrush",isImplicit:true, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.Controls.TextBlock.ForegroundProperty,(object)(string)"TextFillColorSecondaryBrush",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
 			internal void egx(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
 				this.__that._component_96 = __p1;
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isImplicit:false, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
@@ -390,7 +390,7 @@ namespace HotspotObserver.Ubuntu
 				// reached only through their _component fields.
 				ebd.__nameScope.RegisterName("AccessibleWiFiOnlyCheckBox", __p1);
 				this.__that.AccessibleWiFiOnlyCheckBox = __p1;
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"BinaryOptionCheckBoxStyle",isImplicit:false, isThemeResourceExtension:false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"BinaryOptionCheckBoxStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				// Two-way binding to ObserveAccessibleWiFiOnly. Unlike the other options, the name
 				// has no Option suffix, so search by the exact name when renaming.
 				__p1.SetBinding (

@@ -178,7 +178,7 @@ namespace HotspotObserver.Ubuntu
 			internal void ApplySplitterBorder(Border border)
 			{
 				__that._component_11 = border;
-				ResourceResolverSingleton.Instance.ApplyResource(border, FrameworkElement.BackgroundProperty, "SystemControlForegroundBaseLowBrush", true, false, GlobalStaticResources.__ParseContext_);
+				ResourceResolverSingleton.Instance.ApplyResource(border, Border.BackgroundProperty, "SystemControlForegroundBaseLowBrush", true, false, GlobalStaticResources.__ParseContext_);
 				Complete(border);
 			}
 

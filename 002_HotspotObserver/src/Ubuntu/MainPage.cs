@@ -4,7 +4,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
-using HotspotObserver.Core;
 using HotspotObserver.Linux;
 
 namespace HotspotObserver.Ubuntu;
@@ -59,7 +58,7 @@ public sealed partial class MainPage : Page
 		_workspace.Append(new ActivityLogEntry {
 			Timestamp = DateTimeOffset.UtcNow, Message = summary,
 			LocationId = _workspace.Locations.VisitId == locationVisit ? locationId : "",
-			Kind = attached is null ? null : WirelessDeviceKind.Transceiver,
+			Kind = attached is null ? null : WirelessDeviceKind.WiFiNetwork,
 			HotspotName = attached?.Name, HotspotAddress = attached?.Bssid,
 			Activity = ActivityLogDeviceActivity.Unknown
 		});

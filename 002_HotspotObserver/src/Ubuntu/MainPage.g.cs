@@ -100,7 +100,7 @@ namespace HotspotObserver.Ubuntu
             {
                 HorizontalContentAlignment = HorizontalAlignment.Stretch,
                 ItemContainerStyle = containerStyle,
-                ItemTemplate = new DataTemplate(BuildActivityLogRelatedIdItem),
+                ItemTemplate = PageTemplate(BuildActivityLogRelatedIdItem),
             };
             relatedIds.SetBinding(ItemsControl.ItemsSourceProperty, ItemBinding("RelatedIds", BindingMode.OneWay));
             relatedIds.SetBinding(UIElement.VisibilityProperty, ItemBinding("RelatedIdsVisibility", BindingMode.OneWay));
@@ -252,26 +252,6 @@ namespace HotspotObserver.Ubuntu
         private static Binding ItemSelfBinding()
         {
             return new Binding { Mode = BindingMode.OneTime };
-        }
-
-        private Binding LocalizedTextBinding(string path)
-        {
-            return new Binding
-            {
-                Path = new PropertyPath(path),
-                Mode = BindingMode.OneWay,
-                Converter = (IValueConverter)FindPageResource("LocalizedText"),
-            };
-        }
-
-        private Binding LocalizedStringBinding(string key)
-        {
-            return new Binding
-            {
-                Path = new PropertyPath("[" + key + "]"),
-                Source = FindPageResource("LocalizedStrings"),
-                Mode = BindingMode.OneWay,
-            };
         }
 
         private object FindPageResource(string key)

@@ -3,7 +3,6 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Media;
-using HotspotObserver.Reporting;
 
 namespace HotspotObserver.Ubuntu
 {
@@ -15,16 +14,6 @@ namespace HotspotObserver.Ubuntu
 		{
 			var resources = Application.Current?.Resources;
 			return resources != null && resources.TryGetValue(key, out var value) ? value : null;
-		}
-
-		private static Binding CreateLocalizedBinding(string key)
-		{
-			return new Binding
-			{
-				Path = new PropertyPath(key),
-				Source = FindAppResource(LocalizedStringsKey),
-				Mode = BindingMode.OneTime
-			};
 		}
 
 		private static void ApplyStyle(FrameworkElement element, string styleKey)
@@ -55,7 +44,6 @@ namespace HotspotObserver.Ubuntu
 		{
 			ClearProfileSearchButton = button;
 			button.SetBinding(ToolTipService.ToolTipProperty, CreateLocalizedBinding("[Se0d61a589fa5c232]"));
-			button.Click += OnClearProfileSearchClick;
 		}
 
 		private void SetUpProfileSearchHost(Grid grid)
@@ -66,7 +54,6 @@ namespace HotspotObserver.Ubuntu
 		private void SetUpProfilesList(ListView listView)
 		{
 			ProfilesList = listView;
-			listView.SelectionChanged += OnProfilesListSelectionChanged;
 		}
 
 		private void SetUpProfilesListRefreshHost(Grid grid)
@@ -77,14 +64,6 @@ namespace HotspotObserver.Ubuntu
 		private void SetUpProfileDetailsPanel(ProfileDetailsView detailsView)
 		{
 			ProfileDetailsPanel = detailsView;
-			detailsView.ProfileProfileClicked += OnProfileProfileClicked;
-			detailsView.ProfileLogClicked += OnProfileLogClicked;
-			detailsView.ReobserveProfileLinkClicked += OnReobserveProfileLinkClicked;
-			detailsView.ProfileAddressProfileClicked += OnProfileAddressProfileClicked;
-			detailsView.ProfileAddressLogClicked += OnProfileAddressLogClicked;
-			detailsView.ReobserveProfileAddressClicked += OnReobserveProfileAddressClicked;
-			detailsView.ViewItemStatisticsClicked += OnViewItemStatisticsClicked;
-			detailsView.DeleteProfileClicked += OnDeleteProfileClicked;
 		}
 
 		private void SetUpProfileItemsHost(ResponsiveColumnsPanel panel)
@@ -103,8 +82,6 @@ namespace HotspotObserver.Ubuntu
 		{
 			ProfileTransferActions = transferActions;
 			Grid.SetRow(transferActions, 2);
-			transferActions.ExportRequested += OnProfilesExportRequested;
-			transferActions.CopyRequested += OnProfilesCopyRequested;
 		}
 
 		private void SetUpProfilesTab(TabViewItem tab)
@@ -148,7 +125,6 @@ namespace HotspotObserver.Ubuntu
 		private void SetUpLanguagePicker(ComboBox picker)
 		{
 			LanguagePicker = picker;
-			picker.DropDownOpened += OnLanguagePickerDropDownOpened;
 			picker.SetBinding(ComboBox.HeaderProperty, CreateLocalizedBinding("[Sb8352b44a588721c]"));
 			picker.SetBinding(ComboBox.ItemsSourceProperty, new Binding { Path = new PropertyPath("LanguageOptions") });
 			picker.SetBinding(ComboBox.SelectedItemProperty, new Binding { Path = new PropertyPath("SelectedLanguage"), Mode = BindingMode.TwoWay });
@@ -167,7 +143,6 @@ namespace HotspotObserver.Ubuntu
 		private void SetUpWindowsLanguageSettingsLink(HyperlinkButton link)
 		{
 			WindowsLanguageSettingsLink = link;
-			link.Click += OnWindowsLanguageSettingsClick;
 			ApplyStyle(link, "InlineHyperlinkButtonStyle");
 		}
 
@@ -178,7 +153,6 @@ namespace HotspotObserver.Ubuntu
 
 		private void SetUpSecondSectionButton(Button button)
 		{
-			button.Click += OnToolsSectionButtonClick;
 		}
 
 		private void SetUpSecondSectionDescription(TextBlock description)

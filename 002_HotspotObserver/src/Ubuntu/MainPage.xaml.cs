@@ -9,12 +9,7 @@ using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Animation;
 using System.Collections.ObjectModel;
 using UiXaml = Microsoft.UI.Xaml;
-using HotspotObserver.Core;
-using HotspotObserver.Core.Diagnostics;
-using HotspotObserver.Core.Localization;
-using HotspotObserver.Core.Model;
 using HotspotObserver.Linux;
-using HotspotObserver.Shared;
 using System.ComponentModel;
 
 namespace HotspotObserver.Ubuntu
@@ -77,7 +72,7 @@ namespace HotspotObserver.Ubuntu
         private readonly PropertyChangedSubscriptionTracker<ProfileItem> _profileSubscriptions;
         private readonly PropertyChangedSubscriptionTracker<ActivityLogDeviceItem> _groupSubscriptions;
         private bool _applyingPresentation;
-        private WirelessDeviceKind _profileKind = WirelessDeviceKind.Wifi;
+        private WirelessDeviceKind _profileKind = WirelessDeviceKind.WiFiNetwork;
         private ActivityLogDeviceItem? _selectedLogGroup;
         private string? _aboutUpdateStatus;
         private string? _readyUpdatePath;
@@ -161,7 +156,7 @@ namespace HotspotObserver.Ubuntu
             {
                 DeviceListItem c => (c.Kind, c.Name, c.Address),
                 ProfileItem p => (p.Kind, p.Name, p.Address),
-                ActivityLogDeviceItem g => (g.Name.StartsWith("Bluetooth:", StringComparison.Ordinal) ? WirelessDeviceKind.Bluetooth : WirelessDeviceKind.Wifi, g.Name, g.Address),
+                ActivityLogDeviceItem g => (g.Name.StartsWith("Bluetooth:", StringComparison.Ordinal) ? WirelessDeviceKind.Bluetooth : WirelessDeviceKind.WiFiNetwork, g.Name, g.Address),
                 ActivityLogRelatedIdItem i => (i.Kind, i.Key, i.Key),
                 ActivityLogDisplayItem { Source.Kind: { } kind } display => (kind, display.Source.HotspotName ?? "", display.Source.HotspotAddress ?? ""),
                 _ => null

@@ -10,7 +10,7 @@ namespace HotspotObserver.Ubuntu
 		{
 			partial class __PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ1_GriΞ0_GriΞ0_LisVie_IteTemΞ0_DatTem
 			{
-				public global::Microsoft.UI.Xaml.UIElement Build(object __ResourceOwner_1, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings)
+				public global::Microsoft.UI.Xaml.UIElement Build(object __ResourceOwner_1, global::Uno.UI.TemplateMaterializationSettings __settings)
 				{
 					__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ1_GriΞ0_GriΞ0_LisVie_IteTemΞ0_DatTem __that = this;
 					this.__ResourceOwner_1 = __ResourceOwner_1;
@@ -52,7 +52,7 @@ namespace HotspotObserver.Ubuntu
 								Children =
 								{
 									// Initializing HorizontalFlowPanel
-									global::HotspotObserver.Ubuntu.GlobalStaticResources.__PreserveProperties(MainPage_dec071949c7d0832876d5bc1f86d4aadXamlApplyExtensions.MainPage_dec071949c7d0832876d5bc1f86d4aad_XamlApply(new global::HotspotObserver.Ubuntu.HorizontalFlowPanel
+									global::HotspotObserver.Ubuntu.GlobalStaticResources.__PreserveProperties(MainPage_dec071949c7d0832876d5bc1f86d4aadXamlApplyExtensions.MainPage_dec071949c7d0832876d5bc1f86d4aad_XamlApply(new global::HotspotObserver.HorizontalFlowPanel
 									{
 										IsParsing = true,
 										Spacing = 4,
@@ -70,7 +70,7 @@ namespace HotspotObserver.Ubuntu
 												__that._component_0 = __p1;
 												__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 													Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-												}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_1(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "PrimaryIdentityDisplay" })));
+												}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_1(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "PrimaryIdentityDisplay" })));
 
 												global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "ms-appx:///MainPage.xaml");
 												__p1.CreationComplete();
@@ -109,7 +109,7 @@ namespace HotspotObserver.Ubuntu
 														});
 														__p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.TagProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 															Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneTime
-														}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_2(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, (string[])null)));
+														}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_2(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, (string[])null)));
 														global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty, "InlineHyperlinkButtonStyle", isThemeResourceExtension: false, isHotReloadSupported: false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 														__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ToolTipService.ToolTipProperty, new global::Microsoft.UI.Xaml.Data.Binding{
 															Path = (global::Microsoft.UI.Xaml.PropertyPath)"[S171bf2a0924f8562]",
@@ -149,7 +149,7 @@ namespace HotspotObserver.Ubuntu
 														});
 														__p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.TagProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 															Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneTime
-														}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_3(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, (string[])null)));
+														}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_3(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, (string[])null)));
 														global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty, "InlineHyperlinkButtonStyle", isThemeResourceExtension: false, isHotReloadSupported: false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 														__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ToolTipService.ToolTipProperty, new global::Microsoft.UI.Xaml.Data.Binding{
 															Path = (global::Microsoft.UI.Xaml.PropertyPath)"[S311c95e3fd4be516]",
@@ -189,7 +189,7 @@ namespace HotspotObserver.Ubuntu
 														});
 														__p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.TagProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 															Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneTime
-														}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_4(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, (string[])null)));
+														}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_4(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, (string[])null)));
 														global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty, "InlineHyperlinkButtonStyle", isThemeResourceExtension: false, isHotReloadSupported: false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 														__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ToolTipService.ToolTipProperty, new global::Microsoft.UI.Xaml.Data.Binding{
 															Path = (global::Microsoft.UI.Xaml.PropertyPath)"[S8bde46cd654ea159]",
@@ -220,20 +220,20 @@ namespace HotspotObserver.Ubuntu
 												__that._component_4 = __p1;
 												__p1.SetBinding(global::Microsoft.UI.Xaml.UIElement.VisibilityProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 													Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-												}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_5(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "PrimaryIdentityLinkVisibility" })));
+												}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_5(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "PrimaryIdentityLinkVisibility" })));
 
 												global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "ms-appx:///MainPage.xaml");
 												__p1.CreationComplete();
 											}))
 										}
-									}, (global::HotspotObserver.Ubuntu.HorizontalFlowPanel __p1) =>
+									}, (global::HotspotObserver.HorizontalFlowPanel __p1) =>
 									{
 										global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "ms-appx:///MainPage.xaml");
 										__p1.CreationComplete();
 									})),
 
 									// Initializing HorizontalFlowPanel
-									global::HotspotObserver.Ubuntu.GlobalStaticResources.__PreserveProperties(MainPage_dec071949c7d0832876d5bc1f86d4aadXamlApplyExtensions.MainPage_dec071949c7d0832876d5bc1f86d4aad_XamlApply(new global::HotspotObserver.Ubuntu.HorizontalFlowPanel
+									global::HotspotObserver.Ubuntu.GlobalStaticResources.__PreserveProperties(MainPage_dec071949c7d0832876d5bc1f86d4aadXamlApplyExtensions.MainPage_dec071949c7d0832876d5bc1f86d4aad_XamlApply(new global::HotspotObserver.HorizontalFlowPanel
 									{
 										IsParsing = true,
 										Spacing = 4,
@@ -251,7 +251,7 @@ namespace HotspotObserver.Ubuntu
 												__that._component_5 = __p1;
 												__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 													Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-												}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_6(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "DeviceIDDisplay" })));
+												}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_6(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "DeviceIDDisplay" })));
 
 												global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "ms-appx:///MainPage.xaml");
 												__p1.CreationComplete();
@@ -290,7 +290,7 @@ namespace HotspotObserver.Ubuntu
 														});
 														__p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.TagProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 															Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneTime
-														}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_7(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, (string[])null)));
+														}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_7(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, (string[])null)));
 														global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty, "InlineHyperlinkButtonStyle", isThemeResourceExtension: false, isHotReloadSupported: false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 														__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ToolTipService.ToolTipProperty, new global::Microsoft.UI.Xaml.Data.Binding{
 															Path = (global::Microsoft.UI.Xaml.PropertyPath)"[Sa3bd302eb6d8b46e]",
@@ -330,7 +330,7 @@ namespace HotspotObserver.Ubuntu
 														});
 														__p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.TagProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 															Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneTime
-														}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_8(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, (string[])null)));
+														}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_8(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, (string[])null)));
 														global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty, "InlineHyperlinkButtonStyle", isThemeResourceExtension: false, isHotReloadSupported: false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 														__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ToolTipService.ToolTipProperty, new global::Microsoft.UI.Xaml.Data.Binding{
 															Path = (global::Microsoft.UI.Xaml.PropertyPath)"[Se3f649c5cf453209]",
@@ -370,7 +370,7 @@ namespace HotspotObserver.Ubuntu
 														});
 														__p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.TagProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 															Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneTime
-														}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_9(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, (string[])null)));
+														}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_9(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, (string[])null)));
 														global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty, "InlineHyperlinkButtonStyle", isThemeResourceExtension: false, isHotReloadSupported: false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 														__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ToolTipService.ToolTipProperty, new global::Microsoft.UI.Xaml.Data.Binding{
 															Path = (global::Microsoft.UI.Xaml.PropertyPath)"[Sf80102bce339a1d7]",
@@ -402,14 +402,14 @@ namespace HotspotObserver.Ubuntu
 												__p1.CreationComplete();
 											}))
 										}
-									}, (global::HotspotObserver.Ubuntu.HorizontalFlowPanel __p1) =>
+									}, (global::HotspotObserver.HorizontalFlowPanel __p1) =>
 									{
 										global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "ms-appx:///MainPage.xaml");
 										__p1.CreationComplete();
 									})),
 
 									// Initializing HorizontalFlowPanel
-									global::HotspotObserver.Ubuntu.GlobalStaticResources.__PreserveProperties(MainPage_dec071949c7d0832876d5bc1f86d4aadXamlApplyExtensions.MainPage_dec071949c7d0832876d5bc1f86d4aad_XamlApply(new global::HotspotObserver.Ubuntu.HorizontalFlowPanel
+									global::HotspotObserver.Ubuntu.GlobalStaticResources.__PreserveProperties(MainPage_dec071949c7d0832876d5bc1f86d4aadXamlApplyExtensions.MainPage_dec071949c7d0832876d5bc1f86d4aad_XamlApply(new global::HotspotObserver.HorizontalFlowPanel
 									{
 										IsParsing = true,
 										Spacing = 0,
@@ -449,7 +449,7 @@ namespace HotspotObserver.Ubuntu
 												});
 												__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.TextBlock.ForegroundProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 													Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-												}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_10(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "NetworkOnlineCategoryBrush" })));
+												}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_10(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "NetworkOnlineCategoryBrush" })));
 
 												global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "ms-appx:///MainPage.xaml");
 												__p1.CreationComplete();
@@ -489,25 +489,25 @@ namespace HotspotObserver.Ubuntu
 												});
 												__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.TextBlock.ForegroundProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 													Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-												}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_11(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "NetworkObservedCategoryBrush" })));
+												}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_11(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "NetworkObservedCategoryBrush" })));
 
 												global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "ms-appx:///MainPage.xaml");
 												__p1.CreationComplete();
 											}))
 										}
-									}, (global::HotspotObserver.Ubuntu.HorizontalFlowPanel __p1) =>
+									}, (global::HotspotObserver.HorizontalFlowPanel __p1) =>
 									{
 										__that._component_11 = __p1;
 										__p1.SetBinding(global::Microsoft.UI.Xaml.UIElement.VisibilityProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 											Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-										}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_12(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "NetworkCategoryVisibility" })));
+										}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_12(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "NetworkCategoryVisibility" })));
 
 										global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "ms-appx:///MainPage.xaml");
 										__p1.CreationComplete();
 									})),
 
 									// Initializing HorizontalFlowPanel
-									global::HotspotObserver.Ubuntu.GlobalStaticResources.__PreserveProperties(MainPage_dec071949c7d0832876d5bc1f86d4aadXamlApplyExtensions.MainPage_dec071949c7d0832876d5bc1f86d4aad_XamlApply(new global::HotspotObserver.Ubuntu.HorizontalFlowPanel
+									global::HotspotObserver.Ubuntu.GlobalStaticResources.__PreserveProperties(MainPage_dec071949c7d0832876d5bc1f86d4aadXamlApplyExtensions.MainPage_dec071949c7d0832876d5bc1f86d4aad_XamlApply(new global::HotspotObserver.HorizontalFlowPanel
 									{
 										IsParsing = true,
 										Spacing = 0,
@@ -547,7 +547,7 @@ namespace HotspotObserver.Ubuntu
 												});
 												__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.TextBlock.ForegroundProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 													Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-												}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_13(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "DeviceOnlineCategoryBrush" })));
+												}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_13(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "DeviceOnlineCategoryBrush" })));
 
 												global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "ms-appx:///MainPage.xaml");
 												__p1.CreationComplete();
@@ -587,13 +587,13 @@ namespace HotspotObserver.Ubuntu
 												});
 												__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.TextBlock.ForegroundProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 													Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-												}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_14(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "DeviceObservedCategoryBrush" })));
+												}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_14(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "DeviceObservedCategoryBrush" })));
 
 												global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "ms-appx:///MainPage.xaml");
 												__p1.CreationComplete();
 											}))
 										}
-									}, (global::HotspotObserver.Ubuntu.HorizontalFlowPanel __p1) =>
+									}, (global::HotspotObserver.HorizontalFlowPanel __p1) =>
 									{
 										global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "ms-appx:///MainPage.xaml");
 										__p1.CreationComplete();
@@ -605,12 +605,12 @@ namespace HotspotObserver.Ubuntu
 										IsParsing = true,
 										HorizontalAlignment = global::Microsoft.UI.Xaml.HorizontalAlignment.Stretch,
 										HorizontalContentAlignment = global::Microsoft.UI.Xaml.HorizontalAlignment.Stretch,
-										Content = global::HotspotObserver.Ubuntu.GlobalStaticResources.__PreserveProperties(MainPage_dec071949c7d0832876d5bc1f86d4aadXamlApplyExtensions.MainPage_dec071949c7d0832876d5bc1f86d4aad_XamlApply(new global::HotspotObserver.Ubuntu.TechnicalDetailsView
+										Content = global::HotspotObserver.Ubuntu.GlobalStaticResources.__PreserveProperties(MainPage_dec071949c7d0832876d5bc1f86d4aadXamlApplyExtensions.MainPage_dec071949c7d0832876d5bc1f86d4aad_XamlApply(new global::HotspotObserver.TechnicalDetailsView
 										{
 											IsParsing = true
-										}, (global::HotspotObserver.Ubuntu.TechnicalDetailsView __p1) =>
+										}, (global::HotspotObserver.TechnicalDetailsView __p1) =>
 										{
-											__p1.SetBinding(global::HotspotObserver.Ubuntu.TechnicalDetailsView.DetailsProperty, new global::Microsoft.UI.Xaml.Data.Binding{
+											__p1.SetBinding(global::HotspotObserver.TechnicalDetailsView.DetailsProperty, new global::Microsoft.UI.Xaml.Data.Binding{
 												Path = (global::Microsoft.UI.Xaml.PropertyPath)"ServicesDisplay",
 												Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
 											});
@@ -623,9 +623,9 @@ namespace HotspotObserver.Ubuntu
 										__that._component_14 = __p1;
 										__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Expander.IsExpandedProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 											Mode = global::Microsoft.UI.Xaml.Data.BindingMode.TwoWay
-										}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_15(___item, out object ___value) ? (true, ___value) : (false, default(object))), new global::System.Action<object, object>((___ctx, __value) =>
+										}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_15(___item, out object ___value) ? (true, ___value) : (false, default(object))), new global::System.Action<object, object>((___ctx, __value) =>
 										{
-											if (___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item)
+											if (___ctx is global::HotspotObserver.DeviceListItem ___item)
 											{
 												TrySetInstance_xBind_15(___item, __value);
 											}
@@ -637,7 +637,7 @@ namespace HotspotObserver.Ubuntu
 										});
 										__p1.SetBinding(global::Microsoft.UI.Xaml.UIElement.VisibilityProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 											Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-										}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_16(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "ServicesVisibility" })));
+										}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_16(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "ServicesVisibility" })));
 
 										global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "ms-appx:///MainPage.xaml");
 										__p1.CreationComplete();
@@ -660,7 +660,7 @@ namespace HotspotObserver.Ubuntu
 										});
 										__p1.SetBinding(global::Microsoft.UI.Xaml.UIElement.VisibilityProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 											Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-										}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_17(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "NetworkPresenceVisibility" })));
+										}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_17(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "NetworkPresenceVisibility" })));
 
 										global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "ms-appx:///MainPage.xaml");
 										__p1.CreationComplete();
@@ -759,7 +759,7 @@ namespace HotspotObserver.Ubuntu
 								global::Microsoft.UI.Xaml.Controls.Grid.SetColumn(__p1, 0);
 								__p1.SetBinding(global::Microsoft.UI.Xaml.UIElement.VisibilityProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 									Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-								}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_18(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "RecommendationVisibility" })));
+								}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_18(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "RecommendationVisibility" })));
 								__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ToolTipService.ToolTipProperty, new global::Microsoft.UI.Xaml.Data.Binding{
 									Path = (global::Microsoft.UI.Xaml.PropertyPath)"RecommendationDescription",
 									Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay,
@@ -806,7 +806,7 @@ namespace HotspotObserver.Ubuntu
 												global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Shapes.Shape.FillProperty, "SystemControlHighlightAccentBrush", isThemeResourceExtension: true, isHotReloadSupported: false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 												__p1.SetBinding(global::Microsoft.UI.Xaml.UIElement.OpacityProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 													Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-												}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_19(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "SignalBar1Opacity" })));
+												}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_19(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "SignalBar1Opacity" })));
 
 												global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "ms-appx:///MainPage.xaml");
 												__p1.CreationComplete();
@@ -827,7 +827,7 @@ namespace HotspotObserver.Ubuntu
 												global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Shapes.Shape.FillProperty, "SystemControlHighlightAccentBrush", isThemeResourceExtension: true, isHotReloadSupported: false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 												__p1.SetBinding(global::Microsoft.UI.Xaml.UIElement.OpacityProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 													Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-												}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_20(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "SignalBar2Opacity" })));
+												}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_20(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "SignalBar2Opacity" })));
 
 												global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "ms-appx:///MainPage.xaml");
 												__p1.CreationComplete();
@@ -848,7 +848,7 @@ namespace HotspotObserver.Ubuntu
 												global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Shapes.Shape.FillProperty, "SystemControlHighlightAccentBrush", isThemeResourceExtension: true, isHotReloadSupported: false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 												__p1.SetBinding(global::Microsoft.UI.Xaml.UIElement.OpacityProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 													Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-												}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_21(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "SignalBar3Opacity" })));
+												}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_21(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "SignalBar3Opacity" })));
 
 												global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "ms-appx:///MainPage.xaml");
 												__p1.CreationComplete();
@@ -869,7 +869,7 @@ namespace HotspotObserver.Ubuntu
 												global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Shapes.Shape.FillProperty, "SystemControlHighlightAccentBrush", isThemeResourceExtension: true, isHotReloadSupported: false, global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 												__p1.SetBinding(global::Microsoft.UI.Xaml.UIElement.OpacityProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 													Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-												}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_22(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "SignalBar4Opacity" })));
+												}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_22(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "SignalBar4Opacity" })));
 
 												global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "ms-appx:///MainPage.xaml");
 												__p1.CreationComplete();
@@ -901,10 +901,10 @@ namespace HotspotObserver.Ubuntu
 										__that._component_23 = __p1;
 										__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.RangeBase.ValueProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 											Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-										}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_23(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "SignalMeterValue" })));
+										}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_23(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "SignalMeterValue" })));
 										__p1.SetBinding(global::Microsoft.UI.Xaml.UIElement.VisibilityProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 											Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-										}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_24(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "SignalMeterVisibility" })));
+										}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_24(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, new string[] { "SignalMeterVisibility" })));
 										__p1.SetBinding(global::Microsoft.UI.Xaml.Automation.AutomationProperties.NameProperty, new global::Microsoft.UI.Xaml.Data.Binding{
 											Path = (global::Microsoft.UI.Xaml.PropertyPath)"SignalDisplay",
 											Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay,
@@ -955,7 +955,7 @@ namespace HotspotObserver.Ubuntu
 							})),
 
 							// Initializing HorizontalFlowPanel
-							global::HotspotObserver.Ubuntu.GlobalStaticResources.__PreserveProperties(MainPage_dec071949c7d0832876d5bc1f86d4aadXamlApplyExtensions.MainPage_dec071949c7d0832876d5bc1f86d4aad_XamlApply(new global::HotspotObserver.Ubuntu.HorizontalFlowPanel
+							global::HotspotObserver.Ubuntu.GlobalStaticResources.__PreserveProperties(MainPage_dec071949c7d0832876d5bc1f86d4aadXamlApplyExtensions.MainPage_dec071949c7d0832876d5bc1f86d4aad_XamlApply(new global::HotspotObserver.HorizontalFlowPanel
 							{
 								IsParsing = true,
 								Spacing = 8,
@@ -1014,7 +1014,7 @@ namespace HotspotObserver.Ubuntu
 										__that._component_25 = __p1;
 										__p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.TagProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{
 											Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneTime
-										}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.Ubuntu.DeviceListItem ___item && TryGetInstance_xBind_25(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, (string[])null)));
+										}, ___b => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, (object)null, new global::System.Func<object, (bool, object)>(___ctx => ___ctx is global::HotspotObserver.DeviceListItem ___item && TryGetInstance_xBind_25(___item, out object ___value) ? (true, ___value) : (false, default(object))), (global::System.Action<object, object>)null, (string[])null)));
 										__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ToolTipService.ToolTipProperty, new global::Microsoft.UI.Xaml.Data.Binding{
 											Path = (global::Microsoft.UI.Xaml.PropertyPath)"[S3ba2fe4914489004]",
 											Source = global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("LocalizedStrings", typeof(object), global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_),
@@ -1173,7 +1173,7 @@ namespace HotspotObserver.Ubuntu
 										__p1.CreationComplete();
 									}))
 								}
-							}, (global::HotspotObserver.Ubuntu.HorizontalFlowPanel __p1) =>
+							}, (global::HotspotObserver.HorizontalFlowPanel __p1) =>
 							{
 								global::Microsoft.UI.Xaml.Controls.Grid.SetColumn(__p1, 3);
 

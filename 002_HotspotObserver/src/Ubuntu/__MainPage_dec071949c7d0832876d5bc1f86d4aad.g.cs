@@ -211,28 +211,28 @@ namespace HotspotObserver.Ubuntu
                     global::Uno.UI.Xaml.BindingHelper.SuspendXBind(this._component_11);
                 }
 
-                private static bool TryGetInstance_xBind_26(global::HotspotObserver.Ubuntu.ActivityLogDisplayItem ___tctx, out object o)
+                private static bool TryGetInstance_xBind_26(global::HotspotObserver.ActivityLogDisplayItem ___tctx, out object o)
                 {
                     o = null;
                     o = ___tctx.ForegroundBrush;
                     return true;
                 }
 
-                private static bool TryGetInstance_xBind_27(global::HotspotObserver.Ubuntu.ActivityLogDisplayItem ___tctx, out object o)
+                private static bool TryGetInstance_xBind_27(global::HotspotObserver.ActivityLogDisplayItem ___tctx, out object o)
                 {
                     o = null;
                     o = ___tctx.NetworkKey;
                     return true;
                 }
 
-                private static bool TryGetInstance_xBind_28(global::HotspotObserver.Ubuntu.ActivityLogDisplayItem ___tctx, out object o)
+                private static bool TryGetInstance_xBind_28(global::HotspotObserver.ActivityLogDisplayItem ___tctx, out object o)
                 {
                     o = null;
                     o = ___tctx.HasNetworkLink;
                     return true;
                 }
 
-                private static bool TryGetInstance_xBind_29(global::HotspotObserver.Ubuntu.ActivityLogDisplayItem ___tctx, out object o)
+                private static bool TryGetInstance_xBind_29(global::HotspotObserver.ActivityLogDisplayItem ___tctx, out object o)
                 {
                     o = null;
                     o = ___tctx.HasDeviceLink;

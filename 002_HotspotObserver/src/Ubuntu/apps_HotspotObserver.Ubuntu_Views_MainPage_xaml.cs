@@ -15,7 +15,7 @@ namespace HotspotObserver.Ubuntu
             /// element is clamped into the last column and overlaps its neighbour.
             /// </summary>
             internal void dqi(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
-                global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.UIElement)__p1, 1);
+                global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.FrameworkElement)__p1, 1);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S15da1af3ff704f8c]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				// Sets the base URI before CreationComplete, so relative resource paths resolve
 				// against this page while the element is still being set up. Every element in this
@@ -39,7 +39,7 @@ namespace HotspotObserver.Ubuntu
             /// resource as the other labels, but under its own key.
             /// </summary>
             internal void dql(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
-                global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.UIElement)__p1, 1);
+                global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.FrameworkElement)__p1, 1);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S9b7123eec00398cd]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             internal void dqm(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
@@ -51,7 +51,7 @@ namespace HotspotObserver.Ubuntu
             /// binding has nothing to show, and no exception reaches this code.
             /// </summary>
             internal void dqo(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
-                global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.UIElement)__p1, 1);
+                global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.FrameworkElement)__p1, 1);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S82d8473879374e4c]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             internal void dqp(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
@@ -88,7 +88,7 @@ namespace HotspotObserver.Ubuntu
             /// Localized label in column 1 that sits beside the section that follows.
             /// </summary>
             internal void dqv(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
-                global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.UIElement)__p1, 1);
+                global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.FrameworkElement)__p1, 1);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S7ce3a4aac562b038]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             internal void dqw(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
@@ -99,7 +99,7 @@ namespace HotspotObserver.Ubuntu
             /// Custom responsive panel. It is handled here exactly like the built-in panels: it
             /// gets only the base URI and then completion.
             /// </summary>
-            internal void dqy(global::ResponsiveColumnsPanel __p1) {
+            internal void dqy(global::HotspotObserver.ResponsiveColumnsPanel __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             internal void dqz(global::Microsoft.UI.Xaml.Controls.StackPanel __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
@@ -107,7 +107,7 @@ namespace HotspotObserver.Ubuntu
             /// Label for the scan-interval row, placed in column 1.
             /// </summary>
             internal void dra(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
-                global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.UIElement)__p1, 1);
+                global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.FrameworkElement)__p1, 1);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S9b47b6b06f53da8c]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             internal void drb(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
@@ -124,13 +124,13 @@ namespace HotspotObserver.Ubuntu
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.ItemsControl.ItemsSourceProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("ScanIntervalOptions")}); 
 				((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.Primitives.Selector.SelectedValueProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("ScanIntervalSeconds"), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.TwoWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void drd(global::ResponsiveColumnsPanel __p1) {
+            internal void drd(global::HotspotObserver.ResponsiveColumnsPanel __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// Label for the volatility-threshold row, placed in column 1.
             /// </summary>
             internal void dre(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
-                global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.UIElement)__p1, 1);
+                global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.FrameworkElement)__p1, 1);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S9031bb7471c9244d]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             internal void drf(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
@@ -145,13 +145,13 @@ namespace HotspotObserver.Ubuntu
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.ItemsControl.ItemsSourceProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("VolatileThresholdOptions")}); 
 				((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.Primitives.Selector.SelectedValueProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("VolatileThresholdSeconds"), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.TwoWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void drh(global::ResponsiveColumnsPanel __p1) {
+            internal void drh(global::HotspotObserver.ResponsiveColumnsPanel __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// Label for the reliable-presence row, placed in column 1.
             /// </summary>
             internal void dri(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
-                global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.UIElement)__p1, 1);
+                global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.FrameworkElement)__p1, 1);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S7da5917c5ef048f0]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             internal void drj(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
@@ -165,7 +165,7 @@ namespace HotspotObserver.Ubuntu
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.ItemsControl.ItemsSourceProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("ReliablePresenceOptions")}); 
 				((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.Primitives.Selector.SelectedValueProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("ReliablePresenceSeconds"), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.TwoWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void drl(global::ResponsiveColumnsPanel __p1) {
+            internal void drl(global::HotspotObserver.ResponsiveColumnsPanel __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             internal void drm(global::Microsoft.UI.Xaml.Controls.StackPanel __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
@@ -173,7 +173,7 @@ namespace HotspotObserver.Ubuntu
             /// Label for the ignored-event filter row, placed in column 1.
             /// </summary>
             internal void drn(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
-                global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.UIElement)__p1, 1);
+                global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.FrameworkElement)__p1, 1);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S9f364cdace0bd176]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             internal void dro(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
@@ -187,13 +187,13 @@ namespace HotspotObserver.Ubuntu
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.ItemsControl.ItemsSourceProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("IgnoredEventFilterOptions")}); 
 				((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.Primitives.Selector.SelectedValueProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("IgnoredEventFilterMode"), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.TwoWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void drq(global::ResponsiveColumnsPanel __p1) {
+            internal void drq(global::HotspotObserver.ResponsiveColumnsPanel __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// Label for the activity-log retention row, placed in column 1.
             /// </summary>
             internal void drr(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
-                global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.UIElement)__p1, 1);
+                global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.FrameworkElement)__p1, 1);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S47f0c85b8a5f284c]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             internal void drs(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
@@ -207,25 +207,25 @@ namespace HotspotObserver.Ubuntu
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.ItemsControl.ItemsSourceProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("ActivityLogRetentionOptions")}); 
 				((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.Primitives.Selector.SelectedValueProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("ActivityLogRetentionMinutes"), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.TwoWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void dru(global::ResponsiveColumnsPanel __p1) {
+            internal void dru(global::HotspotObserver.ResponsiveColumnsPanel __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// Label placed in column 1 and bound to its own localized key.
             /// </summary>
             internal void drv(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
-                global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.UIElement)__p1, 1);
+                global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.FrameworkElement)__p1, 1);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S1281041b2c5ad0b0]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             internal void drw(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void drx(global::ResponsiveColumnsPanel __p1) {
+            internal void drx(global::HotspotObserver.ResponsiveColumnsPanel __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// Final localized label in this group, placed in column 1. It is finished with the
             /// same base URI and completion steps as every other element in this class.
             /// </summary>
             internal void dry(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
-                global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.UIElement)__p1, 1);
+                global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.FrameworkElement)__p1, 1);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S19feab548ec546b4]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
         }

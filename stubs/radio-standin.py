@@ -3,7 +3,7 @@
 
 It is not NetworkManager or BlueZ: it exports only the objects and members Hotspot Observer
 calls, and everything it answers comes from a scenario file (JSON) that a tester edits and from
-the calls made. RequestScan and StartDiscovery re-read the file. Wi-Fi times use the boot clock,
+the calls made. GetDevices, RequestScan and StartDiscovery re-read the file. Wi-Fi times use the boot clock,
 as NetworkManager does (LastScan in ms, LastSeen in s).
 
 Scenario file shape:
@@ -92,6 +92,7 @@ class SavedConnection(dbus.service.Object):
         super().__init__(bus, path)
         self.path = path
         self.settings = settings
+        self.from_scenario = False
 
     @dbus.service.method(NM + ".Settings.Connection", out_signature="a{sa{sv}}")
     def GetSettings(self):
@@ -194,15 +195,26 @@ class Manager(PropertyObject):
                           "MaxBitrate": dbus.UInt32(point.get("max_bitrate", 54000)), "Mode": dbus.UInt32(2)})
             if seen_now and point.get("seen", True):
                 props["LastSeen"] = dbus.Int32(now_s)
-        for saved in data.get("saved_connections", []):
-            key = saved.get("uuid") or saved["id"]
-            if key not in self.connections:
-                self.add_connection(self.profile_settings(saved))
+        # Saved profiles follow the scenario (added, changed, removed); profiles made by
+        # AddAndActivateConnection stay.
+        wanted_saved = {s["uuid"]: s for s in map(self.with_uuid, data.get("saved_connections", []))}
+        for key in [k for k, c in self.connections.items() if c.from_scenario and k not in wanted_saved]:
+            self.connections.pop(key).remove_from_connection()
+        for key, saved in wanted_saved.items():
+            if key in self.connections:
+                self.connections[key].settings = self.profile_settings(saved)
+            else:
+                self.add_connection(self.profile_settings(saved)).from_scenario = True
         self.refresh_available()
 
     @staticmethod
+    def with_uuid(saved):
+        # A profile without a uuid gets one derived from its id, so re-reading keeps it the same.
+        return dict(saved, uuid=saved.get("uuid") or str(uuid.uuid5(uuid.NAMESPACE_URL, saved["id"])))
+
+    @staticmethod
     def profile_settings(saved):
-        settings = {"connection": {"id": saved["id"], "uuid": saved.get("uuid") or str(uuid.uuid4()),
+        settings = {"connection": {"id": saved["id"], "uuid": saved["uuid"],
                                    "type": "802-11-wireless"},
                     "802-11-wireless": {"ssid": dbus.ByteArray(saved.get("ssid", saved["id"]).encode())}}
         if "autoconnect" in saved:
@@ -228,6 +240,8 @@ class Manager(PropertyObject):
 
     @dbus.service.method(NM, out_signature="ao")
     def GetDevices(self):
+        # Adapters come and go as the scenario file says, as hardware does, without a scan.
+        self.load()
         return dbus.Array([dbus.ObjectPath(d.path) for d in self.devices.values()], signature="o")
 
     @dbus.service.method(NM, out_signature="ao")

@@ -6,6 +6,7 @@
 #   --xvfb            run the app on a new Xvfb display (for machines without one)
 #   HOTSPOT_SCENARIO  scenario file (default: stubs/scenarios/default.json)
 #   HOTSPOT_DATA_HOME app data folder (default: the user's XDG data folder)
+#   HOTSPOT_BUILD     build folder (default: app/bin and app/obj)
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 root=$(dirname "$here")
@@ -17,12 +18,20 @@ cleanup() { for pid in "${pids[@]}"; do kill "$pid" 2>/dev/null || true; done; r
 trap cleanup EXIT
 wait_for() { for _ in $(seq 1 50); do grep -q "$2" "$1" 2>/dev/null && return 0; sleep 0.1; done; cat "$1" >&2; return 1; }
 
-dotnet build "$root/app/HotspotObserver.Ubuntu.csproj" -v q -nologo >"$run/build.log" 2>&1 || { cat "$run/build.log"; exit 1; }
+output="$root/app/bin/Debug/net10.0"
+build_options=()
+if [ -n "${HOTSPOT_BUILD:-}" ]; then
+    output="$HOTSPOT_BUILD/bin"
+    build_options=(--no-restore "-p:OutputPath=$HOTSPOT_BUILD/bin/" "-p:IntermediateOutputPath=$HOTSPOT_BUILD/obj/")
+fi
+dotnet build "$root/app/HotspotObserver.Ubuntu.csproj" -v q -nologo "${build_options[@]}" >"$run/build.log" 2>&1 || { cat "$run/build.log"; exit 1; }
 
 if [ "$xvfb" = 1 ]; then
-    Xvfb :47 -screen 0 1280x900x24 -nolisten tcp >"$run/xvfb.log" 2>&1 & pids+=($!)
-    export DISPLAY=:47
-    sleep 1
+    # -displayfd picks a free display number, so several runs can share a machine.
+    Xvfb -displayfd 3 -screen 0 1280x900x24 -nolisten tcp 3>"$run/display" >"$run/xvfb.log" 2>&1 & pids+=($!)
+    for _ in $(seq 1 50); do [ -s "$run/display" ] && break; sleep 0.1; done
+    export DISPLAY=":$(cat "$run/display")"
+    echo "DISPLAY=$DISPLAY"
 fi
 dbus-daemon --session --fork --address="unix:path=$run/system_bus" --print-address=1 --print-pid=1 >"$run/system" 
 export DBUS_SYSTEM_BUS_ADDRESS=$(sed -n 1p "$run/system"); pids+=($(sed -n 2p "$run/system"))
@@ -44,4 +53,4 @@ done
 [ -s "$run/feedback-server.py.port" ] && export HOTSPOT_OBSERVER_FEEDBACK_URL="http://127.0.0.1:$(cat "$run/feedback-server.py.port")"
 [ -n "${HOTSPOT_DATA_HOME:-}" ] && export XDG_DATA_HOME="$HOTSPOT_DATA_HOME"
 
-dotnet "$root/app/bin/Debug/net10.0/HotspotObserver.Ubuntu.dll" "$@"
+"$output/HotspotObserver.Ubuntu" "$@"

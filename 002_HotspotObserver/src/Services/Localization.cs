@@ -47,14 +47,4 @@ internal static class Localization
 
     /// <summary>Display text (possibly a format string) in the current language.</summary>
     internal static string Display(string text) => Text(text);
-
-    /// <summary>A time as its distance from now, e.g. "5 minutes ago".</summary>
-    internal static string RelativeTime(DateTimeOffset time)
-    {
-        var age = DateTimeOffset.Now - time;
-        return age.TotalMinutes < 1 ? Display("just now")
-            : age.TotalHours < 1 ? string.Format(CultureInfo.CurrentCulture, Display("{0} minutes ago"), (int)age.TotalMinutes)
-            : age.TotalDays < 1 ? string.Format(CultureInfo.CurrentCulture, Display("{0} hours ago"), (int)age.TotalHours)
-            : string.Format(CultureInfo.CurrentCulture, Display("{0} days ago"), (int)age.TotalDays);
-    }
 }

@@ -78,7 +78,8 @@ public sealed partial class StatisticsView
         ItemsRepeater Repeater(ObservableCollection<StatisticRow> rows, DataTemplate? template = null) => new() { ItemsSource = rows, ItemTemplate = template };
         DataTemplate Template(Func<UIElement> build) => MarkupHelper.CreateDataTemplate(this, (_, _) => build());
         Grid Host(Grid host, FrameworkElement view) { _refreshing.Add(RefreshingPanel.Wrap(host, view)); return host; }
-        T With<T>(T element, Action<T> initialize) where T : DependencyObject { initialize(element); return element; }
+        // The generated callbacks end with CreationComplete, which needs IsParsing set first.
+        T With<T>(T element, Action<T> initialize) where T : DependencyObject { if (element is FrameworkElement parsed) parsed.IsParsing = true; initialize(element); return element; }
         StackPanel Panel(Action<StackPanel>? initialize, params UIElement[] children)
         {
             var panel = new StackPanel { Spacing = 12 };
@@ -220,6 +221,7 @@ public sealed partial class StatisticsView
         Grid.SetRow(scroller, 1);
         root.Children.Add(scroller);
         Content = root;
+        IsParsing = true;
         content.InitializeContent(this);
         // Templates applied as static resources resolve against the view's own resources.
         HighlightsChart.ItemTemplate ??= (DataTemplate)Resources["HighlightTemplate"];

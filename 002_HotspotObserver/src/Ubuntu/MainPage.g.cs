@@ -146,15 +146,15 @@ namespace HotspotObserver.Ubuntu
                 Content = actionContent,
             };
             actionButton.SetBinding(FrameworkElement.TagProperty, ItemSelfBinding());
-            actionButton.SetBinding(UIElement.VisibilityProperty, ItemBinding("ActionButtonVisibility", BindingMode.OneTime));
+            actionButton.SetBinding(UIElement.VisibilityProperty, ItemBinding("StatisticsVisibility", BindingMode.OneTime));
             actionButton.Click += ActivityLogDeviceButton_Click;
             actionButton.SetBinding(AutomationProperties.NameProperty, LocalizedStringBinding("Sa656107e99c71dea"));
             actions.Children.Add(actionButton);
 
-            actions.Children.Add(CreateOptionCheckBox("\uE814", "Sddca9a57e6760d26", "Important", "ImportantVisibility", "ImportantToolTip"));
-            actions.Children.Add(CreateOptionCheckBox("\uE8BB", "S7d648f5b47f34afb", "Ignored", "IgnoredVisibility", "IgnoredToolTip"));
+            actions.Children.Add(CreateOptionCheckBox("\uE814", "Sddca9a57e6760d26", "Important", "PreferenceVisibility", "ImportantToolTip"));
+            actions.Children.Add(CreateOptionCheckBox("\uE8BB", "S7d648f5b47f34afb", "Ignored", "PreferenceVisibility", "IgnoredToolTip"));
 
-            actions.SetBinding(UIElement.VisibilityProperty, ItemBinding("ActionsVisibility", BindingMode.OneTime));
+            actions.SetBinding(UIElement.VisibilityProperty, ItemBinding("PreferenceVisibility", BindingMode.OneTime));
             columns.Children.Add(actions);
 
             return columns;

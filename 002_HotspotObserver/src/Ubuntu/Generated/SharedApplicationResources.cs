@@ -12,7 +12,7 @@ public sealed partial class GlobalStaticResources
     /// generator output for SharedApplicationResources.xaml does not call them and its
     /// BinaryOptionCheckBoxStyle template is empty. This joins them: their theme lookups use the
     /// application's parse context, and Apply puts the committed check box template into the
-    /// style (MainPage's static constructor calls it, before any option check box is built).
+    /// style (App calls it after InitializeComponent).
     /// </summary>
     internal static class ResourceDictionarySingleton__SharedApplicationResources_4b6e14005295bb02c1084797e8653429
     {
@@ -20,19 +20,15 @@ public sealed partial class GlobalStaticResources
 
         internal static void Apply(ResourceDictionary resources)
         {
+            // The loaded style is sealed, so an equal style with the committed template takes its key
+            // at this level and shadows the merged one.
             if (!resources.TryGetValue("BinaryOptionCheckBoxStyle", out var value) || value is not Style style) return;
-            foreach (var setter in style.Setters.OfType<Setter>().Where(s => s.Property == Control.TemplateProperty))
-                setter.Value = Uno.UI.Helpers.MarkupHelper.CreateControlTemplate(null, (owner, settings) =>
-                    new __SharedApplicationResources_4b6e14005295bb02c1084797e8653429.__ResDicΞ19_StyΞ4_Set_ValΞ0_ConTem().Build(owner, settings));
+            var template = Uno.UI.Helpers.MarkupHelper.CreateControlTemplate(null, (owner, settings) =>
+                new __SharedApplicationResources_4b6e14005295bb02c1084797e8653429.__ResDicΞ19_StyΞ4_Set_ValΞ0_ConTem().Build(owner, settings));
+            var joined = new Style(style.TargetType) { BasedOn = style.BasedOn };
+            foreach (var setter in style.Setters.OfType<Setter>())
+                joined.Setters.Add(new Setter(setter.Property, setter.Property == Control.TemplateProperty ? template : setter.Value));
+            resources["BinaryOptionCheckBoxStyle"] = joined;
         }
-    }
-}
-
-public sealed partial class MainPage
-{
-    static MainPage()
-    {
-        if (Application.Current is { } app)
-            GlobalStaticResources.ResourceDictionarySingleton__SharedApplicationResources_4b6e14005295bb02c1084797e8653429.Apply(app.Resources);
     }
 }

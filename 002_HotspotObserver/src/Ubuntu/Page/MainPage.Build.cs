@@ -65,6 +65,7 @@ public sealed partial class MainPage
     private void BuildPage()
     {
         NameScope.SetNameScope(this, __nameScope);
+        __nameScope.Owner = this;
         DataContext = this;
         var iw = new iw { __that = this, ebd = this };
         var gr = new gr();
@@ -157,7 +158,7 @@ public sealed partial class MainPage
     {
         var icon = TabIcon("\uE701");
         iw.ApplyVisibleHotspotsTabIcon(icon);
-        var tab = new TabViewItem { IconSource = icon };
+        var tab = new TabViewItem { IsParsing = true, IconSource = icon };
         var grid = NewGrid("a a * a");
         grid.Padding = new Thickness(12);
         grid.RowSpacing = 8;
@@ -202,7 +203,7 @@ public sealed partial class MainPage
         _channels.DeviceSelected += SelectChannelUsageInDevices;
         var channelPane = Add(_visiblePanes, Place(new ScrollViewer { Content = _channels }, 0, 1));
 
-        var actions = new DataTransferActions();
+        var actions = new DataTransferActions { IsParsing = true };
         iw.ApplyVisibleHotspotsDataTransferActions(actions);
         _visibleTransferActions = Add(grid, Place(actions, 3));
         tab.Content = grid;
@@ -236,16 +237,17 @@ public sealed partial class MainPage
         var log = Add(grid, NewGrid("a * a"));
         log.RowSpacing = 8;
         var search = Add(log, NewGrid("", "* a"));
-        var searchBox = new TextBox();
+        var searchBox = new TextBox { IsParsing = true };
         iw.ApplyActivityLogSearchTextBox(searchBox);
         Add(search, searchBox);
-        var clearIcon = new FontIcon { Glyph = "\uE711" };
+        var clearIcon = new FontIcon { IsParsing = true, Glyph = "\uE711" };
         iw.ApplyClearSearchIcon(clearIcon);
-        var clear = new Button { Content = clearIcon };
+        var clear = new Button { IsParsing = true, Content = clearIcon };
         iw.ApplyClearActivityLogSearchButton(clear);
         Add(search, Place(clear, 0, 1));
         var list = new ListView
         {
+            IsParsing = true,
             ItemsSource = _desktopEvents,
             SelectionMode = ListViewSelectionMode.None,
             ItemTemplate = Template((owner, settings) => new S.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ0_GriΞ1_LisVie_IteTemΞ0_DatTem().Build(this, settings)),
@@ -254,32 +256,33 @@ public sealed partial class MainPage
         list.Loading += ActivityLogListLoaded;
         iw.ApplyActivityLogList(list);
         Add(log, list);
-        var actions = new HorizontalFlowPanel { Spacing = 8 };
-        _activityLogTransferActions = new DataTransferActions();
+        var actions = new HorizontalFlowPanel { IsParsing = true, Spacing = 8 };
+        _activityLogTransferActions = new DataTransferActions { IsParsing = true };
         iw.ApplyActivityLogDataTransferActions(_activityLogTransferActions);
         Add(actions, _activityLogTransferActions);
-        var firstIcon = new FontIcon { Glyph = "\uE74D" };
+        var firstIcon = new FontIcon { IsParsing = true, Glyph = "\uE74D" };
         iw.ApplyFirstActionIcon(firstIcon);
-        var first = new Button { Content = firstIcon };
+        var first = new Button { IsParsing = true, Content = firstIcon };
         iw.ApplyFirstActionButton(first);
         Add(actions, first);
         Add(actions, new AppBarSeparator());
-        var secondIcon = new FontIcon { Glyph = "\uE74B" };
+        var secondIcon = new FontIcon { IsParsing = true, Glyph = "\uE74B" };
         iw.ApplySecondActionIcon(secondIcon);
-        var second = new Button { Content = secondIcon };
+        var second = new Button { IsParsing = true, Content = secondIcon };
         iw.ApplySecondActionButton(second);
         Add(actions, second);
         iw.ApplyActivityLogActions(actions);
         Add(log, actions);
 
-        var splitter = new ResizeGripGrid { Width = 8, Background = new SolidColorBrush(Microsoft.UI.Colors.Transparent) };
-        var line = new Border { Width = 1, HorizontalAlignment = HorizontalAlignment.Center };
+        var splitter = new ResizeGripGrid { IsParsing = true, Width = 8, Background = new SolidColorBrush(Microsoft.UI.Colors.Transparent) };
+        var line = new Border { IsParsing = true, Width = 1, HorizontalAlignment = HorizontalAlignment.Center };
         iw.ApplySplitterBorder(line);
         splitter.Children.Add(line);
         iw.ApplyActivityLogSplitter(splitter);
         Add(grid, splitter);
 
         var pane = NewGrid("a a * a");
+        pane.IsParsing = true;
         pane.RowSpacing = 8;
         var groups = new TabView { IsAddTabButtonVisible = false, TabWidthMode = TabViewWidthMode.SizeToContent };
         InitializeActivityLogGroupingTabs(groups);
@@ -327,6 +330,7 @@ public sealed partial class MainPage
         var icon = TabIcon(glyph);
         applyIcon(icon);
         var tab = new TabViewItem { IconSource = icon, IsClosable = false, Tag = kind };
+        if (apply.Target is iw) tab.IsParsing = true;
         apply(tab);
         return tab;
     }

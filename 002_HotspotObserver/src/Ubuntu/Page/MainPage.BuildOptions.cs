@@ -10,23 +10,30 @@ namespace HotspotObserver.Ubuntu;
 /// </summary>
 public sealed partial class MainPage
 {
+    /// <summary>The generated apply callbacks end with CreationComplete, which needs IsParsing set at creation.</summary>
+    private static T Parsing<T>(T element, Delegate apply) where T : FrameworkElement
+    {
+        if (apply.Target is iw or gr) element.IsParsing = true;
+        return element;
+    }
+
     private static TextBlock Text(Action<TextBlock> apply)
     {
-        var text = new TextBlock { TextWrapping = TextWrapping.WrapWholeWords };
+        var text = Parsing(new TextBlock { TextWrapping = TextWrapping.WrapWholeWords }, apply);
         apply(text);
         return text;
     }
 
     private static FontIcon Icon(Action<FontIcon> apply, string glyph = "\uE946")
     {
-        var icon = new FontIcon { Glyph = glyph, VerticalAlignment = VerticalAlignment.Top };
+        var icon = Parsing(new FontIcon { Glyph = glyph, VerticalAlignment = VerticalAlignment.Top }, apply);
         apply(icon);
         return icon;
     }
 
     private static T Panel<T>(Action<T> apply, params UIElement[] children) where T : Panel, new()
     {
-        var panel = new T();
+        var panel = Parsing(new T(), apply);
         if (panel is StackPanel stack) stack.Spacing = 6;
         if (panel is ResponsiveColumnsPanel columns) { columns.MinColumnWidth = 280; columns.MaxColumns = 2; columns.Spacing = 12; }
         foreach (var child in children) panel.Children.Add(child);
@@ -51,7 +58,7 @@ public sealed partial class MainPage
     /// <summary>A gr-style heading row: an icon in column 0, the callback places the text in column 1.</summary>
     private static Grid Heading(Action<Grid> applyGrid, Action<TextBlock> applyText, string glyph = "\uE946")
     {
-        var grid = NewGrid("", "a *");
+        var grid = Parsing(NewGrid("", "a *"), applyGrid);
         grid.ColumnSpacing = 10;
         grid.Children.Add(new FontIcon { Glyph = glyph });
         grid.Children.Add(Text(applyText));
@@ -61,7 +68,7 @@ public sealed partial class MainPage
 
     private static CheckBox Check(Action<CheckBox> apply)
     {
-        var box = new CheckBox();
+        var box = Parsing(new CheckBox(), apply);
         apply(box);
         return box;
     }
@@ -69,7 +76,7 @@ public sealed partial class MainPage
     /// <summary>Option lists hold OptionItem / LanguageOption rows: Label shown, Value selected.</summary>
     private ComboBox Combo(Action<ComboBox> apply, bool labelled = true)
     {
-        var combo = new ComboBox { MinWidth = 200 };
+        var combo = Parsing(new ComboBox { MinWidth = 200 }, apply);
         if (labelled)
         {
             combo.SelectedValuePath = nameof(OptionItem.Value);
@@ -143,7 +150,7 @@ public sealed partial class MainPage
         var modes = new ComboBox { MinWidth = 200 };
         foreach (var apply in new Action<ComboBoxItem>[] { gr.dqq, gr.dqr, gr.dqs, gr.dqt })
         {
-            var item = new ComboBoxItem();
+            var item = new ComboBoxItem { IsParsing = true };
             apply(item);
             modes.Items.Add(item);
         }

@@ -175,6 +175,22 @@ public sealed partial class MainPage
 
     private async Task ScanAsync(bool automatic)
     {
+        try { await ScanOnceAsync(automatic); }
+        finally
+        {
+            // The next automatic scan is planned after every scan, also a failed one.
+            _nextScanAt = DateTimeOffset.UtcNow + ScanInterval;
+            UpdateScanCountdown(DateTimeOffset.UtcNow);
+            if (!_closing)
+            {
+                _timer.Interval = ScanInterval;
+                _timer.Start();
+            }
+        }
+    }
+
+    private async Task ScanOnceAsync(bool automatic)
+    {
         var settings = _workspace.Data.Settings;
         var token = _lifetime.Token;
         var wifiTask = ScanWiFiOption && _wifiEnabled
@@ -201,13 +217,6 @@ public sealed partial class MainPage
             result.Bluetooth is { Succeeded: false } b ? b.Status : null);
         if (changed) await SaveAsync();
         await RefreshViewAsync();
-        _nextScanAt = DateTimeOffset.UtcNow + ScanInterval;
-        UpdateScanCountdown(DateTimeOffset.UtcNow);
-        if (!_closing)
-        {
-            _timer.Interval = ScanInterval;
-            _timer.Start();
-        }
         if (settings.KeepWiFiConnected || settings.AutomaticallySwitchWiFi) _ = RunSelectionAsync(automatic: true);
     }
 
@@ -309,7 +318,8 @@ public sealed partial class MainPage
             case 4: _explicitQuit = true; _window.Close(); break;
             case 5:
                 SetWindowVisible(true);
-                if (item is not null) ShowLog(item);
+                // The item is the logged entry's "Kind:Address" key; the log is narrowed to the address.
+                if (item is not null) ShowLog(item[(item.IndexOf(':') + 1)..]);
                 break;
         }
     });

@@ -128,13 +128,15 @@ public sealed partial class MainPage
 
     // Export and Copy: the sender is the DataTransferActions under a table.
 
-    private async void OnExportTableClicked(object sender, RoutedEventArgs e) => await GuardAsync(async () =>
+    private async void OnExportTableClicked(object sender, RoutedEventArgs e) => await GuardAsync(() => ExportTableAsync(sender));
+
+    private async Task ExportTableAsync(object sender)
     {
         var (name, rows) = TableOf(sender);
         using var busy = _busy.Begin();
         var path = await DataTransferActions.SaveTextAsync(name + ".tsv", DataTransferActions.FormatTable(rows));
         if (path is not null) _workspace.Log($"Exported {rows.Count - 1} rows to {path}.", DateTimeOffset.UtcNow);
-    });
+    }
 
     private void OnCopyTableClicked(object sender, RoutedEventArgs e)
     {

@@ -56,9 +56,8 @@ public sealed partial class MainPage
             DataTransferActions.SaveTarget = name => Path.Combine(directory, name);
             try
             {
-                page.OnExportTableClicked(page._visibleTransferActions, new RoutedEventArgs());
+                await page.ExportTableAsync(page._visibleTransferActions);
                 var exported = Path.Combine(directory, "visible-hotspots.tsv");
-                for (var i = 0; i < 50 && !File.Exists(exported); i++) await Task.Delay(100);
                 Check(File.Exists(exported) && File.ReadAllLines(exported).Length == page._displayedOnline.Count + 1, "Export writes the shown rows");
             }
             finally { DataTransferActions.SaveTarget = null; }
@@ -72,9 +71,11 @@ public sealed partial class MainPage
             await page.RefreshViewAsync();
             report.AppendLine($"     activity log groups by device: {page._desktopGroups.Count - 1}");
 
+            // The update site is outside the page: its answer (or failure) is reported, not judged.
             if (page.CheckUpdateForCheckAsync is { } checkUpdate)
             {
-                await checkUpdate();
+                try { await checkUpdate(); }
+                catch (Exception error) when (error is not OperationCanceledException) { page._aboutUpdateStatus = error.Message; }
                 report.AppendLine("     update check: " + page.AboutUpdateStatus);
             }
             if (page.LaunchUpdateForCheckAsync is { } launch && page._readyUpdatePath is not null)
@@ -87,6 +88,12 @@ public sealed partial class MainPage
                 throw new InvalidOperationException("UI check failed: the page reported an error.", failure);
             }
             File.WriteAllText(Path.Combine(directory, "ui-check.txt"), report.ToString());
+        }
+        catch (Exception error) when (!error.Message.StartsWith("UI check failed", StringComparison.Ordinal))
+        {
+            report.AppendLine("FAIL " + error.Message);
+            File.WriteAllText(Path.Combine(directory, "ui-check.txt"), report.ToString());
+            throw;
         }
         finally
         {

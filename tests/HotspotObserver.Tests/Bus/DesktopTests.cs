@@ -1,0 +1,53 @@
+using HotspotObserver.Linux;
+using Xunit;
+
+namespace HotspotObserver.Tests.Bus;
+
+/// <summary>Jobs 3, 20 and 22 against the session-bus stand-ins (tray watcher, GlobalShortcuts portal).</summary>
+[Collection("bus")]
+public sealed class DesktopTests(BusFixture fixture)
+{
+    private static CancellationToken Soon => new CancellationTokenSource(TimeSpan.FromSeconds(30)).Token;
+    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(5);
+
+    [Fact]
+    public async Task Tray_RegistersWithWatcher_MenuClickGivesItsActionCode()
+    {
+        var log = new List<string>();
+        var action = new TaskCompletionSource<int>(TaskCreationOptions.RunContinuationsAsynchronously);
+        await using var session = new LinuxDesktopSession((code, _) => action.TrySetResult(code), log.Add);
+        await session.StartAsync(false, Soon);
+        Assert.True(session.HasTray, string.Join("\n", log));
+        var standIn = await fixture.StandInAsync();
+        Assert.Contains("name.elvato.HotspotObserver", await standIn.ItemsAsync());
+        Assert.Equal(4, (await standIn.MenuAsync()).Length);
+        await standIn.ClickAsync(2);
+        Assert.Equal(2, await action.Task.WaitAsync(Wait));
+    }
+
+    [Fact]
+    public async Task SecondStart_GetsNoInstance_AndRaisesTheFirstWindow()
+    {
+        var action = new TaskCompletionSource<int>(TaskCreationOptions.RunContinuationsAsynchronously);
+        await using var first = new LinuxDesktopSession((code, _) => action.TrySetResult(code));
+        await first.StartAsync(false, Soon);
+        await using var instance = await LinuxSingleInstance.AcquireAsync();
+        Assert.NotNull(instance);
+        Assert.Null(await LinuxSingleInstance.AcquireAsync());
+        Assert.Equal(3, await action.Task.WaitAsync(Wait));
+    }
+
+    [Fact]
+    public async Task GlobalShortcut_BoundFromOptions_ActivationCallsBack()
+    {
+        var activated = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+        await using var shortcut = new LinuxGlobalShortcut(() => activated.TrySetResult());
+        var standIn = await fixture.StandInAsync();
+        // At start nothing is bound without a prompt; the Options hotkey binds it.
+        await shortcut.InitializeAsync("Ctrl+Alt+W", false, Soon);
+        Assert.Equal(0, await standIn.ActivateAsync("reselect"));
+        await shortcut.BindAsync("Ctrl+Alt+W", Soon);
+        Assert.Equal(1, await standIn.ActivateAsync("reselect"));
+        await activated.Task.WaitAsync(Wait);
+    }
+}

@@ -1,0 +1,40 @@
+using System.Globalization;
+using static HotspotObserver.Tests.Logic.Scans;
+
+namespace HotspotObserver.Tests.Logic;
+
+/// <summary>Job 12: the Statistics figures from a history the workspace logged.</summary>
+public sealed class StatisticsTests
+{
+    private const string Cafe = "AA:00:00:00:00:01", Street = "BB:00:00:00:00:01";
+
+    [Fact]
+    public async Task ProjectionGivesCountCoveragePresenceSignalAndTimeBins()
+    {
+        using var folder = new TempFolder();
+        var workspace = await AcceptedAsync(folder.Path);
+        // One scan a minute from 10:00 to 10:10; Cafe throughout, Street from 10:02 until it is missing at 10:06.
+        for (var minute = 0; minute <= 10; minute++)
+        {
+            var at = T0.AddMinutes(minute);
+            workspace.Scan(at, minute is >= 2 and <= 5 ? [WiFi("Cafe", Cafe, -50, at), WiFi("Street", Street, -70, at)] : [WiFi("Cafe", Cafe, -50, at)]);
+        }
+
+        var request = new StatisticsRequest(WirelessDeviceKind.WiFiNetwork, T0, T0.AddMinutes(20), "", [], 600, Windows.UI.Color.FromArgb(255, 0, 114, 178), 1);
+        var projection = StatisticsProjection.Build(request, workspace.History.Snapshot(), workspace.SnapshotProfiles(), TimeZoneInfo.Utc);
+
+        string Percent(double share) => share.ToString("P0", CultureInfo.CurrentCulture);
+        Assert.Equal(["2", "2", Percent(0.5), "Wi-Fi: Cafe"], projection.Highlights.Select(row => row.Value));
+        Assert.Equal(2, projection.MaximumCount);
+        Assert.Equal([("Wi-Fi: Cafe", Percent(1)), ("Wi-Fi: Street", Percent(0.4))], projection.Presence.Select(row => (row.Label, row.Value)));
+        Assert.Equal(("Wi-Fi: Street", "1"), (Assert.Single(projection.Losses).Label, projection.Losses[0].Value));
+        Assert.Equal("1", projection.Durations[1].Value); // Street's one complete 4-minute interval
+        Assert.Equal(("Wi-Fi: Cafe", "-50 dBm"), (projection.Signals[0].Label, projection.Signals[0].Value));
+
+        var bins = projection.TimeDistribution!;
+        Assert.Equal(1.4, bins.Hours[10].AverageVisible!.Value, 6); // 14 item minutes in 10 monitored minutes
+        Assert.Null(bins.Hours[9].AverageVisible);
+        Assert.Equal(1.4, bins.Weekdays[0].AverageVisible!.Value, 6); // Monday
+        Assert.Equal(10, bins.WeekdayHours[10].MonitoringMinutes, 6);
+    }
+}

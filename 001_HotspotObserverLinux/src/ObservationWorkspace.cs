@@ -247,10 +247,7 @@ internal sealed class ObservationWorkspace
                 ? null
                 : new ObservationData(1, item.SignalDbm, item.TechnicalDetails, true, true),
         };
-        Data.History.Add(entry);
-        History.Add(entry);
-        Revision++;
-        EntryLogged?.Invoke(entry);
+        Append(entry);
     }
 
     /// <summary>Logs a session message that is not tied to one device.</summary>

@@ -35,7 +35,7 @@ internal static class WiFiAutomationPolicy
     /// </summary>
     internal static bool HasKnownInternet(ConnectedNetworkData sessions, string ssid, string address)
         => sessions.Networks.Any(network => network.Sessions.Any(session => session.InternetSeconds > 0
-            && ((ssid.Length > 0 && network.Name == ssid) || (address.Length > 0 && string.Equals(session.Bssid, address, StringComparison.OrdinalIgnoreCase)))));
+            && ((ssid.Length > 0 && WirelessDeviceIdentity.StripNetworkDisplayNamePrefix(network.Name) == ssid) || (address.Length > 0 && string.Equals(session.Bssid, address, StringComparison.OrdinalIgnoreCase)))));
 
     /// <summary>
     /// Open networks need allowOpen; a secured network needs a saved profile, since only open

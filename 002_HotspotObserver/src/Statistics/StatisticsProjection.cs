@@ -122,8 +122,8 @@ public sealed class StatisticsProjection
         // Presence: an item is visible from Appeared (or a Changed reading) until Disappeared or the end of its monitoring window.
         var items = new Dictionary<string, Item>(StringComparer.Ordinal);
         var open = new Dictionary<string, (DateTimeOffset Start, bool AtWindowStart, Interval? Window)>(StringComparer.Ordinal);
-        var entries = history.Where(e => e.Kind == request.Kind && e.HotspotAddress is { Length: > 0 } && e.Activity is ActivityLogDeviceActivity.Appeared
-            or ActivityLogDeviceActivity.Changed or ActivityLogDeviceActivity.Disappeared).OrderBy(e => e.Timestamp).ToList();
+        var entries = history.Where(e => e.Kind == request.Kind && e.HotspotAddress is { Length: > 0 } && (e.Activity is ActivityLogDeviceActivity.Appeared
+            or ActivityLogDeviceActivity.Disappeared || e.Activity == ActivityLogDeviceActivity.Changed && e.Observation is not null)).OrderBy(e => e.Timestamp).ToList();
         Interval? WindowAt(DateTimeOffset time) => windows.FirstOrDefault(w => w.Start <= time && time <= w.End);
         void Close(Item item, DateTimeOffset end, bool complete)
         {

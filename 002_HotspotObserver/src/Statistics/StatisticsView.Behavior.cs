@@ -23,7 +23,7 @@ public sealed partial class StatisticsView
     private StatisticsRequest? _displayedRequest;
     private StatisticsDrawing? _countDrawing;
     private string _selectedItemKey = "";
-    private bool _applyingSelection, _pickerOpen, _refreshPending;
+    private bool _applyingSelection, _pickerOpen, _refreshPending, _renderFailed;
     private double _requestedWidth;
     private long _renderedRevision = -1;
     private Task? _renderTask;
@@ -99,10 +99,15 @@ public sealed partial class StatisticsView
             var prepared = await Task.Run(() => PrepareProjection(StatisticsProjection.Build(request, history, profiles, TimeZoneInfo.Local), token), token);
             await ApplyProjectionAsync(prepared, request, token);
             _renderedRevision = revision;
-            LocalizationUi.SetText(RefreshStatus, "");
+            if (_renderFailed) LocalizationUi.SetText(RefreshStatus, "");
+            _renderFailed = false;
         }
         catch (OperationCanceledException) when (token.IsCancellationRequested) { }
-        catch (Exception problem) { LocalizationUi.SetText(RefreshStatus, problem.Message); }
+        catch (Exception problem)
+        {
+            _renderFailed = true;
+            LocalizationUi.SetText(RefreshStatus, problem.Message);
+        }
         finally { foreach (var scope in scopes) scope.Dispose(); }
     }
 

@@ -118,8 +118,8 @@ public sealed class NetworkToolRunner
                 .Where(parts => parts.Length > 1 && parts[0] == "nameserver")
                 .Select(parts => parts[1]).ToList();
         if (entries.Count == 0) throw new InvalidOperationException("No DNS resolver is configured; enter one in the resolver field.");
-        return entries.Select(entry => IPAddress.TryParse(entry, out var address) ? new IPEndPoint(address, 53)
-            : IPEndPoint.TryParse(entry, out var endPoint) ? endPoint
+        return entries.Select(entry => IPEndPoint.TryParse(entry, out var endPoint) && endPoint.Port != 0 ? endPoint
+            : IPAddress.TryParse(entry, out var address) ? new IPEndPoint(address, 53)
             : throw new ArgumentException($"\"{entry}\" is not a resolver address.")).ToList();
     }
 

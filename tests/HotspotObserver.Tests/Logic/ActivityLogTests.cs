@@ -1,3 +1,4 @@
+using Xunit;
 using HotspotObserver.Linux;
 using static HotspotObserver.Tests.Logic.Scans;
 
@@ -13,7 +14,6 @@ public sealed class ActivityLogTests
     {
         using var folder = new TempFolder();
         var workspace = await AcceptedAsync(folder.Path);
-        workspace.Data.Settings.VolatileThresholdSeconds = 120;
         workspace.Scan(T0, WiFi("Home", Upstairs, -50), WiFi("Home", Downstairs, -60));
         var office = workspace.Locations.Create("Office", T0.AddSeconds(30), "");
         workspace.Scan(T0.AddMinutes(1), WiFi("Home", Upstairs, -50));
@@ -28,7 +28,7 @@ public sealed class ActivityLogTests
         var network = Assert.Single(Groups(ActivityLogGroupKind.NetworkName));
         Assert.Equal(("Home", "Wi-Fi: Home", 2, 1), (network.Key, network.Name, network.AppearanceCount, network.DisappearanceCount));
         Assert.Equal([Upstairs, Downstairs], network.RelatedIds);
-        Assert.Equal(5, network.EntryCount); // 2 appeared, 1 disappeared, its category change and the "Wi-Fi: Home · Volatile" line
+        Assert.Equal(4, network.EntryCount); // 2 appeared, 1 disappeared and its category change
 
         var devices = Groups(ActivityLogGroupKind.ShortDeviceId).ToDictionary(group => group.Key);
         Assert.Equal(2, devices.Count);

@@ -1,3 +1,4 @@
+using Xunit;
 using HotspotObserver.Linux;
 using static HotspotObserver.Tests.Logic.Scans;
 

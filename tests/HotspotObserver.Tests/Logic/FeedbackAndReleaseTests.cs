@@ -1,3 +1,4 @@
+using Xunit;
 using System.Diagnostics;
 using System.Text.Json;
 using HotspotObserver.Linux;

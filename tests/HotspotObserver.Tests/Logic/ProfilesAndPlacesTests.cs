@@ -1,3 +1,4 @@
+using Xunit;
 using static HotspotObserver.Tests.Logic.Scans;
 
 namespace HotspotObserver.Tests.Logic;

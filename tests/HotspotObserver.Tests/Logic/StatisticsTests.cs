@@ -1,3 +1,4 @@
+using Xunit;
 using System.Globalization;
 using static HotspotObserver.Tests.Logic.Scans;
 

@@ -24,10 +24,12 @@ namespace HotspotObserver.Ubuntu.__Resources
 			[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
 			private const string __baseUri_SharedApplicationResources_4b6e14005295bb02c1084797e8653429 = "ms-appx:///SharedApplicationResources.xaml";
 			private object __ResourceOwner_1;
+			private global::Uno.UI.TemplateMaterializationSettings _settings;
 			private global::Microsoft.UI.Xaml.UIElement __rootInstance;
 			public global::Microsoft.UI.Xaml.UIElement Build(object __ResourceOwner_1, global::Uno.UI.TemplateMaterializationSettings __settings)
 			{
 				this.__ResourceOwner_1 = __ResourceOwner_1;
+				_settings = __settings;
 
 				// The root is a two-column grid. Column 0 is 20 pixels wide and exactly holds the
 				// 20x20 glyph, column 1 takes the remaining width for the content, and there is an
@@ -108,8 +110,10 @@ namespace HotspotObserver.Ubuntu.__Resources
 			/// The base URI is set before CreationComplete, so a relative resource path inside the
 			/// element resolves against this XAML file.
 			/// </summary>
-			private static void CompleteCreation(FrameworkElement element)
+			private void CompleteCreation(FrameworkElement element)
 			{
+				// Marks the element as a template member, so TemplatedParent bindings resolve.
+				global::Uno.UI.Helpers.MarkupHelper.OnTemplateMemberCreated(element, _settings);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(element, __baseUri_SharedApplicationResources_4b6e14005295bb02c1084797e8653429);
 				element.CreationComplete();
 			}

@@ -2,7 +2,8 @@
 """Stand-ins on the session bus for a tray host and the desktop portal's GlobalShortcuts, for tries and tests.
 
 They are not a desktop: no package here serves org.kde.StatusNotifierWatcher or the
-xdg-desktop-portal GlobalShortcuts interface. The watcher accepts and lists registrations; the
+xdg-desktop-portal GlobalShortcuts and FileChooser interfaces. The file chooser answers every
+SaveFile with the suggested name in the folder $HOTSPOT_SAVE_DIR (default: the current folder). The watcher accepts and lists registrations; the
 portal keeps sessions and bound shortcuts with Request responses. Commands, sent by running this
 file again with a verb, go to the running stand-in over the session bus:
   session-standins.py serve                 run the stand-ins
@@ -11,7 +12,7 @@ file again with a verb, go to the running stand-in over the session bus:
   session-standins.py click ID              send the menu Event "clicked" for item id ID
   session-standins.py activate [SHORTCUT]   emit Activated for a bound shortcut (default: every bound one)
 """
-import sys, time
+import os, pathlib, sys, time
 import dbus, dbus.service, dbus.mainloop.glib
 from gi.repository import GLib
 
@@ -96,11 +97,26 @@ class Portal(dbus.service.Object):
         self.sessions = {}
 
     def respond(self, sender, options, results):
-        path = "/org/freedesktop/portal/desktop/request/%s/%s" % (sender.lstrip(":").replace(".", "_"), options["handle_token"])
+        path = "/org/freedesktop/portal/desktop/request/%s/%s" % (sender.lstrip(":").replace(".", "_"), options.get("handle_token", "t%d" % time.monotonic_ns()))
         request = Request(self.bus, path)
         # The answer comes after the method returns, as the portal's answers do.
         GLib.timeout_add(50, lambda: (request.Response(dbus.UInt32(0), dbus.Dictionary(results, signature="sv")), request.remove_from_connection(), False)[-1])
         return dbus.ObjectPath(path)
+
+    @dbus.service.method("org.freedesktop.DBus.Properties", in_signature="ss", out_signature="v")
+    def Get(self, interface, name):
+        return self.GetAll(interface)[name]
+
+    @dbus.service.method("org.freedesktop.DBus.Properties", in_signature="s", out_signature="a{sv}")
+    def GetAll(self, interface):
+        versions = {"org.freedesktop.portal.FileChooser": 3, "org.freedesktop.portal.GlobalShortcuts": 1}
+        return {"version": dbus.UInt32(versions[interface])} if interface in versions else {}
+
+    @dbus.service.method("org.freedesktop.portal.FileChooser", in_signature="ssa{sv}", out_signature="o", sender_keyword="sender")
+    def SaveFile(self, parent_window, title, options, sender=None):
+        folder = os.path.abspath(os.environ.get("HOTSPOT_SAVE_DIR", "."))
+        name = str(options.get("current_name", "export"))
+        return self.respond(sender, options, {"uris": dbus.Array([pathlib.Path(folder, name).as_uri()], signature="s")})
 
     @dbus.service.method("org.freedesktop.host.portal.Registry", in_signature="sa{sv}")
     def Register(self, app_id, options):

@@ -41,7 +41,7 @@ public sealed record ExportTable(string Name, string[] Columns, string[][] Rows)
 /// <summary>A PNG chart belonging to row <see cref="Row"/> of a table, with its display size.</summary>
 public sealed record ExportImage(int Row, string Label, byte[] Png, int Width, int Height);
 
-/// <summary>Presence history of the desktop page; the cache keeps the last projection per history revision.</summary>
+/// <summary>Presence history of the main page; the page only keeps an empty one and a cache object for it.</summary>
 public sealed class OnlineHistoryProjection
 {
     public static readonly OnlineHistoryProjection Empty = new();

@@ -184,8 +184,7 @@ public sealed partial class NetworkToolsView : UserControl
             state.Result = result;
             state.CompletedAt = DateTimeOffset.Now;
             state.Status = result.Stopped ? "Stopped and saved" : "Complete";
-            // The last live text stays; a tool that reported none shows its summary.
-            if (state.Details.Length == 0) state.Details = result.Summary;
+            state.Details = result.Summary;
         }
         catch (OperationCanceledException) when (run.IsCancellationRequested)
         {

@@ -24,6 +24,7 @@ public sealed class MyNetworksView : UserControl
     private readonly RefreshingPanel _refreshPanel;
     private ConnectedNetworkData _data = new();
     private string _scope = ObservationLocations.AllScope;
+    private string? _editorKey;
 
     internal Func<string, int, string, string, Task>? SaveRatingAsync { get; set; }
     internal IDisposable BeginRefresh() => _refreshPanel.BeginRefresh();
@@ -105,8 +106,15 @@ public sealed class MyNetworksView : UserControl
     {
         var selected = _networkList.SelectedItem as ConnectedNetworkItem;
         _selectedName.Text = selected?.Name ?? Localization.Display("Select a network to see its sessions and rate it.");
-        _rating.SelectedIndex = Math.Clamp(selected?.Record.Rating ?? 0, 0, 5);
-        _notes.Text = selected?.Record.Notes ?? "";
+        // The editor is filled only when another network or place is shown, so a refresh while the
+        // user edits keeps the edit.
+        var editorKey = selected is null ? null : _scope + "\n" + selected.Key;
+        if (editorKey != _editorKey)
+        {
+            _editorKey = editorKey;
+            _rating.SelectedIndex = Math.Clamp(selected?.Record.Rating ?? 0, 0, 5);
+            _notes.Text = selected?.Record.Notes ?? "";
+        }
         _rating.IsEnabled = _notes.IsEnabled = _save.IsEnabled = selected is not null;
         var sessions = (selected?.Record.Sessions ?? []).OrderByDescending(s => s.Started).Select(s => new ConnectionSessionItem(s)).ToArray();
         UiCollectionReconciler.Reconcile(_sessions, sessions, row => row.Key, StringComparer.Ordinal, (next, current) => current.Update(next));
@@ -133,7 +141,7 @@ public sealed class MyNetworksView : UserControl
 
     private static TextBlock Text(string path, bool semiBold = false, double opacity = 1)
     {
-        var text = new TextBlock { TextWrapping = TextWrapping.Wrap, Opacity = opacity, IsTextSelectionEnabled = true };
+        var text = new TextBlock { TextWrapping = TextWrapping.Wrap, Opacity = opacity };
         if (semiBold) text.FontWeight = Microsoft.UI.Text.FontWeights.SemiBold;
         text.SetBinding(TextBlock.TextProperty, Bind(path, !semiBold));
         return text;

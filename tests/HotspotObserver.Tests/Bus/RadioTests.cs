@@ -64,15 +64,18 @@ public sealed class RadioTests(BusFixture fixture)
         Assert.Equal(["Cafe Corner", "Library Guest", "Office 5G"], first.Observations.Select(o => o.Ssid).Order());
         fixture.WriteScenario(scenario =>
         {
+            // Still listed by NetworkManager but no longer (Office 5G) or never (Unheard) heard: not present.
             var points = scenario["access_points"]!.AsArray();
-            points.RemoveAt(2);
+            points[2]!["seen"] = false;
             points.Add(new JsonObject { ["adapter"] = "wlan0", ["ssid"] = "Station", ["bssid"] = "02:00:00:00:00:04" });
-            // Known to NetworkManager but never heard in a scan: not present.
             points.Add(new JsonObject { ["adapter"] = "wlan0", ["ssid"] = "Unheard", ["bssid"] = "02:00:00:00:00:05", ["seen"] = false });
         });
-        var second = await wifi.ObserveAsync(true, Soon);
-        Assert.True(second.Succeeded, second.Status);
-        Assert.Equal(["Cafe Corner", "Library Guest", "Station"], second.Observations.Select(o => o.Ssid).Order());
+        // Office 5G's last sighting may count for the next scan (1 s rounding slack), not for the one after.
+        await Task.Delay(1100);
+        await wifi.ObserveAsync(true, Soon);
+        var later = await wifi.ObserveAsync(true, Soon);
+        Assert.True(later.Succeeded, later.Status);
+        Assert.Equal(["Cafe Corner", "Library Guest", "Station"], later.Observations.Select(o => o.Ssid).Order());
     }
 
     [Fact]

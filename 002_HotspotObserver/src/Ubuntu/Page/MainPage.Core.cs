@@ -148,14 +148,28 @@ public sealed partial class MainPage
     private Task RefreshViewAsync()
     {
         if (!_ready || _closing) return Task.CompletedTask;
-        return _projections.RunAsync(token => _selected switch
+        var view = _selected;
+        return _projections.RunAsync(async token =>
         {
-            "Observed" => RefreshVisibleAsync(token),
-            "ActivityLog" => RefreshActivityLogAsync(token),
-            "Recommendations" => RefreshRecommendationsAsync(token),
-            "MyNetworks" => RefreshMyNetworksAsync(token),
-            "Profiles" => RefreshProfilesAsync(token),
-            _ => Task.CompletedTask,
+            try
+            {
+                await (view switch
+                {
+                    "Observed" => RefreshVisibleAsync(token),
+                    "ActivityLog" => RefreshActivityLogAsync(token),
+                    "Recommendations" => RefreshRecommendationsAsync(token),
+                    "MyNetworks" => RefreshMyNetworksAsync(token),
+                    "Profiles" => RefreshProfilesAsync(token),
+                    _ => Task.CompletedTask,
+                });
+            }
+            catch
+            {
+                // A refresh that did not finish (cancelled by a newer one, or failed) must not
+                // leave its data key behind, or the next refresh would skip the view.
+                _projectionKeys.Remove(view);
+                throw;
+            }
         }, _lifetime.Token);
     }
 
@@ -171,7 +185,8 @@ public sealed partial class MainPage
 
     // Scanning.
 
-    private TimeSpan ScanInterval => TimeSpan.FromSeconds(Math.Max(1, _workspace.Data.Settings.ScanIntervalSeconds));
+    /// <summary>ScanIntervalSeconds; 0 (not set) scans every 30 s.</summary>
+    private TimeSpan ScanInterval => TimeSpan.FromSeconds(_workspace.Data.Settings.ScanIntervalSeconds is > 0 and var seconds ? seconds : 30);
 
     private async Task ScanAsync(bool automatic)
     {

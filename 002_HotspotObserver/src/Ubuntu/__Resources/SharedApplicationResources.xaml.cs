@@ -169,6 +169,8 @@ namespace HotspotObserver.Ubuntu.__Resources
 			private global::Microsoft.UI.Xaml.Controls.ContentPresenter CreateContentPresenter()
 			{
 				var contentPresenter = new global::Microsoft.UI.Xaml.Controls.ContentPresenter { IsParsing = true, Name = "ContentPresenter" };
+				// Its templated parent must be known before the TemplatedParent bindings below are set.
+				global::Uno.UI.Helpers.MarkupHelper.OnTemplateMemberCreated(contentPresenter, _settings);
 				__nameScope.RegisterName("ContentPresenter", contentPresenter);
 				ContentPresenter = contentPresenter;
 				// The content goes in column 1, to the right of the glyph. Without this it would

@@ -24,7 +24,7 @@ public sealed class MyNetworksView : UserControl
     private readonly RefreshingPanel _refreshPanel;
     private ConnectedNetworkData _data = new();
     private string _scope = ObservationLocations.AllScope;
-    private string? _editorKey;
+    private string? _editorKey = "";
 
     internal Func<string, int, string, string, Task>? SaveRatingAsync { get; set; }
     internal IDisposable BeginRefresh() => _refreshPanel.BeginRefresh();

@@ -162,22 +162,25 @@ public sealed partial class MainPage
                     "Profiles" => RefreshProfilesAsync(token),
                     _ => Task.CompletedTask,
                 });
+                // Only a refresh that finished records its data key; one cancelled by a newer
+                // refresh, or failed, leaves the view to be refreshed again.
+                if (_pendingProjectionKeys.Remove(view, out var key)) _projectionKeys[view] = key;
             }
             catch
             {
-                // A refresh that did not finish (cancelled by a newer one, or failed) must not
-                // leave its data key behind, or the next refresh would skip the view.
-                _projectionKeys.Remove(view);
+                _pendingProjectionKeys.Remove(view);
                 throw;
             }
         }, _lifetime.Token);
     }
 
-    /// <summary>True when the key of a view's data changed since its last refresh (and records the new key).</summary>
+    private readonly Dictionary<string, string> _pendingProjectionKeys = new(StringComparer.Ordinal);
+
+    /// <summary>True when the key of a view's data differs from the one of its last finished refresh.</summary>
     private bool ProjectionChanged(string view, string key)
     {
         if (_projectionKeys.TryGetValue(view, out var previous) && previous == key) return false;
-        _projectionKeys[view] = key;
+        _pendingProjectionKeys[view] = key;
         return true;
     }
 
@@ -185,8 +188,8 @@ public sealed partial class MainPage
 
     // Scanning.
 
-    /// <summary>ScanIntervalSeconds; 0 (not set) scans every 30 s.</summary>
-    private TimeSpan ScanInterval => TimeSpan.FromSeconds(_workspace.Data.Settings.ScanIntervalSeconds is > 0 and var seconds ? seconds : 30);
+    /// <summary>ScanIntervalSeconds; 0 (not set) keeps the default of one scan per second.</summary>
+    private TimeSpan ScanInterval => TimeSpan.FromSeconds(Math.Max(1, _workspace.Data.Settings.ScanIntervalSeconds));
 
     private async Task ScanAsync(bool automatic)
     {
@@ -339,9 +342,16 @@ public sealed partial class MainPage
         }
     });
 
+    private bool _logRefreshQueued;
+
     private void OnEntryLogged(ActivityLogEntry entry)
     {
-        _projectionKeys.Remove("ActivityLog");
+        // A burst of entries (one scan logs several) gives one refresh of the open log.
+        if (_selected == "ActivityLog" && !_logRefreshQueued && _ready)
+        {
+            _logRefreshQueued = true;
+            DispatcherQueue.TryEnqueue(DispatcherQueuePriority.Low, () => { _logRefreshQueued = false; GuardAsync(RefreshViewAsync); });
+        }
         if (_desktop is null || _closing || entry.Kind is null || !ShouldNotify(entry)) return;
         var key = entry.Kind + ":" + entry.HotspotAddress;
         _ = _desktop.NotifyLoggedAsync(ActivityLogText.FormatForDisplay(entry), key, _lifetime.Token);

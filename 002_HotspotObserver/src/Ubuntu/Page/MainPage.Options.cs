@@ -60,7 +60,7 @@ public sealed partial class MainPage
     public bool NotifyOnlineReliableCategoryMemberRemoved { get => Settings.NotifyOnlineReliableCategoryMemberRemoved; set => SetOption(s => s.NotifyOnlineReliableCategoryMemberRemoved = value); }
     public bool NotifyObservedReliableMemberRemoved { get => Settings.NotifyObservedReliableMemberRemoved; set => SetOption(s => s.NotifyObservedReliableMemberRemoved = value); }
 
-    public OptionItem[] ScanIntervalOptions { get; } = Seconds(10, 20, 30, 60, 300, 900);
+    public OptionItem[] ScanIntervalOptions { get; } = Seconds(1, 10, 20, 30, 60, 300, 900);
     public object ScanIntervalSeconds { get => Settings.ScanIntervalSeconds; set { if (value is int seconds) SetOption(s => s.ScanIntervalSeconds = seconds); } }
     public OptionItem[] VolatileThresholdOptions { get; } = Seconds(15, 30, 45, 60, 120, 300);
     public object VolatileThresholdSeconds { get => Settings.VolatileThresholdSeconds; set { if (value is int seconds) SetOption(s => s.VolatileThresholdSeconds = seconds); } }

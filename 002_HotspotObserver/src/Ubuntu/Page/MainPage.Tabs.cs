@@ -107,7 +107,7 @@ public sealed partial class MainPage
         }
         catch (Exception error) when (error is not OperationCanceledException)
         {
-            _projectionKeys.Remove("Recommendations");
+            _pendingProjectionKeys.Remove("Recommendations");
             _recommendations.ShowError(error);
         }
     }
@@ -120,7 +120,7 @@ public sealed partial class MainPage
         try { _myNetworks.Apply(_workspace.Data.Connections, scope); }
         catch (Exception error)
         {
-            _projectionKeys.Remove("MyNetworks");
+            _pendingProjectionKeys.Remove("MyNetworks");
             _myNetworks.ShowError(error);
         }
         return Task.CompletedTask;

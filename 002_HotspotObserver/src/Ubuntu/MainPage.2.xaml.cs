@@ -732,6 +732,9 @@ namespace HotspotObserver.Ubuntu
 						// Tracking stops on Unloaded, so a row that leaves the visual tree does
 						// not keep updating from its last data item.
 						__rootInstanceFE.Unloaded += __StopTracking;
+						// A realised link panel takes its stub's place, so the stub no longer inherits
+						// the row's data context: a reused row hands it on, and Load follows the entry.
+						__rootInstanceFE.DataContextChanged += (s, e) => _component_6.DataContext = _component_11.DataContext = s.DataContext;
 					}
 					if (__rootInstance.__rootInstance is global::Microsoft.UI.Xaml.DependencyObject __rootInstanceDO)
 					{

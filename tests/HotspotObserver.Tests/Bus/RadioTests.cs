@@ -129,13 +129,13 @@ public sealed class RadioTests(BusFixture fixture)
         await fixture.ResetRadioAsync();
         await using var bus = new SystemBus();
         var connections = new NetworkManagerConnections(bus);
-        var stale = (await connections.AdaptersAsync(Soon)).Single();
         var visible = await ConnectAsync(bus, connections, "Cafe Corner");
-        var target = visible.Single(o => o.Ssid == "Library Guest");
+        var stale = (await connections.AdaptersAsync(Soon)).Single();
+        await ConnectAsync(bus, connections, "Library Guest");
         var error = await Assert.ThrowsAsync<InvalidOperationException>(() =>
-            connections.ConnectAsync(target, stale, null, Soon));
+            connections.ConnectAsync(visible.Single(o => o.Ssid == "Office 5G"), stale, null, Soon));
         Assert.Equal("The current Wi-Fi connection changed. Try re-choosing again.", error.Message);
-        Assert.Equal("Cafe Corner", (await connections.AdaptersAsync(Soon)).Single().Name);
+        Assert.Equal("Library Guest", (await connections.AdaptersAsync(Soon)).Single().Name);
     }
 
     [Fact]
@@ -156,12 +156,13 @@ public sealed class RadioTests(BusFixture fixture)
     [Fact]
     public async Task ReChoose_OnDemand_SwitchesToBestSavedNetwork_ThenStays()
     {
-        await fixture.ResetRadioAsync();
+        await fixture.ResetRadioAsync(scenario => scenario["saved_connections"]!.AsArray().Add(
+            new JsonObject { ["id"] = "Office 5G", ["ssid"] = "Office 5G", ["key_mgmt"] = "sae" }));
         await using var bus = new SystemBus();
         var connections = new NetworkManagerConnections(bus);
         var visible = await ConnectAsync(bus, connections, "Cafe Corner");
-        // The user rated Library Guest 5/5, so it ranks above the connected network.
-        var sessions = new ConnectedNetworkData { Networks = [new() { Name = "Wi-Fi: Library Guest", Rating = 5 }] };
+        // The user's ratings rank Library Guest (5/5) above Office 5G (4/5) above the unrated connected network.
+        var sessions = new ConnectedNetworkData { Networks = [new() { Name = "Wi-Fi: Library Guest", Rating = 5 }, new() { Name = "Wi-Fi: Office 5G", Rating = 4 }] };
         var automation = new LinuxWiFiAutomation(connections);
         Assert.Equal("Connected to Wi-Fi: Library Guest.", await automation.SelectAsync(false, new AppSettings(), visible, [], [], sessions, Soon));
         Assert.Equal("Library Guest", (await connections.AdaptersAsync(Soon)).Single().Name);

@@ -73,6 +73,7 @@ public sealed class ServerTests(BusFixture fixture)
         Assert.Equal("The installer checksum does not match the current release.", Assert.Single(failures).Message);
         Assert.Empty(Directory.GetFiles(directory));
         Publish(new { channel = "stable" });
-        await Assert.ThrowsAsync<InvalidDataException>(() => updates.CheckAsync(Soon, wait: true, userInitiated: true));
+        var error = await Assert.ThrowsAsync<InvalidDataException>(() => updates.CheckAsync(Soon, wait: true, userInitiated: true));
+        Assert.Equal("The Linux release information is invalid.", error.Message);
     }
 }

@@ -15,9 +15,10 @@ public sealed partial class MainPage
 
     private AppSettings Settings => _workspace.Data.Settings;
 
-    private void SetOption(Action<AppSettings> set, bool automation = false)
+    private void SetOption(Action<AppSettings> set, bool automation = false, [System.Runtime.CompilerServices.CallerMemberName] string? name = null)
     {
         set(Settings);
+        Notify(name);
         if (automation) _automation.OptionsChanged();
         if (_ready) OptionChanged();
     }
@@ -84,7 +85,7 @@ public sealed partial class MainPage
             _workspace.Data.Language = value.Tag;
             LanguageChangeMessage = value.Label;
             Notify(nameof(LanguageChangeMessage));
-            Localization.Initialize(Localization.ResolveLanguage(value.Tag, [System.Globalization.CultureInfo.CurrentUICulture.Name]));
+            DispatcherQueue.TryEnqueue(() => Localization.Initialize(Localization.ResolveLanguage(value.Tag, [System.Globalization.CultureInfo.CurrentUICulture.Name])));
             if (_ready) OptionChanged();
         }
     }
@@ -92,7 +93,8 @@ public sealed partial class MainPage
 
     private void RefreshLanguageOptions()
     {
-        LanguageOptions = DesktopLanguageOptions.Create([Localization.Language]);
+        LanguageOptions = DesktopLanguageOptions.Create(System.Globalization.CultureInfo.GetCultures(System.Globalization.CultureTypes.NeutralCultures).Select(culture => culture.Name));
+        FlowDirection = Localization.IsRightToLeft ? FlowDirection.RightToLeft : FlowDirection.LeftToRight;
         Notify(nameof(LanguageOptions));
         Notify(nameof(SelectedLanguage));
     }
@@ -103,8 +105,8 @@ public sealed partial class MainPage
         RefreshLanguageOptions();
         foreach (var hotkey in new[] { "Ctrl+Alt+W", "Ctrl+Alt+R", "Super+W" }) WiFiHotkeyCombo.Items.Add(hotkey);
         WiFiHotkeyCombo.SelectedItem = string.IsNullOrEmpty(Settings.ReselectWiFiHotkey) ? "Ctrl+Alt+W" : Settings.ReselectWiFiHotkey;
-        ScanWiFiCheckBox.Click += (_, _) => { Settings.ScanWiFi = ScanWiFiOption; _workspace.Interrupt(WirelessDeviceKind.WiFiNetwork); OptionChanged(); };
-        ScanBluetoothCheckBox.Click += (_, _) => { Settings.ScanBluetooth = ScanBluetoothOption; _workspace.Interrupt(WirelessDeviceKind.Bluetooth); OptionChanged(); };
+        ScanWiFiCheckBox.Click += (_, _) => { Settings.ScanWiFi = ScanWiFiOption; Notify(nameof(ScanWiFiOption)); _workspace.Interrupt(WirelessDeviceKind.WiFiNetwork); OptionChanged(); };
+        ScanBluetoothCheckBox.Click += (_, _) => { Settings.ScanBluetooth = ScanBluetoothOption; Notify(nameof(ScanBluetoothOption)); _workspace.Interrupt(WirelessDeviceKind.Bluetooth); OptionChanged(); };
         if (Settings.ActivityLogSplitterRatio is { } ratio and > 0 and < 1) SetLogSplit(ratio, 1 - ratio);
     }
 

@@ -41,7 +41,7 @@ public sealed partial class MainPage
             rows.Add(row);
         }
         Replace(_desktopOnline, rows);
-        var shown = rows.Where(row => settings.OnlineMinimumSignalDbm is not { } minimum || row.Kind != WirelessDeviceKind.WiFiNetwork || row.SignalDbm >= minimum)
+        var shown = rows.Where(row => settings.OnlineMinimumSignalDbm is not { } minimum || row.SignalDbm >= minimum)
             .Where(row => search.Length == 0 || row.Name.Contains(search, StringComparison.CurrentCultureIgnoreCase)
                 || row.Address.Contains(search, StringComparison.OrdinalIgnoreCase) || row.Services.Contains(search, StringComparison.CurrentCultureIgnoreCase));
         shown = settings.OnlineSortBySignal

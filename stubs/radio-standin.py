@@ -16,6 +16,7 @@ Scenario file shape:
                          "autoconnect": true, "psk_flags": 0}],
   "permissions": {"org.freedesktop.NetworkManager.network-control": "yes"},
   "metered": 4,
+  "background_scan_seconds": 20,
   "bluetooth_adapters": [{"name": "hci0", "address": "02:00:00:00:10:00", "powered": true}],
   "bluetooth_devices": [{"adapter": "hci0", "address": "02:00:00:00:10:01", "name": "Headset",
                          "rssi": -60, "class": 2360324, "icon": "audio-headset", "paired": false,
@@ -404,6 +405,11 @@ def main():
     names = [dbus.service.BusName(NM, bus), dbus.service.BusName(BLUEZ, bus)]
     manager = Manager(bus)
     bluez = BlueZRoot(bus)
+    # Like NetworkManager's own background scans, the access points are seen again now and then
+    # without a RequestScan ("background_scan_seconds" in the scenario, 0 = never).
+    interval = scenario().get("background_scan_seconds", 20)
+    if interval > 0:
+        GLib.timeout_add_seconds(interval, lambda: [d.finish_scan() for d in list(manager.devices.values())] or True)
     print("radio stand-in ready", flush=True)
     GLib.MainLoop().run()
 

@@ -25,7 +25,9 @@ public sealed partial class MainPage
         var prepared = await Task.Run(() =>
         {
             var entries = all.Where(entry => entry.Timestamp >= _logClearedAt && include(entry)
-                    && (search.Length == 0 || ActivityLogText.Format(entry).Contains(search, StringComparison.CurrentCultureIgnoreCase)))
+                    && (search.Length == 0 || ActivityLogText.Format(entry).Contains(search, StringComparison.CurrentCultureIgnoreCase)
+                        || (entry.HotspotName ?? "").Contains(search, StringComparison.CurrentCultureIgnoreCase)
+                        || (entry.HotspotAddress ?? "").Contains(search, StringComparison.OrdinalIgnoreCase)))
                 .Select(entry => (Entry: entry, Mentions: ActivityLogEventAnalyzer.ExtractMentions(entry)))
                 .Where(item => group is null || InGroup(item.Entry, item.Mentions, group)).ToArray();
             return (Entries: entries.Select(item => item.Entry).ToArray(),

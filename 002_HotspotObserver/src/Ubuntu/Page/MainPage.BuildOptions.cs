@@ -232,10 +232,10 @@ public sealed partial class MainPage
         var install = new HyperlinkButton();
         SetUpInstallUpdateButton(install, null);
         install.Click += new S.__PagΞ0_GriΞ1_TabVieΞ9_TabVieIteΞ0_ResColPanΞ0_ScrVieΞ0_BorΞ0_StaPanΞ0_GriΞ1_StaPanΞ1_HorFloPanΞ2_HypBut_Cli_Click_Handler(W).Invoke;
-        var status = new StackPanel { Spacing = 2 };
+        var status = new StackPanel { Spacing = 2, Children = { refresh } };
         ApplyAboutUpdateStatusPanel(status);
-        var details = Panel<StackPanel>(ApplyDetailsColumn, Text(ApplyAboutVersionText), status,
-            new HorizontalFlowPanel { Spacing = 8, Children = { new StackPanel { Children = { refresh } } } },
+        var details = Panel<StackPanel>(ApplyDetailsColumn, Text(ApplyAboutVersionText),
+            new HorizontalFlowPanel { Spacing = 8, Children = { status } },
             new HorizontalFlowPanel { Spacing = 8, Children = { install } },
             Text(ApplyAboutUpdateProgressText));
         var version = NewGrid("", "a *");

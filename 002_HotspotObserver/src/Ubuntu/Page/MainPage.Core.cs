@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using HotspotObserver.Linux;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Windowing;
@@ -371,12 +372,17 @@ public sealed partial class MainPage
     {
         try
         {
+            // Uno's AppWindow.Hide is not implemented on X11 and its Show maps the window only the
+            // first time, so the X11 window itself is withdrawn and mapped again.
+            var x11Window = ((Uno.UI.NativeElementHosting.X11NativeWindow)Uno.UI.Xaml.WindowHelper.GetNativeWindow(_window)!).WindowId;
             if (visible)
             {
+                X11.XMapRaised(X11.Display, x11Window);
+                X11.XFlush(X11.Display);
                 _window.AppWindow.Show();
                 _window.Activate();
             }
-            else _window.AppWindow.Hide();
+            else { X11.XWithdrawWindow(X11.Display, x11Window, X11.XDefaultScreen(X11.Display)); X11.XFlush(X11.Display); }
             _windowHidden = !visible;
             return true;
         }
@@ -385,6 +391,16 @@ public sealed partial class MainPage
             ReportStatus(error);
             return false;
         }
+    }
+
+    private static class X11
+    {
+        internal static readonly nint Display = XOpenDisplay(null);
+        [DllImport("libX11.so.6")] private static extern nint XOpenDisplay(string? name);
+        [DllImport("libX11.so.6")] internal static extern int XDefaultScreen(nint display);
+        [DllImport("libX11.so.6")] internal static extern int XMapRaised(nint display, nint window);
+        [DllImport("libX11.so.6")] internal static extern int XWithdrawWindow(nint display, nint window, int screen);
+        [DllImport("libX11.so.6")] internal static extern int XFlush(nint display);
     }
 
     private void Shutdown()

@@ -132,6 +132,7 @@ public sealed partial class MainPage
     /// <summary>Every option back to its default; places, window placement and language stay.</summary>
     private void OnResetOptionsToDefaultClicked(object sender, RoutedEventArgs e)
     {
+        WiFiHotkeyCombo.SelectedItem = "Ctrl+Alt+W"; // the shortcut an empty setting means, rebound and shown in the tray
         var old = Settings;
         _workspace.Data.Settings = new AppSettings
         {
@@ -140,6 +141,8 @@ public sealed partial class MainPage
         };
         ScanWiFiOption = Settings.ScanWiFi;
         ScanBluetoothOption = Settings.ScanBluetooth;
+        StartAutomaticallyAtLogonOption = Settings.StartAutomaticallyAtLogon;
+        KeepWiFiConnected = Settings.KeepWiFiConnected;
         _automation.OptionsChanged();
         Notify(string.Empty);
         OptionChanged();

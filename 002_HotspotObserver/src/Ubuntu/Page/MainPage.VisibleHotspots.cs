@@ -146,7 +146,9 @@ public sealed partial class MainPage
 
     private void ShowNetworkProfile(object sender)
     {
-        if (ItemIdentity(sender) is { } identity) _ = ShowProfileAsync(WirelessDeviceKind.WiFiNetwork, NetworkKey(identity.Name));
+        // Only a Wi-Fi name has a network profile; a device's name line stands for the device.
+        if (ItemIdentity(sender) is { } identity) _ = identity.Kind == WirelessDeviceKind.WiFiNetwork
+            ? ShowProfileAsync(WirelessDeviceKind.WiFiNetwork, NetworkKey(identity.Name)) : ShowProfileAsync(identity.Kind, identity.Address);
     }
 
     private void ShowDeviceProfile(object sender)
@@ -156,7 +158,7 @@ public sealed partial class MainPage
 
     private void ShowNetworkLog(object sender)
     {
-        if (ItemIdentity(sender) is { } identity) ShowLog(NetworkKey(identity.Name));
+        if (ItemIdentity(sender) is { } identity) ShowLog(identity.Kind == WirelessDeviceKind.WiFiNetwork ? NetworkKey(identity.Name) : identity.Address);
     }
 
     private void ShowDeviceLog(object sender)
@@ -177,6 +179,7 @@ public sealed partial class MainPage
     private void Reobserve(object sender, bool byName)
     {
         if (ItemIdentity(sender) is not { } identity) return;
+        byName &= identity.Kind == WirelessDeviceKind.WiFiNetwork;
         var network = NetworkKey(identity.Name);
         foreach (var item in _workspace.Visible.Where(item => byName
                      ? item.Kind == WirelessDeviceKind.WiFiNetwork && NetworkKey(item.Name) == network

@@ -13,6 +13,8 @@ namespace HotspotObserver.Ubuntu
         {
             var columns = new ResponsiveColumnsPanel
             {
+                // Hit-testable, so a click on the card's empty space reaches the list item and selects the group.
+                Background = new Microsoft.UI.Xaml.Media.SolidColorBrush(Microsoft.UI.Colors.Transparent),
                 MinColumnWidth = 240.0,
                 MaxColumns = 2,
                 Spacing = 12.0,

@@ -156,7 +156,7 @@ namespace HotspotObserver.Ubuntu
             {
                 DeviceListItem c => (c.Kind, c.Name, c.Address),
                 ProfileItem p => (p.Kind, p.Name, p.Address),
-                ActivityLogDeviceItem g => (g.Name.StartsWith("Bluetooth:", StringComparison.Ordinal) ? WirelessDeviceKind.Bluetooth : WirelessDeviceKind.WiFiNetwork, g.Name, g.Address),
+                ActivityLogDeviceItem g => (!WirelessDeviceIdentity.IsNetworkDisplayName(g.Name) ? WirelessDeviceKind.Bluetooth : WirelessDeviceKind.WiFiNetwork, g.Name, g.Address),
                 ActivityLogRelatedIdItem i => (i.Kind, i.Key, i.Key),
                 ActivityLogDisplayItem { Source.Kind: { } kind } display => (kind, display.Source.HotspotName ?? "", display.Source.HotspotAddress ?? ""),
                 _ => null

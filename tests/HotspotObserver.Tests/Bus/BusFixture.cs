@@ -50,7 +50,8 @@ public sealed class BusFixture : IAsyncLifetime
         Environment.SetEnvironmentVariable("DBUS_SESSION_BUS_ADDRESS", Daemon("session"));
         Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Temp, "data"));
         Environment.SetEnvironmentVariable("XDG_CURRENT_DESKTOP", null); // the watcher tray, not the Ubuntu helper
-        WriteScenario();
+        // No background scans: LastScan then moves only on the scans the tests ask for.
+        WriteScenario(scenario => scenario["background_scan_seconds"] = 0);
         await StartAsync("radio-standin.py", ScenarioFile);
         await StartAsync("session-standins.py", "serve");
         Directory.CreateDirectory(UpdateFolder);

@@ -62,6 +62,7 @@ public sealed class RadioTests(BusFixture fixture)
         var first = await wifi.ObserveAsync(true, Soon);
         Assert.True(first.Succeeded, first.Status);
         Assert.Equal(["Cafe Corner", "Library Guest", "Office 5G"], first.Observations.Select(o => o.Ssid).Order());
+        Assert.Equal(3, (await wifi.ObserveAsync(false, Soon)).Observations.Count); // the auto-scan's passive read
         fixture.WriteScenario(scenario =>
         {
             // Still listed by NetworkManager but no longer (Office 5G) or never (Unheard) heard: not present.

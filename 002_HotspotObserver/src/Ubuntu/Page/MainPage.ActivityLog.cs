@@ -65,11 +65,12 @@ public sealed partial class MainPage
                 var network = summary.Kind == ActivityLogGroupKind.NetworkName;
                 var preference = network ? _workspace.NetworkPreference(summary.Name) : null;
                 var device = summary.Kind == ActivityLogGroupKind.ShortDeviceId ? _workspace.DeviceProfile(summary.Address) : null;
+                // Related-ID kind: WiFiNetwork = a network name, any other = a device ID (see KeyDisplay).
                 var related = summary.RelatedIds.Select(id => new ActivityLogRelatedIdItem(network ? WirelessDeviceKind.Bluetooth : WirelessDeviceKind.WiFiNetwork, id)).ToArray();
                 var item = new ActivityLogDeviceItem(summary.Name, summary.Address, summary.EntryCount, summary.LastMentioned,
                     summary.AveragePresence,
-                    Enum.TryParse<DeviceCategory>(device?.OnlineCategory, true, out var category) ? category : DeviceCategory.New,
-                    device?.OnlineCategory ?? "offline",
+                    Enum.TryParse<DeviceCategory>(preference?.OnlineCategory ?? device?.OnlineCategory, true, out var category) ? category : DeviceCategory.New,
+                    preference?.OnlineCategory ?? device?.OnlineCategory ?? "offline",
                     preference?.Important ?? device?.Important ?? false, preference?.Ignored ?? device?.Ignored ?? false,
                     summary.AppearanceCount, summary.DisappearanceCount, false, summary.Key, summary.Kind,
                     string.Join(", ", summary.RelatedIds), related) { TechnicalDetails = summary.TechnicalDetails };
@@ -132,6 +133,7 @@ public sealed partial class MainPage
 
     private void OnActivityLogDeviceSelectionChanged(object sender, SelectionChangedEventArgs e)
     {
+        Console.Error.WriteLine($"VSCAN sel applying={_applyingPresentation} item={(ActivityLogDevicesList.SelectedItem as ActivityLogDeviceItem)?.Name} added={e.AddedItems.Count} removed={e.RemovedItems.Count}");
         if (_applyingPresentation) return;
         var selected = ActivityLogDevicesList.SelectedItem as ActivityLogDeviceItem;
         _selectedLogGroup = selected is { ShowsAllDevices: false } ? selected : null;
@@ -161,7 +163,9 @@ public sealed partial class MainPage
     // Related IDs inside a group card (sender.Tag is the ActivityLogRelatedIdItem).
     private void OnActivityLogRelatedIdProfileClicked(object sender, RoutedEventArgs e)
     {
-        if (RelatedId(sender) is { } id) _ = ShowProfileAsync(id.Kind, id.Key);
+        // A network group's related IDs are device IDs (access points), not Bluetooth devices.
+        if (RelatedId(sender) is { Kind: WirelessDeviceKind.WiFiNetwork } id) _ = ShowProfileAsync(id.Kind, id.Key);
+        else ShowDeviceProfile(sender);
     }
 
     private void OnActivityLogRelatedIdLogClicked(object sender, RoutedEventArgs e)

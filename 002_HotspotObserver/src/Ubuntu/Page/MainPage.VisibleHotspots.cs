@@ -153,7 +153,10 @@ public sealed partial class MainPage
 
     private void ShowDeviceProfile(object sender)
     {
-        if (ItemIdentity(sender) is { } identity) _ = ShowProfileAsync(identity.Kind, identity.Address);
+        if (ItemIdentity(sender) is not { } identity) return;
+        // The stored profile tells what a bare device ID is; an access point's profile is its network's.
+        var (kind, name) = _workspace.DeviceProfile(identity.Address) is { } device ? (device.Kind, device.Name) : (identity.Kind, identity.Name);
+        _ = ShowProfileAsync(kind, kind == WirelessDeviceKind.WiFiNetwork ? NetworkKey(name) : identity.Address);
     }
 
     private void ShowNetworkLog(object sender)

@@ -126,8 +126,12 @@ public sealed class MyNetworksView : UserControl
         try
         {
             await SaveRatingAsync(selected.Key, Math.Max(0, _rating.SelectedIndex), _notes.Text, _scope);
+            // _data is the page's snapshot: the saved review is put on it too, so the row shows it at once.
             if (_data.Networks.FirstOrDefault(n => n.Key == selected.Key) is { } network)
+            {
+                network.LocationReviews[_scope] = new() { Rating = Math.Max(0, _rating.SelectedIndex), Notes = _notes.Text };
                 selected.Update(new ConnectedNetworkItem(Project(network, _scope)));
+            }
             LocalizationUi.SetText(_status, "Rating and notes saved for this place.");
         }
         catch (Exception error) { LocalizationUi.SetText(_status, error.Message); }

@@ -52,7 +52,7 @@ public sealed class ServerTests(BusFixture fixture)
     {
         var package = Publish();
         await using var bus = new SystemBus();
-        await using var updates = new LinuxUpdateService(bus, Installed, Directory.CreateTempSubdirectory().FullName);
+        await using var updates = new LinuxUpdateService(bus, Installed, Path.Combine(fixture.Temp, "ready"));
         await updates.CheckAsync(Soon, wait: true, userInitiated: true);
         Assert.Equal(Newer, updates.Offer?.Version);
         Assert.Equal(package, File.ReadAllBytes(updates.ReadyPath!));
@@ -63,7 +63,7 @@ public sealed class ServerTests(BusFixture fixture)
     public async Task Update_WrongChecksumOrStableChannel_IsRefused()
     {
         Publish(new { sha256 = new string('0', 64) });
-        var directory = Directory.CreateTempSubdirectory().FullName;
+        var directory = Path.Combine(fixture.Temp, "refused");
         var failures = new List<Exception>();
         await using var bus = new SystemBus();
         await using var updates = new LinuxUpdateService(bus, Installed, directory);

@@ -299,7 +299,7 @@ public sealed partial class MainPage
     {
         using var busy = _busy.Begin();
         var adapters = await _connections.AdaptersAsync(_lifetime.Token);
-        var adapter = adapters.FirstOrDefault(a => a.Interface == target.Adapter) ?? adapters.FirstOrDefault()
+        var adapter = adapters.FirstOrDefault(a => a.Path == target.Adapter) ?? adapters.FirstOrDefault()
             ?? throw new InvalidOperationException("No Wi-Fi adapter is available.");
         var profile = NetworkManagerConnections.Match(target, adapter, await _connections.ProfilesAsync(_lifetime.Token));
         await _connections.ConnectAsync(target, adapter, profile, _lifetime.Token);

@@ -117,7 +117,7 @@ public sealed partial class MainPage
         var scope = _workspace.Locations.SelectedScope;
         if (!ProjectionChanged("MyNetworks", $"{_workspace.Revision}|{scope}")) return Task.CompletedTask;
         using var refresh = _myNetworks!.BeginRefresh();
-        try { _myNetworks.Apply(_workspace.Data.Connections, scope); }
+        try { _myNetworks.Apply(_workspace.SnapshotConnections(), scope); }
         catch (Exception error)
         {
             _pendingProjectionKeys.Remove("MyNetworks");

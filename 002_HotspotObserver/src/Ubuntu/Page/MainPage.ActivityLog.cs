@@ -133,7 +133,6 @@ public sealed partial class MainPage
 
     private void OnActivityLogDeviceSelectionChanged(object sender, SelectionChangedEventArgs e)
     {
-        Console.Error.WriteLine($"VSCAN sel applying={_applyingPresentation} item={(ActivityLogDevicesList.SelectedItem as ActivityLogDeviceItem)?.Name} added={e.AddedItems.Count} removed={e.RemovedItems.Count}");
         if (_applyingPresentation) return;
         var selected = ActivityLogDevicesList.SelectedItem as ActivityLogDeviceItem;
         _selectedLogGroup = selected is { ShowsAllDevices: false } ? selected : null;
@@ -144,7 +143,7 @@ public sealed partial class MainPage
     private void OnActivityLogEntryNetworkProfileClicked(object sender, RoutedEventArgs e) { if (Entry(sender) is { } item) _ = ShowProfileAsync(WirelessDeviceKind.WiFiNetwork, item.NetworkKey); }
     private void OnActivityLogEntryNetworkLogClicked(object sender, RoutedEventArgs e) { if (Entry(sender) is { } item) ShowLog(item.NetworkKey); }
     private void OnReobserveActivityLogEntryNetworkClicked(object sender, RoutedEventArgs e) => Reobserve(sender, byName: true);
-    private void OnActivityLogEntryDeviceProfileClicked(object sender, RoutedEventArgs e) { if (Entry(sender) is { } item) _ = ShowProfileAsync(item.Source?.Kind ?? WirelessDeviceKind.WiFiNetwork, item.DeviceAddress); }
+    private void OnActivityLogEntryDeviceProfileClicked(object sender, RoutedEventArgs e) => ShowDeviceProfile(sender);
     private void OnActivityLogEntryDeviceLogClicked(object sender, RoutedEventArgs e) { if (Entry(sender) is { } item) ShowLog(item.DeviceAddress); }
     private void OnReobserveActivityLogEntryDeviceClicked(object sender, RoutedEventArgs e) => Reobserve(sender, byName: false);
 

@@ -312,8 +312,6 @@ public sealed partial class MainPage
             ItemContainerStyle = StretchedItems(),
         };
         InitializeActivityLogDevicesList(devices);
-        devices.AddHandler(PointerPressedEvent, new Microsoft.UI.Xaml.Input.PointerEventHandler((s, e) => Console.Error.WriteLine($"VSCAN press src={e.OriginalSource} handled={e.Handled}")), true);
-        devices.AddHandler(PointerReleasedEvent, new Microsoft.UI.Xaml.Input.PointerEventHandler((s, e) => Console.Error.WriteLine($"VSCAN release src={e.OriginalSource} handled={e.Handled}")), true);
         devices.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ2_GriΞ0_LisVie_SelCha_SelectionChanged_Handler(W).Invoke;
         RegisterRefresh("ActivityLogGroups", devicesHost, devices);
         _activityLogGroupTransferActions = new DataTransferActions();

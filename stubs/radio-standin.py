@@ -385,6 +385,9 @@ class BlueZRoot(dbus.service.Object):
 
     @dbus.service.method("org.freedesktop.DBus.ObjectManager", out_signature="a{oa{sa{sv}}}")
     def GetManagedObjects(self):
+        # While an adapter discovers, devices come and go with the scenario file.
+        if any(a.props[BLUEZ + ".Adapter1"]["Discovering"] for a in self.adapters.values()):
+            self.load(discovering=True)
         result = {}
         for item in list(self.adapters.values()) + list(self.devices.values()):
             result[dbus.ObjectPath(item.path)] = {k: dbus.Dictionary(v, signature="sv") for k, v in item.props.items()}

@@ -50,8 +50,10 @@ internal sealed class ProfileListPresenter
         string? key = null,
         CancellationToken token = default)
     {
-        // An explicit key wins; otherwise the last key remembered for this kind is used.
+        // An explicit key wins and is remembered, so a refresh that replaces this one (latest wins)
+        // still selects it; otherwise the last key remembered for this kind is used.
         if (string.IsNullOrEmpty(key)) key = _selectionKeys.GetValueOrDefault(kind);
+        else _selectionKeys[kind] = key;
         var restored = !string.IsNullOrEmpty(key) ? ProfilePresentation.Find(_items, kind, key) : null;
         if (restored is null)
         {

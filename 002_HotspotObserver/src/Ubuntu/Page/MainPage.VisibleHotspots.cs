@@ -23,6 +23,8 @@ public sealed partial class MainPage
         foreach (var item in _workspace.Visible)
         {
             if (_workspace.ShouldSkip(item.Name, item.Address)) continue;
+            // A radio whose scanning is turned off shows no rows from earlier scans.
+            if (!(item.Kind == WirelessDeviceKind.WiFiNetwork ? settings.ScanWiFi : settings.ScanBluetooth)) continue;
             var key = ObservationWorkspace.Key(item);
             var row = _desktopOnline.FirstOrDefault(existing => ChannelUsageView.Key(existing) == key) ?? new DeviceListItem();
             var profile = _workspace.Profile(key);

@@ -44,7 +44,7 @@ public sealed partial class MainPage : Page, INotifyPropertyChanged
         {
             // Dropping the cached projection key makes the refresh rebuild recommendations instead
             // of reusing the old projection.
-            _projectionKeys.Remove("recommendations");
+            _projectionKeys.Remove("Recommendations");
             await RefreshViewAsync();
         });
     }

@@ -335,6 +335,8 @@ public sealed partial class MainPage
         return tab;
     }
 
+    private LocationBar? _locationBar;
+
     private TabViewItem BuildProfilesTab()
     {
         var icon = TabIcon("\uE77B");
@@ -392,6 +394,8 @@ public sealed partial class MainPage
         var places = new PlacesView { Visibility = Visibility.Collapsed };
         SetUpPlacesPanel(places);
         Add(grid, places);
+        // The location bar (current place, browsed scope, detection and prompt toggles) shows with Places.
+        _locationBar = Add(grid, Place(new LocationBar { Visibility = Visibility.Collapsed }, 3));
         var transfer = new DataTransferActions();
         SetUpProfileTransferActions(transfer);
         transfer.ExportRequested += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ3_DatTraAct_ExpReq_ExportRequested_Handler(W).Invoke;

@@ -122,7 +122,8 @@ public sealed partial class MainPage
         _recommendations.ConnectRequested = ConnectRecommendationAsync;
         _myNetworks!.SaveRatingAsync = PersistConnectionRatingAsync;
         PlacesPanel.Initialize(_workspace.Locations);
-        PlacesPanel.Failed = ReportStatus;
+        PlacesPanel.Failed = _locationBar!.Failed = ReportStatus;
+        _locationBar.Initialize(_workspace.Locations);
     }
 
     private void OnLocationsChanged()

@@ -59,7 +59,7 @@ public sealed partial class MainPage
     private void OnProfilesTabSelectionChanged(object sender, SelectionChangedEventArgs e)
     {
         var places = ProfilesTabs.SelectedIndex == 2;
-        PlacesPanel.Visibility = places ? Visibility.Visible : Visibility.Collapsed;
+        PlacesPanel.Visibility = _locationBar!.Visibility = places ? Visibility.Visible : Visibility.Collapsed;
         ProfileItemsHost.Visibility = ProfileTransferActions.Visibility = ProfileSearchHost.Visibility = places ? Visibility.Collapsed : Visibility.Visible;
         if (!places) _profileKind = ProfilesTabs.SelectedIndex == 1 ? WirelessDeviceKind.Bluetooth : WirelessDeviceKind.WiFiNetwork;
         if (_ready) GuardAsync(RefreshViewAsync);

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace HotspotObserver.Tests.Bus;
 
-/// <summary>Jobs 3, 20 and 22 against the session-bus stand-ins (tray watcher, GlobalShortcuts portal).</summary>
+/// <summary>Jobs 3, 20, 21 and 22 against the session-bus stand-ins (tray watcher, GlobalShortcuts portal).</summary>
 [Collection("bus")]
 public sealed class DesktopTests(BusFixture fixture)
 {
@@ -49,5 +49,42 @@ public sealed class DesktopTests(BusFixture fixture)
         await shortcut.BindAsync("Ctrl+Alt+W", Soon);
         Assert.Equal(1, await standIn.ActivateAsync("reselect"));
         await activated.Task.WaitAsync(Wait);
+    }
+
+    [Fact]
+    public async Task LoggedEvent_IsPostedAsNotification_ClickOpensItsItem()
+    {
+        var server = new NotificationServer();
+        using var connection = new Tmds.DBus.Connection(Tmds.DBus.Address.Session);
+        await connection.ConnectAsync();
+        await connection.RegisterObjectAsync(server);
+        await connection.RegisterServiceAsync("org.freedesktop.Notifications");
+        try
+        {
+            var opened = new TaskCompletionSource<string?>(TaskCreationOptions.RunContinuationsAsynchronously);
+            await using var session = new LinuxDesktopSession((code, key) => { if (code == 5) opened.TrySetResult(key); });
+            await session.StartAsync(false, Soon);
+            await session.NotifyLoggedAsync("Hotspot appeared: Wi-Fi: Cafe", "WiFiNetwork:02:00:00:00:00:01", Soon);
+            Assert.Equal("Hotspot appeared: Wi-Fi: Cafe", await server.Posted.Task.WaitAsync(Wait));
+            server.Click(1);
+            Assert.Equal("WiFiNetwork:02:00:00:00:00:01", await opened.Task.WaitAsync(Wait));
+        }
+        finally { await connection.UnregisterServiceAsync("org.freedesktop.Notifications"); }
+    }
+
+    /// <summary>The notification daemon's side of the bus, so the test sees what the session posts.</summary>
+    private sealed class NotificationServer : IDesktopNotifications
+    {
+        public Tmds.DBus.ObjectPath ObjectPath => new("/org/freedesktop/Notifications");
+        public TaskCompletionSource<string> Posted { get; } = new(TaskCreationOptions.RunContinuationsAsynchronously);
+        private Action<(uint Id, string ActionKey)>? _invoked;
+        public Task<uint> NotifyAsync(string appName, uint replacesId, string appIcon, string summary, string body, string[] actions, IDictionary<string, object> hints, int expireTimeout)
+        { Posted.TrySetResult(body); return Task.FromResult(1u); }
+        public Task CloseNotificationAsync(uint id) => Task.CompletedTask;
+        public Task<IDisposable> WatchActionInvokedAsync(Action<(uint Id, string ActionKey)> handler)
+        { _invoked = handler; return Task.FromResult<IDisposable>(new Unsubscribe()); }
+        public Task<IDisposable> WatchNotificationClosedAsync(Action<(uint Id, uint Reason)> handler) => Task.FromResult<IDisposable>(new Unsubscribe());
+        public void Click(uint id) => _invoked?.Invoke((id, "default"));
+        private sealed class Unsubscribe : IDisposable { public void Dispose() { } }
     }
 }

@@ -19,7 +19,10 @@ internal static class LicenseAcceptanceStore
     /// <summary>The licence document (RTF) to show for acceptance.</summary>
     internal static string Document => System.Text.Encoding.UTF8.GetString(s_document.Value);
 
-    internal static string CurrentHash() => ObservationWorkspace.LicenseHash(s_document.Value);
+    // The document is fixed for the process, so its hash is taken once rather than on every save.
+    private static readonly Lazy<string> s_hash = new(() => ObservationWorkspace.LicenseHash(s_document.Value));
+
+    internal static string CurrentHash() => s_hash.Value;
 
     internal static bool IsAccepted(string directory)
     {

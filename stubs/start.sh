@@ -32,6 +32,8 @@ if [ "$xvfb" = 1 ]; then
     for _ in $(seq 1 50); do [ -s "$run/display" ] && break; sleep 0.1; done
     export DISPLAY=":$(cat "$run/display")"
     echo "DISPLAY=$DISPLAY"
+    # Xvfb can't show Vulkan frames: hide the Vulkan driver so that Uno's X11 host draws through GLX.
+    export VK_ICD_FILENAMES=/dev/null
 fi
 dbus-daemon --session --fork --address="unix:path=$run/system_bus" --print-address=1 --print-pid=1 >"$run/system" 
 export DBUS_SYSTEM_BUS_ADDRESS=$(sed -n 1p "$run/system"); pids+=($(sed -n 2p "$run/system"))

@@ -16,6 +16,7 @@ internal sealed class ProfileListPresenter
     private ProfileDetailsView _details;
     private readonly Dictionary<string, ProfileItem> _rows = new(StringComparer.Ordinal);
     private readonly Dictionary<WirelessDeviceKind, string> _selectionKeys = [];
+    private readonly Dictionary<WirelessDeviceKind, string> _linkKeys = [];
     private bool _reconciling;
 
     // The page creates the presenter with its fields and attaches the list and details view
@@ -50,12 +51,15 @@ internal sealed class ProfileListPresenter
         string? key = null,
         CancellationToken token = default)
     {
-        // An explicit key wins and is remembered, so a refresh that replaces this one (latest wins)
-        // still selects it; otherwise the last key remembered for this kind is used.
-        if (string.IsNullOrEmpty(key)) key = _selectionKeys.GetValueOrDefault(kind);
-        else _selectionKeys[kind] = key;
+        // An explicit key (a link) wins and is kept apart until a refresh lists its row, or one
+        // finishes without it, so a refresh that replaces the link's own (latest wins) still selects
+        // it and the fallback below does not overwrite it; otherwise the last key remembered for
+        // this kind is used.
+        if (!string.IsNullOrEmpty(key)) _linkKeys[kind] = key;
+        else if (!_linkKeys.Remove(kind, out key)) key = _selectionKeys.GetValueOrDefault(kind);
         var restored = !string.IsNullOrEmpty(key) ? ProfilePresentation.Find(_items, kind, key) : null;
-        if (restored is null)
+        if (restored is not null) _linkKeys.Remove(kind);
+        else
         {
             var current = _list.SelectedItem as ProfileItem;
             // Falls back to the current selection if it is still listed, else the first row, or

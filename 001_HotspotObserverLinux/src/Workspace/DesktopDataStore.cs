@@ -11,6 +11,7 @@ internal sealed class DesktopStoreHeader
     public bool BluetoothEnabled { get; set; } = true;
     public Dictionary<string, string> Notes { get; set; } = new(StringComparer.Ordinal);
     public Dictionary<string, string> ObservedCategories { get; set; } = new(StringComparer.Ordinal);
+    public HashSet<string> DeletedNetworks { get; set; } = new(StringComparer.Ordinal);
 }
 
 /// <summary>
@@ -39,7 +40,7 @@ internal sealed class DesktopDataStore(string directory)
         {
             SchemaVersion = header.SchemaVersion, Language = header.Language,
             WiFiEnabled = header.WiFiEnabled, BluetoothEnabled = header.BluetoothEnabled,
-            Notes = header.Notes, ObservedCategories = header.ObservedCategories,
+            Notes = header.Notes, ObservedCategories = header.ObservedCategories, DeletedNetworks = new(header.DeletedNetworks, StringComparer.Ordinal),
             Settings = Read(SettingsFile, AppJsonContext.Default.AppSettings, new AppSettings()),
             Networks = new(Read(NetworksFile, AppJsonContext.Default.DictionaryStringNetworkHotspotRecord, []), StringComparer.Ordinal),
             Devices = new(Read(DevicesFile, AppJsonContext.Default.DictionaryStringProfileRecord, []), StringComparer.OrdinalIgnoreCase),
@@ -71,6 +72,7 @@ internal sealed class DesktopDataStore(string directory)
         {
             SchemaVersion = saved.SchemaVersion, Language = saved.Language, WiFiEnabled = saved.WiFiEnabled,
             BluetoothEnabled = saved.BluetoothEnabled, Notes = saved.Notes, ObservedCategories = saved.ObservedCategories,
+            DeletedNetworks = saved.DeletedNetworks,
         }, AppJsonContext.Default.DesktopStoreHeader).ConfigureAwait(false);
     }
 }

@@ -28,7 +28,8 @@ internal static class DesktopWorkspaceMapping
         {
             var name = WirelessDeviceIdentity.StripNetworkDisplayNamePrefix(profile.Name);
             if (name.Length == 0 || state.DeletedNetworks.Contains(name)) continue;
-            if (!networks.TryGetValue(name, out var network)) networks[name] = network = new() { Name = profile.Name };
+            if (!networks.TryGetValue(name, out var network))
+                networks[name] = network = new() { Name = profile.Name, Annotation = profile.Annotation, Important = profile.Important, Ignored = profile.Ignored };
             if (profile.LastSeen < network.LastSeen) continue;
             (network.Services, network.LastSeen, network.OnlineCategory) = (profile.Services, profile.LastSeen, profile.OnlineCategory);
             network.ObservedCategory = state.ObservedCategories.GetValueOrDefault(profile.Kind + ":" + profile.Address, network.ObservedCategory);
@@ -38,6 +39,7 @@ internal static class DesktopWorkspaceMapping
             SchemaVersion = state.SchemaVersion, Language = state.Language, WiFiEnabled = state.WiFiEnabled,
             BluetoothEnabled = state.BluetoothEnabled, Settings = state.Settings, Networks = networks, Devices = devices,
             History = state.History, Notes = state.Notes, ObservedCategories = state.ObservedCategories, Connections = state.Connections,
+            DeletedNetworks = state.DeletedNetworks,
         };
     }
 
@@ -51,7 +53,7 @@ internal static class DesktopWorkspaceMapping
             Language = saved.Language, WiFiEnabled = saved.WiFiEnabled, BluetoothEnabled = saved.BluetoothEnabled,
             History = saved.History, Notes = saved.Notes, Settings = saved.Settings, Profiles = [.. saved.Devices.Values],
             Connections = saved.Connections, ObservedCategories = saved.ObservedCategories, Original = saved,
-            LoadedAddresses = new(saved.Devices.Keys, StringComparer.OrdinalIgnoreCase),
+            LoadedAddresses = new(saved.Devices.Keys, StringComparer.OrdinalIgnoreCase), DeletedNetworks = new(saved.DeletedNetworks, StringComparer.Ordinal),
         };
     }
 

@@ -24,7 +24,7 @@ internal sealed class DesktopWorkspaceState
 
     /// <summary>The stored data this state was read from; holds the network preferences.</summary>
     [JsonIgnore] public DesktopSavedData Original { get; set; } = new();
-    /// <summary>Network names deleted since the load; they are not written back until seen again.</summary>
+    /// <summary>Network names deleted and not seen again since; the store keeps them, so they are not rebuilt from their access points.</summary>
     [JsonIgnore] public HashSet<string> DeletedNetworks { get; set; } = new(StringComparer.Ordinal);
     /// <summary>Addresses whose stored device record is owned by Profiles (or deleted).</summary>
     [JsonIgnore] public HashSet<string> LoadedAddresses { get; set; } = new(StringComparer.OrdinalIgnoreCase);
@@ -46,6 +46,7 @@ internal sealed class DesktopSavedData
     public Dictionary<string, string> Notes { get; set; } = new(StringComparer.Ordinal);
     public Dictionary<string, string> ObservedCategories { get; set; } = new(StringComparer.Ordinal);
     public ConnectedNetworkData Connections { get; set; } = new();
+    public HashSet<string> DeletedNetworks { get; set; } = new(StringComparer.Ordinal);
 }
 
 /// <summary>One Wi-Fi network by name: the user's preferences and the latest summary of its access points.</summary>

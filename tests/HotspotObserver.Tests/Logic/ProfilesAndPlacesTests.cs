@@ -1,4 +1,5 @@
 using Xunit;
+using HotspotObserver.Linux;
 using static HotspotObserver.Tests.Logic.Scans;
 
 namespace HotspotObserver.Tests.Logic;
@@ -33,6 +34,14 @@ public sealed class ProfilesAndPlacesTests
         workspace.RemoveStoredProfile(WirelessDeviceKind.Bluetooth, Phone);
         Assert.Equal(["Home"], await Rows(WirelessDeviceKind.WiFiNetwork, ""));
         Assert.Empty(await Rows(WirelessDeviceKind.Bluetooth, ""));
+
+        // The deletion of a network holds in the store until the network is seen again.
+        await workspace.SaveAsync();
+        workspace = new ObservationWorkspace(Path.Combine(folder.Path, "ubuntu-observations.json"));
+        await workspace.LoadAsync();
+        Assert.Equal(["Home"], await Rows(WirelessDeviceKind.WiFiNetwork, ""));
+        workspace.Scan(T0.AddMinutes(1), WiFi("Cafe", Cafe, -60));
+        Assert.Equal(["Cafe", "Home"], await Rows(WirelessDeviceKind.WiFiNetwork, ""));
     }
 
     [Fact]

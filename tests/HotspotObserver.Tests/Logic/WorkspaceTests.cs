@@ -16,7 +16,7 @@ public sealed class WorkspaceTests
          "History":[{"Timestamp":"2024-01-01T09:00:00+00:00","Kind":0,"HotspotName":"Wi-Fi: Cafe","HotspotAddress":"AA:00:00:00:00:01","Message":"Hotspot appeared. Signal: -50 dBm"}],
          "Notes":{"WiFiNetwork:AA:00:00:00:00:01":"by the window"},
          "Settings":{"ScanIntervalSeconds":20,"UnstableThresholdSeconds":30,"NotifyNetworkCurrentCategoryChanged":true},
-         "Profiles":[{"Kind":0,"Key":"Wi-Fi: Cafe","Name":"Wi-Fi: Cafe","Address":"AA:00:00:00:00:01","LastSeen":"2024-01-01T09:00:00+00:00","CurrentCategory":"volatile"}],
+         "Profiles":[{"Kind":0,"Key":"Wi-Fi: Cafe","Name":"Wi-Fi: Cafe","Address":"AA:00:00:00:00:01","LastSeen":"2024-01-01T09:00:00+00:00","CurrentCategory":"volatile","Annotation":"corner table","Important":true}],
          "Connections":{"Networks":[]},"ObservedCategories":{}}
         """;
 
@@ -108,6 +108,8 @@ public sealed class WorkspaceTests
             Assert.Equal((30, 20, true), (workspace.Data.Settings.VolatileThresholdSeconds, workspace.Data.Settings.ScanIntervalSeconds,
                 workspace.Data.Settings.NotifyNetworkOnlineCategoryChanged));
             Assert.Equal(("de-DE", false), (workspace.Data.Language, workspace.Data.BluetoothEnabled));
+            var network = Assert.Single(await workspace.StoredProfilesAsync(WirelessDeviceKind.WiFiNetwork, CancellationToken.None));
+            Assert.Equal(("Cafe", "corner table", true), (network.Key, network.Annotation, network.Important));
         }
 
         // Apply: a network last classed volatile comes back as recurring.

@@ -78,11 +78,11 @@ class Request(dbus.service.Object):
 
 
 class Session(dbus.service.Object):
-    def __init__(self, bus, path, portal):
+    def __init__(self, bus, path, portal, shortcuts):
         super().__init__(bus, path)
         self.path = path
         self.portal = portal
-        self.shortcuts = {}
+        self.shortcuts = shortcuts
 
     @dbus.service.method("org.freedesktop.portal.Session")
     def Close(self):
@@ -95,6 +95,10 @@ class Portal(dbus.service.Object):
         super().__init__(bus, "/org/freedesktop/portal/desktop")
         self.bus = bus
         self.sessions = {}
+        # Bound shortcuts are kept per application (the id it registered, else its bus name) for as
+        # long as the stand-in runs, as the portal keeps them: a new session of the app lists them.
+        self.apps = {}
+        self.bound = {}
 
     def respond(self, sender, options, results):
         path = "/org/freedesktop/portal/desktop/request/%s/%s" % (sender.lstrip(":").replace(".", "_"), options.get("handle_token", "t%d" % time.monotonic_ns()))
@@ -118,14 +122,14 @@ class Portal(dbus.service.Object):
         name = str(options.get("current_name", "export"))
         return self.respond(sender, options, {"uris": dbus.Array([pathlib.Path(folder, name).as_uri()], signature="s")})
 
-    @dbus.service.method("org.freedesktop.host.portal.Registry", in_signature="sa{sv}")
-    def Register(self, app_id, options):
-        pass
+    @dbus.service.method("org.freedesktop.host.portal.Registry", in_signature="sa{sv}", sender_keyword="sender")
+    def Register(self, app_id, options, sender=None):
+        self.apps[sender] = str(app_id)
 
     @dbus.service.method("org.freedesktop.portal.GlobalShortcuts", in_signature="a{sv}", out_signature="o", sender_keyword="sender")
     def CreateSession(self, options, sender=None):
         path = "/org/freedesktop/portal/desktop/session/%s/%s" % (sender.lstrip(":").replace(".", "_"), options["session_handle_token"])
-        self.sessions[path] = Session(self.bus, path, self)
+        self.sessions[path] = Session(self.bus, path, self, self.bound.setdefault(self.apps.get(sender, sender), {}))
         return self.respond(sender, options, {"session_handle": path})
 
     def listed(self, session):

@@ -44,6 +44,22 @@ internal static class ActivityLogEventAnalyzer
 
     /// <summary>Entries about the program itself (start, scans, tools) rather than a network or device.</summary>
     internal static bool IsProgramEntry(ActivityLogEntry entry) => ExtractMentions(entry).Length == 0;
+
+    /// <summary>
+    /// Whether the notification options pick a "Online/Observed category changed: a → b" entry: any change
+    /// of a network or a device, or the item becoming or ceasing to be "reliable".
+    /// </summary>
+    internal static bool IsNotifiedCategoryChange(ActivityLogEntry entry, Linux.AppSettings settings)
+    {
+        var online = entry.Message.StartsWith("Online category changed: ", StringComparison.Ordinal);
+        if (!online && !entry.Message.StartsWith("Observed category changed: ", StringComparison.Ordinal)) return false;
+        var change = entry.Message[(entry.Message.IndexOf(": ", StringComparison.Ordinal) + 2)..].Split(" → ");
+        var network = entry.Kind == WirelessDeviceKind.WiFiNetwork;
+        return (online ? network ? settings.NotifyNetworkOnlineCategoryChanged : settings.NotifyDeviceOnlineCategoryChanged
+                       : network ? settings.NotifyNetworkObservedCategoryChanged : settings.NotifyDeviceObservedCategoryChanged)
+               || (change[^1] == "reliable" && (online ? settings.NotifyOnlineReliableCategoryMemberAdded : settings.NotifyObservedReliableMemberAdded))
+               || (change[0] == "reliable" && (online ? settings.NotifyOnlineReliableCategoryMemberRemoved : settings.NotifyObservedReliableMemberRemoved));
+    }
 }
 
 /// <summary>Text of log entries for export, copy and display.</summary>
@@ -54,6 +70,9 @@ internal static class ActivityLogText
         => entry.Timestamp.ToString("yyyy-MM-dd HH:mm:ss zzz", CultureInfo.InvariantCulture)
            + (string.IsNullOrEmpty(entry.LocationName) ? "" : " [" + entry.LocationName + "]")
            + " " + entry.Message;
+
+    /// <summary>What a desktop notification of an entry says: the network or device, then the line.</summary>
+    internal static string FormatForNotification(ActivityLogEntry entry) => $"{entry.HotspotName} ({entry.HotspotAddress})\n{FormatForDisplay(entry)}";
 
     /// <summary>Line in local time and the current language.</summary>
     internal static string FormatForDisplay(ActivityLogEntry entry)

@@ -1,5 +1,7 @@
 using HotspotObserver.Linux;
+using HotspotObserver.Tests.Logic;
 using Xunit;
+using static HotspotObserver.Tests.Logic.Scans;
 
 namespace HotspotObserver.Tests.Bus;
 
@@ -41,7 +43,7 @@ public sealed class DesktopTests(BusFixture fixture)
     public async Task GlobalShortcut_BoundFromOptions_ActivationCallsBack()
     {
         var activated = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
-        await using var shortcut = new LinuxGlobalShortcut(() => activated.TrySetResult());
+        var shortcut = new LinuxGlobalShortcut(() => activated.TrySetResult());
         var standIn = await fixture.StandInAsync();
         // At start nothing is bound without a prompt; the Options hotkey binds it.
         await shortcut.InitializeAsync("Ctrl+Alt+W", false, Soon);
@@ -49,11 +51,40 @@ public sealed class DesktopTests(BusFixture fixture)
         await shortcut.BindAsync("Ctrl+Alt+W", Soon);
         Assert.Equal(1, await standIn.ActivateAsync("reselect"));
         await activated.Task.WaitAsync(Wait);
+
+        // The portal keeps the binding for the application: the next start rebinds it without a prompt.
+        await shortcut.DisposeAsync();
+        var again = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+        await using var restarted = new LinuxGlobalShortcut(() => again.TrySetResult());
+        await restarted.InitializeAsync("Ctrl+Alt+W", false, Soon);
+        Assert.Equal(1, await standIn.ActivateAsync("reselect"));
+        await again.Task.WaitAsync(Wait);
     }
 
     [Fact]
     public async Task LoggedEvent_IsPostedAsNotification_ClickOpensItsItem()
     {
+        // The category options pick "Online category changed" entries: a network's any change, or reliable gained or lost.
+        const string Cafe = "02:00:00:00:00:01";
+        using var folder = new TempFolder();
+        var workspace = await AcceptedAsync(folder.Path);
+        var settings = workspace.Data.Settings;
+        settings.ReliablePresenceSeconds = 60;
+        workspace.Scan(T0, WiFi("Cafe", Cafe, -50));
+        workspace.Scan(T0.AddSeconds(90), WiFi("Cafe", Cafe, -50));
+        var reliable = workspace.Data.History.Last(entry => entry.Message.StartsWith("Online category changed: "));
+        Assert.True(ActivityLogEventAnalyzer.IsNotifiedCategoryChange(reliable, settings));
+        (settings.NotifyOnlineReliableCategoryMemberAdded, settings.NotifyDeviceOnlineCategoryChanged) = (false, true);
+        Assert.False(ActivityLogEventAnalyzer.IsNotifiedCategoryChange(reliable, settings));
+        settings.NotifyNetworkOnlineCategoryChanged = true;
+        Assert.True(ActivityLogEventAnalyzer.IsNotifiedCategoryChange(reliable, settings));
+        settings.NotifyNetworkOnlineCategoryChanged = false;
+        workspace.Scan(T0.AddSeconds(100));
+        var gone = workspace.Data.History.Last(entry => entry.Message.StartsWith("Online category changed: "));
+        Assert.True(ActivityLogEventAnalyzer.IsNotifiedCategoryChange(gone, settings));
+        settings.NotifyOnlineReliableCategoryMemberRemoved = false;
+        Assert.False(ActivityLogEventAnalyzer.IsNotifiedCategoryChange(gone, settings));
+
         var server = new NotificationServer();
         using var connection = new Tmds.DBus.Connection(Tmds.DBus.Address.Session);
         await connection.ConnectAsync();
@@ -64,8 +95,8 @@ public sealed class DesktopTests(BusFixture fixture)
             var opened = new TaskCompletionSource<string?>(TaskCreationOptions.RunContinuationsAsynchronously);
             await using var session = new LinuxDesktopSession((code, key) => { if (code == 5) opened.TrySetResult(key); });
             await session.StartAsync(false, Soon);
-            await session.NotifyLoggedAsync("Hotspot appeared: Wi-Fi: Cafe", "WiFiNetwork:02:00:00:00:00:01", Soon);
-            Assert.Equal("Hotspot appeared: Wi-Fi: Cafe", await server.Posted.Task.WaitAsync(Wait));
+            await session.NotifyLoggedAsync(ActivityLogText.FormatForNotification(reliable), "WiFiNetwork:02:00:00:00:00:01", Soon);
+            Assert.StartsWith("Wi-Fi: Cafe (02:00:00:00:00:01)\n", await server.Posted.Task.WaitAsync(Wait));
             server.Click(1);
             Assert.Equal("WiFiNetwork:02:00:00:00:00:01", await opened.Task.WaitAsync(Wait));
         }

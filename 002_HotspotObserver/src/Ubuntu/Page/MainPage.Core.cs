@@ -315,24 +315,19 @@ public sealed partial class MainPage
         if (_uiCheckMode) return;
         var settings = _workspace.Data.Settings;
         _desktop = new LinuxDesktopSession(DesktopAction, message => DispatcherQueue.TryEnqueue(() => LogStatus(message, false)));
-        await GuardAsync(() => _desktop.StartAsync(settings.KeepWiFiConnected, _lifetime.Token,
-            string.IsNullOrEmpty(settings.ReselectWiFiHotkey) ? "Ctrl+Alt+W" : settings.ReselectWiFiHotkey));
-        _shortcut = new LinuxGlobalShortcut(() => DispatcherQueue.TryEnqueue(() => _ = RunSelectionAsync(automatic: false)));
+        await GuardAsync(() => _desktop.StartAsync(settings.KeepWiFiConnected, _lifetime.Token, settings.ReselectWiFiHotkey));
+        _shortcut = NewShortcut();
         await GuardAsync(() => _shortcut.InitializeAsync(settings.ReselectWiFiHotkey, false, _lifetime.Token));
     }
+
+    private LinuxGlobalShortcut NewShortcut() => new(() => DispatcherQueue.TryEnqueue(() => _ = RunSelectionAsync(automatic: false)));
 
     /// <summary>Tray and notification actions: 1 keep connected, 2 re-choose, 3 open, 4 quit, 5 notification clicked, 6 icon activated.</summary>
     private void DesktopAction(int action, string? item) => DispatcherQueue.TryEnqueue(() =>
     {
         switch (action)
         {
-            case 1:
-                _workspace.Data.Settings.KeepWiFiConnected = !_workspace.Data.Settings.KeepWiFiConnected;
-                _desktop?.SetKeepConnected(_workspace.Data.Settings.KeepWiFiConnected);
-                _automation.OptionsChanged();
-                _workspace.Changed();
-                GuardAsync(SaveAsync);
-                break;
+            case 1: KeepWiFiConnected = !KeepWiFiConnected; break;
             case 2: _ = RunSelectionAsync(automatic: false); break;
             case 3: case 6: SetWindowVisible(true); break;
             case 4: _explicitQuit = true; _window.Close(); break;
@@ -356,7 +351,7 @@ public sealed partial class MainPage
         }
         if (_desktop is null || _closing || entry.Kind is null || !ShouldNotify(entry)) return;
         var key = entry.Kind + ":" + entry.HotspotAddress;
-        _ = _desktop.NotifyLoggedAsync(ActivityLogText.FormatForDisplay(entry), key, _lifetime.Token);
+        _ = _desktop.NotifyLoggedAsync(ActivityLogText.FormatForNotification(entry), key, _lifetime.Token);
     }
 
     /// <summary>The notification options that pick which logged entries raise a desktop notification.</summary>
@@ -364,6 +359,7 @@ public sealed partial class MainPage
     {
         var settings = _workspace.Data.Settings;
         if (settings.NotifyImportantLoggedEvents && _workspace.IsImportant(entry.HotspotName ?? "", entry.HotspotAddress ?? "")) return true;
+        if (ActivityLogEventAnalyzer.IsNotifiedCategoryChange(entry, settings)) return true;
         if (entry.Activity != ActivityLogDeviceActivity.Appeared) return false;
         return _knownItems.Add(entry.Kind + ":" + entry.HotspotAddress) && (entry.Kind == WirelessDeviceKind.WiFiNetwork ? settings.NotifyUnknownNetworkFirstAppearance : settings.NotifyUnknownDeviceFirstAppearance);
     }

@@ -104,7 +104,7 @@ public sealed partial class MainPage
     {
         RefreshLanguageOptions();
         foreach (var hotkey in new[] { "Ctrl+Alt+W", "Ctrl+Alt+R", "Super+W" }) WiFiHotkeyCombo.Items.Add(hotkey);
-        WiFiHotkeyCombo.SelectedItem = string.IsNullOrEmpty(Settings.ReselectWiFiHotkey) ? "Ctrl+Alt+W" : Settings.ReselectWiFiHotkey;
+        WiFiHotkeyCombo.SelectedItem = Settings.ReselectWiFiHotkey; // an empty setting is no shortcut: nothing is shown
         ScanWiFiCheckBox.Click += (_, _) => { Settings.ScanWiFi = ScanWiFiOption; Notify(nameof(ScanWiFiOption)); _workspace.Interrupt(WirelessDeviceKind.WiFiNetwork); OptionChanged(); };
         ScanBluetoothCheckBox.Click += (_, _) => { Settings.ScanBluetooth = ScanBluetoothOption; Notify(nameof(ScanBluetoothOption)); _workspace.Interrupt(WirelessDeviceKind.Bluetooth); OptionChanged(); };
         if (Settings.ActivityLogSplitterRatio is { } ratio and > 0 and < 1) SetLogSplit(ratio, 1 - ratio);
@@ -132,7 +132,10 @@ public sealed partial class MainPage
     /// <summary>Every option back to its default; places, window placement and language stay.</summary>
     private void OnResetOptionsToDefaultClicked(object sender, RoutedEventArgs e)
     {
-        WiFiHotkeyCombo.SelectedItem = "Ctrl+Alt+W"; // the shortcut an empty setting means, rebound and shown in the tray
+        // The default is no shortcut: none is shown, and the portal session that bound one is closed.
+        WiFiHotkeyCombo.SelectedItem = null;
+        _desktop?.SetReselectWiFiHotkey("");
+        if (_shortcut is { } bound) { _shortcut = NewShortcut(); GuardAsync(() => bound.DisposeAsync().AsTask()); }
         var old = Settings;
         _workspace.Data.Settings = new AppSettings
         {

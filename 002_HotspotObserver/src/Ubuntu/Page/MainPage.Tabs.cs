@@ -150,8 +150,9 @@ public sealed partial class MainPage
         var rows = new List<IReadOnlyList<string>>();
         if (ReferenceEquals(sender, _activityLogTransferActions))
         {
-            rows.Add(["Entry"]);
-            rows.AddRange(_desktopEvents.Select(row => (IReadOnlyList<string>)[row.Source is { } entry ? ActivityLogText.Format(entry) : row.Text]));
+            rows.Add(["Entry", "Name", "Address"]);
+            rows.AddRange(_desktopEvents.Select(row => (IReadOnlyList<string>)
+                [row.Source is { } entry ? ActivityLogText.Format(entry) : row.Text, row.NetworkKey, row.DeviceAddress]));
             return ("activity-log", rows);
         }
         if (ReferenceEquals(sender, _activityLogGroupTransferActions))

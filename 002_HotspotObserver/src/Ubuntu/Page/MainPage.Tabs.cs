@@ -23,12 +23,12 @@ public sealed partial class MainPage
         args.Handled = true;
     }
 
-    /// <summary>F5: the visible tab reads its data again; on Visible Hotspots that is a scan.</summary>
+    /// <summary>F5: the visible tab reads its data again; on Visible Hotspots that is a scan, on About an update check.</summary>
     private void OnRefreshCurrentTabInvoked(KeyboardAccelerator sender, KeyboardAcceleratorInvokedEventArgs args)
     {
         args.Handled = true;
         _projectionKeys.Clear();
-        GuardAsync(_selected == "Observed" ? () => _scans.Request(false) : RefreshViewAsync);
+        GuardAsync(_selected switch { "Observed" => () => _scans.Request(false), "About" => CheckUpdateAsync, _ => RefreshViewAsync });
     }
 
     // Profiles.

@@ -172,7 +172,7 @@ public sealed partial class MainPage
         var version = typeof(App).Assembly.GetName().Version ?? new Version(1, 0, 0, 0);
         _updates = new LinuxUpdateService(_bus, version, Path.Combine(AppDataPaths.Directory, "Updates"));
         _updates.Changed += _ => DispatcherQueue.TryEnqueue(UpdatePresentation);
-        _updates.Failed += error => DispatcherQueue.TryEnqueue(() => { _aboutUpdateStatus = error.Message; UpdatePresentation(); });
+        _updates.Failed += error => DispatcherQueue.TryEnqueue(() => LogStatus(error.Message, true));
         CheckUpdateForCheckAsync = CheckUpdateAsync;
         LaunchUpdateForCheckAsync = LaunchUpdateAsync;
         if (!_uiCheckMode) _updates.Start();

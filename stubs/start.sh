@@ -55,4 +55,9 @@ done
 [ -s "$run/feedback-server.py.port" ] && export HOTSPOT_OBSERVER_FEEDBACK_URL="http://127.0.0.1:$(cat "$run/feedback-server.py.port")"
 [ -n "${HOTSPOT_DATA_HOME:-}" ] && export XDG_DATA_HOME="$HOTSPOT_DATA_HOME"
 
-"$output/HotspotObserver.Ubuntu" "$@"
+# The update helper the app starts (--install-update ... <the app's process id> ...) reads the feed again
+# after the app has exited, so the stand-ins stay up until it has ended.
+status=0
+( echo "$BASHPID" >"$run/app.pid"; exec "$output/HotspotObserver.Ubuntu" "$@" ) || status=$?
+while pgrep -f -- "--install-update .* $(cat "$run/app.pid") " >/dev/null; do sleep 0.2; done
+exit "$status"

@@ -254,7 +254,7 @@ public sealed partial class StatisticsView
                 LocalizationUi.SetText(RefreshStatus, "Statistics copied to the clipboard.");
                 return;
             }
-            var picker = new FileSavePicker { SuggestedFileName = "hotspot-statistics" };
+            var picker = new FileSavePicker { SuggestedFileName = "hotspot-statistics.html" };
             picker.FileTypeChoices.Add("HTML workbook", [".html"]);
             var path = DataTransferActions.SaveTarget?.Invoke("hotspot-statistics.html") ?? (await picker.PickSaveFileAsync())?.Path;
             if (path is null) return;

@@ -23,6 +23,8 @@ internal sealed class TranslationContributionDialog
             MinHeight = 120,
             MaxHeight = Math.Max(120, height / 2)
         };
+        // The box takes Enter as a new line; marked handled, Enter doesn't reach the dialog's Send.
+        text.KeyDown += (_, args) => args.Handled |= args.Key == Windows.System.VirtualKey.Enter;
         var status = new TextBlock { TextWrapping = TextWrapping.Wrap };
         var content = new StackPanel { Spacing = 8 };
         content.Children.Add(language);

@@ -394,12 +394,7 @@ internal sealed class ObservationWorkspace
         Devices = new(Data.Original.Devices, StringComparer.OrdinalIgnoreCase),
         Networks = Data.Original.Networks.ToDictionary(
             pair => pair.Key,
-            pair => new NetworkHotspotRecord
-            {
-                Name = pair.Value.Name, Services = pair.Value.Services, LastSeen = pair.Value.LastSeen,
-                Annotation = pair.Value.Annotation, Important = pair.Value.Important, Ignored = pair.Value.Ignored,
-                OnlineCategory = pair.Value.OnlineCategory, ObservedCategory = pair.Value.ObservedCategory, Preference = pair.Value.Preference,
-            },
+            pair => pair.Value.Copy(),
             StringComparer.Ordinal),
     };
 

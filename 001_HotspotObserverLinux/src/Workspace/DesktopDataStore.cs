@@ -40,7 +40,7 @@ internal sealed class DesktopDataStore(string directory)
         {
             SchemaVersion = header.SchemaVersion, Language = header.Language,
             WiFiEnabled = header.WiFiEnabled, BluetoothEnabled = header.BluetoothEnabled,
-            Notes = header.Notes, ObservedCategories = header.ObservedCategories, DeletedNetworks = new(header.DeletedNetworks, StringComparer.Ordinal),
+            Notes = header.Notes, ObservedCategories = header.ObservedCategories, DeletedNetworks = header.DeletedNetworks,
             Settings = Read(SettingsFile, AppJsonContext.Default.AppSettings, new AppSettings()),
             Networks = new(Read(NetworksFile, AppJsonContext.Default.DictionaryStringNetworkHotspotRecord, []), StringComparer.Ordinal),
             Devices = new(Read(DevicesFile, AppJsonContext.Default.DictionaryStringProfileRecord, []), StringComparer.OrdinalIgnoreCase),

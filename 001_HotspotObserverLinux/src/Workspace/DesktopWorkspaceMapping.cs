@@ -17,13 +17,7 @@ internal static class DesktopWorkspaceMapping
         foreach (var profile in state.Profiles) devices[profile.Address] = profile;
         var networks = new Dictionary<string, NetworkHotspotRecord>(StringComparer.Ordinal);
         foreach (var (name, network) in state.Original.Networks)
-            if (!state.DeletedNetworks.Contains(name))
-                networks[name] = new()
-                {
-                    Name = network.Name, Services = network.Services, LastSeen = network.LastSeen, Annotation = network.Annotation,
-                    Important = network.Important, Ignored = network.Ignored, OnlineCategory = network.OnlineCategory,
-                    ObservedCategory = network.ObservedCategory, Preference = network.Preference,
-                };
+            if (!state.DeletedNetworks.Contains(name)) networks[name] = network.Copy();
         foreach (var profile in state.Profiles.Where(profile => profile.Kind == WirelessDeviceKind.WiFiNetwork).OrderBy(profile => profile.LastSeen))
         {
             var name = WirelessDeviceIdentity.StripNetworkDisplayNamePrefix(profile.Name);
@@ -53,7 +47,7 @@ internal static class DesktopWorkspaceMapping
             Language = saved.Language, WiFiEnabled = saved.WiFiEnabled, BluetoothEnabled = saved.BluetoothEnabled,
             History = saved.History, Notes = saved.Notes, Settings = saved.Settings, Profiles = [.. saved.Devices.Values],
             Connections = saved.Connections, ObservedCategories = saved.ObservedCategories, Original = saved,
-            LoadedAddresses = new(saved.Devices.Keys, StringComparer.OrdinalIgnoreCase), DeletedNetworks = new(saved.DeletedNetworks, StringComparer.Ordinal),
+            LoadedAddresses = new(saved.Devices.Keys, StringComparer.OrdinalIgnoreCase), DeletedNetworks = saved.DeletedNetworks,
         };
     }
 

@@ -61,6 +61,8 @@ internal sealed class NetworkHotspotRecord
     public string OnlineCategory { get; set; } = "new";
     public string ObservedCategory { get; set; } = "new";
     public string Preference { get; set; } = "";
+
+    internal NetworkHotspotRecord Copy() => (NetworkHotspotRecord)MemberwiseClone();
 }
 
 /// <summary>The activity log of the current run; readers on other threads take a Snapshot.</summary>

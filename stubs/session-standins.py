@@ -6,13 +6,13 @@ xdg-desktop-portal GlobalShortcuts and FileChooser interfaces. The file chooser 
 SaveFile with the suggested name in the folder $HOTSPOT_SAVE_DIR (default: the current folder). The watcher accepts and lists registrations; the
 portal keeps sessions and bound shortcuts with Request responses. Commands, sent by running this
 file again with a verb, go to the running stand-in over the session bus:
-  session-standins.py serve                 run the stand-ins
+  session-standins.py serve [FILE]          run the stand-ins; FILE keeps bound shortcuts over restarts
   session-standins.py items                 list the registered tray items
   session-standins.py menu                  print the first item's menu layout (id: label)
   session-standins.py click ID              send the menu Event "clicked" for item id ID
   session-standins.py activate [SHORTCUT]   emit Activated for a bound shortcut (default: every bound one)
 """
-import os, pathlib, sys, time
+import json, os, pathlib, sys, time
 import dbus, dbus.service, dbus.mainloop.glib
 from gi.repository import GLib
 
@@ -91,14 +91,16 @@ class Session(dbus.service.Object):
 
 
 class Portal(dbus.service.Object):
-    def __init__(self, bus):
+    def __init__(self, bus, store=None):
         super().__init__(bus, "/org/freedesktop/portal/desktop")
         self.bus = bus
         self.sessions = {}
-        # Bound shortcuts are kept per application (the id it registered, else its bus name) for as
-        # long as the stand-in runs, as the portal keeps them: a new session of the app lists them.
+        # Bound shortcuts are kept per application (the id it registered, else its bus name), as the
+        # portal keeps them: a new session of the app lists them. With a store file they also last
+        # over the stand-in's own restarts.
         self.apps = {}
-        self.bound = {}
+        self.store = store
+        self.bound = json.loads(pathlib.Path(store).read_text()) if store and os.path.exists(store) else {}
 
     def respond(self, sender, options, results):
         path = "/org/freedesktop/portal/desktop/request/%s/%s" % (sender.lstrip(":").replace(".", "_"), options.get("handle_token", "t%d" % time.monotonic_ns()))
@@ -142,6 +144,8 @@ class Portal(dbus.service.Object):
         session = self.sessions[str(session_path)]
         for name, values in shortcuts:
             session.shortcuts[str(name)] = {str(k): str(v) for k, v in values.items()}
+        if self.store:
+            pathlib.Path(self.store).write_text(json.dumps(self.bound))
         return self.respond(sender, options, {"shortcuts": self.listed(session)})
 
     @dbus.service.method("org.freedesktop.portal.GlobalShortcuts", in_signature="oa{sv}", out_signature="o", sender_keyword="sender")
@@ -199,7 +203,7 @@ def main():
             print(control.Activate(sys.argv[2] if len(sys.argv) > 2 else ""))
         return
     names = [dbus.service.BusName(n, bus) for n in (WATCHER, PORTAL, CONTROL)]
-    watcher, portal = Watcher(bus), Portal(bus)
+    watcher, portal = Watcher(bus), Portal(bus, sys.argv[2] if len(sys.argv) > 2 else None)
     control = Control(bus, watcher, portal)
     print("session stand-ins ready", flush=True)
     GLib.MainLoop().run()

@@ -42,7 +42,8 @@ export DBUS_SESSION_BUS_ADDRESS=$(sed -n 1p "$run/session"); pids+=($(sed -n 2p 
 
 /usr/bin/python3 "$here/radio-standin.py" "${HOTSPOT_SCENARIO:-$here/scenarios/default.json}" >"$run/radio.log" 2>&1 & pids+=($!)
 wait_for "$run/radio.log" ready
-/usr/bin/python3 "$here/session-standins.py" serve >"$run/session.log" 2>&1 & pids+=($!)
+# The portal stand-in keeps bound shortcuts beside the app's data folder, as the desktop keeps them over restarts.
+/usr/bin/python3 "$here/session-standins.py" serve "${HOTSPOT_DATA_HOME:-${XDG_DATA_HOME:-$HOME/.local/share}}/portal-shortcuts.json" >"$run/session.log" 2>&1 & pids+=($!)
 wait_for "$run/session.log" ready
 if command -v dunst >/dev/null && [ -n "${DISPLAY:-}" ]; then dunst >"$run/dunst.log" 2>&1 & pids+=($!); fi
 for server in update-server.py speedtest-server.py feedback-server.py; do

@@ -63,12 +63,12 @@ public sealed class StatisticsProjection
         public double Minutes => Presence.Sum(p => (p.End - p.Start).TotalMinutes);
     }
 
-    /// <summary>Monitoring windows of one radio: consecutive scan lines, broken by session messages or long silences.</summary>
+    /// <summary>Monitoring windows of one radio: consecutive scan lines, broken by session messages, the radio's own interruption or long silences.</summary>
     private static List<Interval> Monitoring(IEnumerable<ActivityLogEntry> history, WirelessDeviceKind kind)
     {
-        var scan = kind == WirelessDeviceKind.WiFiNetwork ? "Wi-Fi scan returned" : "Bluetooth observation completed";
+        var (scan, interrupted) = kind == WirelessDeviceKind.WiFiNetwork ? ("Wi-Fi scan returned", "ERROR Wi-Fi scan interrupted") : ("Bluetooth observation completed", "ERROR Bluetooth scan interrupted");
         var marks = history.Where(e => e.Kind is null).Select(e => (e.Timestamp, Scan: e.Message.StartsWith(scan, StringComparison.Ordinal),
-            Break: e.Message is "App started." or "App terminated." or "Monitoring suspended." || e.Message.StartsWith("ERROR", StringComparison.Ordinal)
+            Break: e.Message is "App started." or "App terminated." or "Monitoring suspended." || e.Message.StartsWith(interrupted, StringComparison.Ordinal)
                 || e.Message.StartsWith("Watcher stopped", StringComparison.Ordinal) || e.Message.StartsWith("Wi-Fi observation scope changed", StringComparison.Ordinal)))
             .Where(m => m.Scan || m.Break).OrderBy(m => m.Timestamp).ToList();
         var gaps = marks.Zip(marks.Skip(1)).Where(p => p.First.Scan && p.Second.Scan).Select(p => (p.Second.Timestamp - p.First.Timestamp).TotalMinutes).Order().ToArray();

@@ -1,3 +1,4 @@
+using HotspotObserver.Linux;
 using Xunit;
 using System.Globalization;
 using static HotspotObserver.Tests.Logic.Scans;
@@ -19,6 +20,8 @@ public sealed class StatisticsTests
         {
             var at = T0.AddMinutes(minute);
             workspace.Scan(at, minute is >= 2 and <= 5 ? [WiFi("Cafe", Cafe, -50, at), WiFi("Street", Street, -70, at)] : [WiFi("Cafe", Cafe, -50, at)]);
+            // A failure that stops no radio (here an update check) leaves the monitoring window whole.
+            if (minute == 3) workspace.Log("ERROR The installer checksum does not match the current release.", at.AddSeconds(30));
         }
 
         var request = new StatisticsRequest(WirelessDeviceKind.WiFiNetwork, T0, T0.AddMinutes(20), "", [], 600, Windows.UI.Color.FromArgb(255, 0, 114, 178), 1);
@@ -37,5 +40,12 @@ public sealed class StatisticsTests
         Assert.Null(bins.Hours[9].AverageVisible);
         Assert.Equal(1.4, bins.Weekdays[0].AverageVisible!.Value, 6); // Monday
         Assert.Equal(10, bins.WeekdayHours[10].MonitoringMinutes, 6);
+
+        // An interrupted Wi-Fi scan ends the window: 10:00-10:10:30, then 10:11-10:12.
+        workspace.Apply(new RadioSnapshot(WirelessDeviceKind.WiFiNetwork, [], false, "wlan0: timeout", false, false), T0.AddMinutes(10.5));
+        workspace.Scan(T0.AddMinutes(11), WiFi("Cafe", Cafe, -50, T0.AddMinutes(11)));
+        workspace.Scan(T0.AddMinutes(12), WiFi("Cafe", Cafe, -50, T0.AddMinutes(12)));
+        projection = StatisticsProjection.Build(request, workspace.History.Snapshot(), workspace.SnapshotProfiles(), TimeZoneInfo.Utc);
+        Assert.Equal(11.5, projection.TimeDistribution!.WeekdayHours[10].MonitoringMinutes, 6);
     }
 }

@@ -26,6 +26,7 @@ internal sealed class LinuxDesktopSession : IAsyncDisposable
     private readonly SemaphoreSlim _posting = new(1);
     private IDesktopNotifications? _notificationService;
     private IDisposable? _notificationActions, _notificationClosed;
+    private Task _clickClose = Task.CompletedTask;
     private TrayItem? _tray;
     private DesktopMenu? _menu;
     private LinuxNativeTray? _nativeTray;
@@ -122,9 +123,10 @@ internal sealed class LinuxDesktopSession : IAsyncDisposable
                 // click opens at most once.
                 if (!_notifications.Remove(value.Id, out address!)) return;
             }
-            // Action code 5 carries the item key stored for the clicked notification.
+            // The close is started first so that DisposeAsync, even right after the action, waits
+            // for its reply; action code 5 carries the item key stored for the clicked notification.
+            _clickClose = CloseAsync(value.Id);
             _action(5, address);
-            CloseAsync(value.Id);
         }).ConfigureAwait(false);
         _notificationClosed = await _notificationService.WatchNotificationClosedAsync(value =>
         { lock (_sync) _notifications.Remove(value.Id); }).ConfigureAwait(false);
@@ -193,6 +195,7 @@ internal sealed class LinuxDesktopSession : IAsyncDisposable
         uint[] old;
         lock (_sync) old = [.. _notifications.Keys];
         foreach (var id in old) await CloseAsync(id);
+        await _clickClose;
         _notificationActions?.Dispose();
         _notificationClosed?.Dispose();
         if (_nativeTray is not null) await _nativeTray.DisposeAsync();

@@ -25,6 +25,8 @@ internal static class Program
         var instance = uiCheckDirectory is null ? LinuxSingleInstance.AcquireAsync().GetAwaiter().GetResult() : null;
         if (uiCheckDirectory is null && instance is null) return 0;
         LinuxWebViewLibraries.Initialize();
+        // Each frame is drawn whole, not only the regions Uno records as changed.
+        Environment.SetEnvironmentVariable("UNO_FORCE_FULL_REPAINT", "1");
         UnoPlatformHostBuilder.Create()
             .App(() => new App(uiCheckDirectory))
             .GraphicsBackend(Uno.UI.Composition.Skia.SkiaBackend.CreateGraphicsProvider())

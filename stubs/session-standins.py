@@ -144,8 +144,8 @@ class Portal(dbus.service.Object):
         session = self.sessions[str(session_path)]
         for name, values in shortcuts:
             session.shortcuts[str(name)] = {str(k): str(v) for k, v in values.items()}
-        if self.store:
-            pathlib.Path(self.store).write_text(json.dumps(self.bound))
+        if self.store:  # unique bus names (":1.N") are reused by later runs, so only application ids are kept
+            pathlib.Path(self.store).write_text(json.dumps({app: keys for app, keys in self.bound.items() if not app.startswith(":")}))
         return self.respond(sender, options, {"shortcuts": self.listed(session)})
 
     @dbus.service.method("org.freedesktop.portal.GlobalShortcuts", in_signature="oa{sv}", out_signature="o", sender_keyword="sender")

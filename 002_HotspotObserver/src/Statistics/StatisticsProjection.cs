@@ -63,13 +63,14 @@ public sealed class StatisticsProjection
         public double Minutes => Presence.Sum(p => (p.End - p.Start).TotalMinutes);
     }
 
-    /// <summary>Monitoring windows of one radio: consecutive scan lines, broken by session messages, the radio's own interruption or long silences.</summary>
+    /// <summary>Monitoring windows of one radio: consecutive scan lines, broken by session messages, the radio's own interruption or stop, or long silences.</summary>
     private static List<Interval> Monitoring(IEnumerable<ActivityLogEntry> history, WirelessDeviceKind kind)
     {
-        var (scan, interrupted) = kind == WirelessDeviceKind.WiFiNetwork ? ("Wi-Fi scan returned", "ERROR Wi-Fi scan interrupted") : ("Bluetooth observation completed", "ERROR Bluetooth scan interrupted");
+        var (scan, interrupted, stopped) = kind == WirelessDeviceKind.WiFiNetwork ? ("Wi-Fi scan returned", "ERROR Wi-Fi scan interrupted", "Wi-Fi observation scope changed")
+            : ("Bluetooth observation completed", "ERROR Bluetooth scan interrupted", "Watcher stopped");
         var marks = history.Where(e => e.Kind is null).Select(e => (e.Timestamp, Scan: e.Message.StartsWith(scan, StringComparison.Ordinal),
             Break: e.Message is "App started." or "App terminated." or "Monitoring suspended." || e.Message.StartsWith(interrupted, StringComparison.Ordinal)
-                || e.Message.StartsWith("Watcher stopped", StringComparison.Ordinal) || e.Message.StartsWith("Wi-Fi observation scope changed", StringComparison.Ordinal)))
+                || e.Message.StartsWith(stopped, StringComparison.Ordinal)))
             .Where(m => m.Scan || m.Break).OrderBy(m => m.Timestamp).ToList();
         var gaps = marks.Zip(marks.Skip(1)).Where(p => p.First.Scan && p.Second.Scan).Select(p => (p.Second.Timestamp - p.First.Timestamp).TotalMinutes).Order().ToArray();
         // A silence longer than three typical scan gaps (at least two minutes) ends a window.
@@ -169,7 +170,7 @@ public sealed class StatisticsProjection
         var maximum = 0;
         foreach (var window in monitored)
         {
-            var changes = scope.SelectMany(i => i.Presence).SelectMany(p => new[] { (Time: p.Start, Delta: 1), (Time: p.End, Delta: -1) })
+            var changes = scope.SelectMany(i => i.Presence).Where(p => p.End > window.Start).SelectMany(p => new[] { (Time: p.Start, Delta: 1), (Time: p.End, Delta: -1) })
                 .Where(c => c.Time >= window.Start && c.Time <= window.End).OrderBy(c => c.Time).ThenBy(c => c.Delta).ToList();
             var count = scope.SelectMany(i => i.Presence).Count(p => p.Start < window.Start && p.End > window.Start);
             var steps = new List<(DateTimeOffset Time, int Count)> { (window.Start, count) };

@@ -8,7 +8,7 @@ namespace HotspotObserver.Tests.Logic;
 /// <summary>Job 12: the Statistics figures from a history the workspace logged.</summary>
 public sealed class StatisticsTests
 {
-    private const string Cafe = "AA:00:00:00:00:01", Street = "BB:00:00:00:00:01";
+    private const string Cafe = "AA:00:00:00:00:01", Street = "BB:00:00:00:00:01", Watch = "CC:00:00:00:00:01";
 
     [Fact]
     public async Task ProjectionGivesCountCoveragePresenceSignalAndTimeBins()
@@ -20,6 +20,7 @@ public sealed class StatisticsTests
         {
             var at = T0.AddMinutes(minute);
             workspace.Scan(at, minute is >= 2 and <= 5 ? [WiFi("Cafe", Cafe, -50, at), WiFi("Street", Street, -70, at)] : [WiFi("Cafe", Cafe, -50, at)]);
+            workspace.Scan(at, Bluetooth("Watch", Watch, -60));
             // A failure that stops no radio (here an update check) leaves the monitoring window whole.
             if (minute == 3) workspace.Log("ERROR The installer checksum does not match the current release.", at.AddSeconds(30));
         }
@@ -47,5 +48,20 @@ public sealed class StatisticsTests
         workspace.Scan(T0.AddMinutes(12), WiFi("Cafe", Cafe, -50, T0.AddMinutes(12)));
         projection = StatisticsProjection.Build(request, workspace.History.Snapshot(), workspace.SnapshotProfiles(), TimeZoneInfo.Utc);
         Assert.Equal(11.5, projection.TimeDistribution!.WeekdayHours[10].MonitoringMinutes, 6);
+
+        // Wi-Fi turned off ends only Wi-Fi's window: Bluetooth keeps one window, with Watch present all along.
+        workspace.Apply(new RadioSnapshot(WirelessDeviceKind.WiFiNetwork, [], false, "wlan0: Wi-Fi is unavailable or turned off.", true, false), T0.AddMinutes(12.5));
+        for (var minute = 11.0; minute <= 13; minute += 0.5) workspace.Scan(T0.AddMinutes(minute), Bluetooth("Watch", Watch, -60));
+        var bluetooth = request with { Kind = WirelessDeviceKind.Bluetooth };
+        projection = StatisticsProjection.Build(bluetooth, workspace.History.Snapshot(), workspace.SnapshotProfiles(), TimeZoneInfo.Utc);
+        Assert.Equal(("1", Percent(1)), (projection.Coverage[1].Value, Assert.Single(projection.Presence).Value));
+
+        // A window that starts where the last one ended counts no presence that ended before it: no count below zero.
+        workspace.Suspend(T0.AddMinutes(14));
+        workspace.Scan(T0.AddMinutes(14), Bluetooth("Watch", Watch, -60));
+        workspace.Scan(T0.AddMinutes(15), Bluetooth("Watch", Watch, -60));
+        projection = StatisticsProjection.Build(bluetooth, workspace.History.Snapshot(), workspace.SnapshotProfiles(), TimeZoneInfo.Utc);
+        Assert.Equal("2", projection.Coverage[1].Value);
+        Assert.All(projection.Figures.SelectMany(figure => figure), point => Assert.InRange(point.Y, 8, 172));
     }
 }

@@ -25,11 +25,11 @@ internal static class Program
         var instance = uiCheckDirectory is null ? LinuxSingleInstance.AcquireAsync().GetAwaiter().GetResult() : null;
         if (uiCheckDirectory is null && instance is null) return 0;
         LinuxWebViewLibraries.Initialize();
-        // Each frame is drawn whole, not only the regions Uno records as changed.
-        Environment.SetEnvironmentVariable("UNO_FORCE_FULL_REPAINT", "1");
         UnoPlatformHostBuilder.Create()
             .App(() => new App(uiCheckDirectory))
-            .GraphicsBackend(Uno.UI.Composition.Skia.SkiaBackend.CreateGraphicsProvider())
+            // Skia draws on the CPU: with Uno's OpenGL context and its retained framebuffer, a tab switch made from
+            // a click inside a page, or a selection made after a refresh, stayed off screen until the next change.
+            .GraphicsBackend(Uno.UI.Composition.Skia.SkiaBackend.CreateGraphicsProvider(Uno.UI.Composition.Drawing.GraphicsContextKind.Software))
             .FontProvider(Uno.UI.Composition.Skia.SkiaBackend.CreateFontProvider())
             .ImageEncoderDecoder(Uno.UI.Composition.Skia.SkiaBackend.CreateImageDecoder())
             .GeometryFactory(Uno.UI.Composition.Skia.SkiaBackend.CreateGeometryFactory())

@@ -170,9 +170,11 @@ public sealed class StatisticsProjection
         var maximum = 0;
         foreach (var window in monitored)
         {
-            var changes = scope.SelectMany(i => i.Presence).Where(p => p.End > window.Start).SelectMany(p => new[] { (Time: p.Start, Delta: 1), (Time: p.End, Delta: -1) })
+            // The starting count and the steps take the same intervals: those still open when the window starts.
+            var current = scope.SelectMany(i => i.Presence).Where(p => p.End > window.Start).ToList();
+            var changes = current.SelectMany(p => new[] { (Time: p.Start, Delta: 1), (Time: p.End, Delta: -1) })
                 .Where(c => c.Time >= window.Start && c.Time <= window.End).OrderBy(c => c.Time).ThenBy(c => c.Delta).ToList();
-            var count = scope.SelectMany(i => i.Presence).Count(p => p.Start < window.Start && p.End > window.Start);
+            var count = current.Count(p => p.Start < window.Start);
             var steps = new List<(DateTimeOffset Time, int Count)> { (window.Start, count) };
             foreach (var change in changes) steps.Add((change.Time, count += change.Delta));
             steps.Add((window.End, count));

@@ -218,6 +218,9 @@ public sealed partial class StatisticsView
         root.RowDefinitions.Add(new RowDefinition { Height = new GridLength(1, GridUnitType.Star) });
         root.Children.Add(With(new Border { Child = header }, component.InitializeHeaderBorder));
         var scroller = With(new ScrollViewer { Content = _page }, content.InitializeScrollViewer);
+        // Uno looks an Auto bar up when it first shows, by a search that also reaches the content, and there finds the
+        // hidden bar of the sub-tab bar's own template; a Visible bar is hooked from the ScrollViewer's template at once.
+        ScrollViewer.SetVerticalScrollBarVisibility(scroller, ScrollBarVisibility.Visible);
         Grid.SetRow(scroller, 1);
         root.Children.Add(scroller);
         Content = root;

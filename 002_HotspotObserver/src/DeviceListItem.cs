@@ -47,7 +47,9 @@ public sealed class DeviceListItem : ObservableObject
         && DeviceOnlineCategory == other.DeviceOnlineCategory
         && DeviceObservedCategory == other.DeviceObservedCategory
         && NetworkPresenceDisplay == other.NetworkPresenceDisplay
-        && DevicePresenceDisplay == other.DevicePresenceDisplay;
+        && DevicePresenceDisplay == other.DevicePresenceDisplay
+        && RecommendationRating == other.RecommendationRating
+        && RecommendationDescription == other.RecommendationDescription;
     public string? RawSsid { get; set; }
 
     /// <summary>

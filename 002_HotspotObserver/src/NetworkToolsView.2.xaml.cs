@@ -84,12 +84,12 @@ public sealed partial class NetworkToolsView : UserControl
         {
             Register("HostTextBox", textBox);
             __that.HostTextBox = textBox;
-            // Text is set from the same localized key as the placeholder, so the box starts out
-            // holding that string rather than empty. The TextChanged handler is attached after
-            // this binding, so the initial value applied here may not reach it.
-            textBox.SetBinding(TextBox.TextProperty, LocalizedBinding("[S70cc79f13fb5d742]"));
+            // Text starts out empty so the placeholder shows until a host is typed. The
+            // TextChanged handler is attached after this, so the initial value applied here may
+            // not reach it.
+            textBox.Text = string.Empty;
             textBox.TextChanged += cqi.HostTextBox_TextChanged;
-            // Placeholder and Text share one key; changing one key changes both.
+            // The placeholder comes from the localized key and is not used as the host text.
             textBox.SetBinding(TextBox.PlaceholderTextProperty, LocalizedBinding("[S70cc79f13fb5d742]"));
             textBox.SetBinding(AutomationProperties.NameProperty, LocalizedBinding("[S8974a4587e22f33e]"));
         }

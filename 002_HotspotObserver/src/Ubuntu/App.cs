@@ -62,9 +62,9 @@ public partial class App : Application
             if (_uiCheckDirectory is not null)
             {
                 Directory.CreateDirectory(_uiCheckDirectory);
-                // CreateNew throws if error.txt already exists, so an earlier report is never
-                // overwritten.
-                await using (var errorFile = new FileStream(Path.Combine(_uiCheckDirectory, "error.txt"), FileMode.CreateNew))
+                // Create replaces any earlier error.txt, so the latest report is always
+                // written.
+                await using (var errorFile = new FileStream(Path.Combine(_uiCheckDirectory, "error.txt"), FileMode.Create))
                 await using (var errorWriter = new StreamWriter(errorFile))
                     await errorWriter.WriteAsync(error.ToString());
                 Environment.ExitCode = 1;

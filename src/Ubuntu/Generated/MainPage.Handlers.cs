@@ -77,7 +77,7 @@ public sealed partial class MainPage
             public void Invoke(object sender, global::Microsoft.UI.Xaml.RoutedEventArgs e) { (_target.Target as MainPage)?.OnReobserveActivityLogRelatedIdClicked(sender, e); }
         }
 
-        /// <summary>Reobserve link of a Visible Hotspots row (its weak owner field is in MainPage.3.cs).</summary>
+        /// <summary>Reobserve link of a Visible Hotspots row (its weak owner field is in MainPage.VisibleHotspotRowBindings.cs).</summary>
         public partial class __PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ1_GriΞ0_GriΞ0_LisVie_IteTemΞ0_DatTemΞ0_GriΞ0_StaPanΞ0_HorFloPanΞ1_StaPanΞ5_HypBut_Cli_Click_Handler
         {
             public __PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ1_GriΞ0_GriΞ0_LisVie_IteTemΞ0_DatTemΞ0_GriΞ0_StaPanΞ0_HorFloPanΞ1_StaPanΞ5_HypBut_Cli_Click_Handler(global::Uno.UI.DataBinding.ManagedWeakReference target) { _owner = target; }

@@ -13,21 +13,21 @@ public sealed partial class MainPage
 {
     private partial class __MainPage_dec071949c7d0832876d5bc1f86d4aad
     {
-        // Visible Hotspots row (MainPage.xaml.g.cs, MainPage.3.cs).
+        // Visible Hotspots row (MainPage.xaml.g.cs, MainPage.VisibleHotspotRowBindings.cs).
         public partial class __PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ1_GriΞ0_GriΞ0_LisVie_IteTemΞ0_DatTem
         {
             private object __ResourceOwner_1;
             private UIElement __rootInstance;
         }
 
-        // Activity log entry (MainPage.2.xaml.cs, __MainPage_dec071949c7d0832876d5bc1f86d4aad.g.cs).
+        // Activity log entry (MainPage.ActivityLogEntryTemplate.cs, MainPage.ActivityLogEntryBindings.g.cs).
         public partial class __PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ0_GriΞ1_LisVie_IteTemΞ0_DatTem
         {
             private object __ResourceOwner_1;
             private UIElement __rootInstance;
         }
 
-        // Related ID inside an activity log group card (MainPage.4.cs).
+        // Related ID inside an activity log group card (MainPage.RelatedIdTemplate.cs).
         public partial class __PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ2_GriΞ0_LisVie_IteTemΞ0_DatTemΞ0_ResColPanΞ0_StaPanΞ7_IteCon_IteTemΞ0_DatTem
         {
             private object __ResourceOwner_1;

@@ -58,7 +58,7 @@ public sealed partial class MainPage
 
     private DataTemplate PageTemplate(Func<UIElement> build) => Template((_, _) => build());
 
-    /// <summary>The related-ID row of a group card (generated template of MainPage.4.cs).</summary>
+    /// <summary>The related-ID row of a group card (generated template of MainPage.RelatedIdTemplate.cs).</summary>
     private UIElement BuildActivityLogRelatedIdItem()
         => new S.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ2_GriΞ0_LisVie_IteTemΞ0_DatTemΞ0_ResColPanΞ0_StaPanΞ7_IteCon_IteTemΞ0_DatTem().Build(this, null);
 

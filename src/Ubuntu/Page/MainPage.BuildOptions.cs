@@ -171,7 +171,7 @@ public sealed partial class MainPage
             Text(gr.dry),
         } };
 
-        // Notifications (MainPage.6.xaml.cs elements, then the member options).
+        // Notifications (MainPage.NotificationOptions.cs elements, then the member options).
         var notifications = new StackPanel { Spacing = 6 };
         var elements = CreateNotificationOptionElements();
         foreach (var element in elements) notifications.Children.Add(element);

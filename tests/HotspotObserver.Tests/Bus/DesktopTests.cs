@@ -5,7 +5,7 @@ using static HotspotObserver.Tests.Logic.Scans;
 
 namespace HotspotObserver.Tests.Bus;
 
-/// <summary>Jobs 3, 20, 21 and 22 against the session-bus stand-ins (tray watcher, GlobalShortcuts portal).</summary>
+/// <summary>Tests against the session-bus stand-ins (tray watcher, GlobalShortcuts portal).</summary>
 [Collection("bus")]
 public sealed class DesktopTests(BusFixture fixture)
 {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace HotspotObserver.Tests.Bus;
 
-/// <summary>Jobs 2, 7, 8, 11 and 19 against the NetworkManager/BlueZ stand-in.</summary>
+/// <summary>Tests against the NetworkManager/BlueZ stand-in.</summary>
 [Collection("bus")]
 public sealed class RadioTests(BusFixture fixture)
 {

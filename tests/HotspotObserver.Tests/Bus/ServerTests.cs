@@ -7,7 +7,7 @@ using Xunit;
 
 namespace HotspotObserver.Tests.Bus;
 
-/// <summary>Jobs 16 and 24 against the speed-test and update-site stand-ins.</summary>
+/// <summary>Tests against the speed-test and update-site stand-ins.</summary>
 [Collection("bus")]
 public sealed class ServerTests(BusFixture fixture)
 {

@@ -4,7 +4,7 @@ using static HotspotObserver.Tests.Logic.Scans;
 
 namespace HotspotObserver.Tests.Logic;
 
-/// <summary>Job 9: the activity log's groups (as the page reads them through CaptureInclusion) and its export lines.</summary>
+/// <summary>The activity log's groups (as the page reads them through CaptureInclusion) and its export lines.</summary>
 public sealed class ActivityLogTests
 {
     private const string Upstairs = "AA:00:00:00:00:01", Downstairs = "AA:00:00:00:00:02";

@@ -4,7 +4,7 @@ using static HotspotObserver.Tests.Logic.Scans;
 
 namespace HotspotObserver.Tests.Logic;
 
-/// <summary>Job 11: sessions of the connected network as the connection timer feeds them.</summary>
+/// <summary>Sessions of the connected network as the connection timer feeds them.</summary>
 public sealed class ConnectionSessionTests
 {
     private const string Cafe = "AA:00:00:00:00:01";

@@ -5,7 +5,7 @@ using HotspotObserver.Linux;
 
 namespace HotspotObserver.Tests.Logic;
 
-/// <summary>Jobs 23 and 24: what the feedback page gets from the app, and which releases the updater accepts.</summary>
+/// <summary>What the feedback page gets from the app, and which releases the updater accepts.</summary>
 public sealed class FeedbackAndReleaseTests
 {
     private const string AbcSha256 = "ba7816bf8f01cfea414140de5dae2223b00361a396177a9cb410ff61f20015ad";

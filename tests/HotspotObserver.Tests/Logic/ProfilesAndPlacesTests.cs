@@ -5,7 +5,7 @@ using static HotspotObserver.Tests.Logic.Scans;
 namespace HotspotObserver.Tests.Logic;
 
 /// <summary>
-/// Jobs 13 and 14. ProfileListPresenter needs a ListView, so the Profiles test goes through what it runs on its
+/// ProfileListPresenter needs a ListView, so the Profiles test goes through what it runs on its
 /// worker: the workspace's stored profiles and ProfilePresentation.Prepare (search and order).
 /// </summary>
 public sealed class ProfilesAndPlacesTests

@@ -4,7 +4,7 @@ using static HotspotObserver.Tests.Logic.Scans;
 
 namespace HotspotObserver.Tests.Logic;
 
-/// <summary>Jobs 10 and 19: the ranking of visible networks and the automatic Wi-Fi choice.</summary>
+/// <summary>The ranking of visible networks and the automatic Wi-Fi choice.</summary>
 public sealed class RankingAndAutomationTests
 {
     private const string Cafe = "AA:00:00:00:00:01", CafeTerrace = "AA:00:00:00:00:02", Street = "BB:00:00:00:00:01",

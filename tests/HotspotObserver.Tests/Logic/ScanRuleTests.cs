@@ -4,7 +4,7 @@ using static HotspotObserver.Tests.Logic.Scans;
 
 namespace HotspotObserver.Tests.Logic;
 
-/// <summary>Jobs 2 and 7: how an access point's NetworkManager properties become an observation, and the scan window.</summary>
+/// <summary>How an access point's NetworkManager properties become an observation, and the scan window.</summary>
 public sealed class ScanRuleTests
 {
     private static Dictionary<string, object> AccessPoint(int lastSeen, uint flags = 0, uint rsn = 0, uint wpa = 0) => new()

@@ -5,7 +5,7 @@ using static HotspotObserver.Tests.Logic.Scans;
 
 namespace HotspotObserver.Tests.Logic;
 
-/// <summary>Job 12: the Statistics figures from a history the workspace logged.</summary>
+/// <summary>The Statistics figures from a history the workspace logged.</summary>
 public sealed class StatisticsTests
 {
     private const string Cafe = "AA:00:00:00:00:01", Street = "BB:00:00:00:00:01", Watch = "CC:00:00:00:00:01";

@@ -6,7 +6,7 @@ using System.Reflection;
 
 namespace HotspotObserver.Tests.Logic;
 
-/// <summary>Jobs 15 and 17: network tools against 127.0.0.1 and the Wi-Fi investigation plans.</summary>
+/// <summary>Network tools against 127.0.0.1 and the Wi-Fi investigation plans.</summary>
 public sealed class ToolsTests
 {
     private static readonly DnsLookupOptions NoDns = new(DnsInvestigation.Records, "A", 1, false, "", "");

@@ -5,7 +5,7 @@ using static HotspotObserver.Tests.Logic.Scans;
 
 namespace HotspotObserver.Tests.Logic;
 
-/// <summary>Jobs 5, 6 and 18: licence gate, store round trip, legacy migration, Apply's categories, autostart entry.</summary>
+/// <summary>Licence gate, store round trip, legacy migration, Apply's categories, autostart entry.</summary>
 public sealed class WorkspaceTests
 {
     private const string Cafe = "AA:00:00:00:00:01", Street = "AA:00:00:00:00:02", Phone = "11:22:33:44:55:66";

@@ -29,12 +29,12 @@ public sealed partial class NetworkToolsView : UserControl
         };
 
         /// <summary>
-        /// Names go into the scope held by cqi, so each name must be unique within it or the
+        /// Names go into the scope held by view, so each name must be unique within it or the
         /// registration conflicts.
         /// </summary>
         private void Register(string name, FrameworkElement element)
         {
-            cqi.__nameScope.RegisterName(name, element);
+            view.__nameScope.RegisterName(name, element);
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ public sealed partial class NetworkToolsView : UserControl
             // TextChanged handler is attached after this, so the initial value applied here may
             // not reach it.
             textBox.Text = string.Empty;
-            textBox.TextChanged += cqi.HostTextBox_TextChanged;
+            textBox.TextChanged += view.HostTextBox_TextChanged;
             // The placeholder comes from the localized key and is not used as the host text.
             textBox.SetBinding(TextBox.PlaceholderTextProperty, LocalizedBinding("[S70cc79f13fb5d742]"));
             textBox.SetBinding(AutomationProperties.NameProperty, LocalizedBinding("[S8974a4587e22f33e]"));
@@ -114,7 +114,7 @@ public sealed partial class NetworkToolsView : UserControl
             comboBox.SetBinding(ComboBox.HeaderProperty, LocalizedBinding("[S5502719084e4cd5a]"));
             // The handler is attached after the header binding, so it only sees selection changes
             // made once setup has reached this point.
-            comboBox.SelectionChanged += cqi.DnsInvestigationBox_SelectionChanged;
+            comboBox.SelectionChanged += view.DnsInvestigationBox_SelectionChanged;
         }
 
         internal void SetDnsRecordTypeBox(ComboBox comboBox)
@@ -190,9 +190,9 @@ public sealed partial class NetworkToolsView : UserControl
         {
             Register("StartButton", button);
             __that.StartButton = button;
-            // Click is routed to the handler on cqi, so that object must outlive the button or
+            // Click is routed to the handler on view, so that object must outlive the button or
             // clicks reach a handler whose state is gone.
-            button.Click += cqi.StartButton_Click;
+            button.Click += view.StartButton_Click;
             // The accessible name comes from a different key than the visible button text, so
             // screen readers may announce a fuller label.
             button.SetBinding(AutomationProperties.NameProperty, LocalizedBinding("[S0d5f4b50176faa35]"));
@@ -209,8 +209,8 @@ public sealed partial class NetworkToolsView : UserControl
         {
             Register("StopButton", button);
             __that.StopButton = button;
-            // Stop is wired the same way as Start; both handlers live on cqi.
-            button.Click += cqi.StopButton_Click;
+            // Stop is wired the same way as Start; both handlers live on view.
+            button.Click += view.StopButton_Click;
             button.SetBinding(AutomationProperties.NameProperty, LocalizedBinding("[S9fce364a1b69f5f9]"));
         }
 

@@ -77,8 +77,7 @@ public sealed partial class StatisticsView : UserControl
         // the cached drawing is updated only after a successful load.
         if (!data.CountDrawing.Matches(_countDrawing))
         {
-            var capturedCount = await StatisticRow.LoadDrawingAsync(data.CountDrawing, token);
-            CountImage.Source = capturedCount;
+            CountImage.Source = await StatisticRow.LoadDrawingAsync(data.CountDrawing, token);
             WorkbookGuiCapture.Register(CountImage, data.CountDrawing);
             _countDrawing = data.CountDrawing;
         }

@@ -63,7 +63,7 @@ class Handler(BaseHTTPRequestHandler):
         received = 0
         try:
             while received < length:
-                data = self.rfile.read(min(65536, length - received))
+                data = self.rfile.read(min(len(CHUNK), length - received))
                 if not data:
                     break
                 received += len(data)

@@ -24,7 +24,7 @@ while args and args[0].startswith("--"):
     else: sys.exit("unknown option " + option)
 folder = os.path.abspath(args[0] if args else os.path.join(os.path.dirname(os.path.abspath(__file__)), "updates"))
 
-FEEDS = [  # feed path pattern -> (format id, architecture group, package folder, package name pattern)
+FEEDS = [  # (feed path pattern, match -> (format id, architecture))
     (re.compile(r"^/ubuntu-preview\.json$"), lambda m: ("debian", "amd64")),
     (re.compile(r"^/ubuntu-preview-([a-z0-9]+)\.json$"), lambda m: ("debian", m.group(1))),
     (re.compile(r"^/linux-([a-z]+)-([a-z0-9]+)\.json$"), lambda m: (m.group(1), m.group(2))),

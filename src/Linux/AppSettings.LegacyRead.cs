@@ -4,7 +4,7 @@ using System.Text.Json.Serialization.Metadata;
 namespace HotspotObserver.Linux;
 
 /// <summary>
-/// Legacy JSON keys (split from <c>AppSettings.cs</c>): persisted keys the current model no longer names,
+/// Legacy JSON keys: persisted keys the current model no longer names,
 /// kept readable so an old settings.json can still migrate. Each is left out of the file while it holds its default.
 /// </summary>
 public sealed partial class AppSettings

@@ -36,11 +36,11 @@ internal sealed class LinuxGlobalShortcut(Action activated) : IAsyncDisposable
         { options["session_handle_token"] = "hotspot" + Guid.NewGuid().ToString("N"); return _portal.CreateSessionAsync(options); }, token);
         _session = new((string)created["session_handle"]);
         _activation = await _portal.WatchActivatedAsync(value =>
-        { if (value.Item1 == _session && value.Item2 == "reselect") activated(); });
+        { if (value.sessionHandle == _session && value.shortcutId == "reselect") activated(); });
         var shortcuts = await RequestAsync(options => _portal.ListShortcutsAsync(_session.Value, options), token);
         // Shortcuts already stored for this session are rebound without asking; otherwise binding,
         // which can show a prompt, happens only if allowed.
-        if (shortcuts.TryGetValue("shortcuts", out var value) && value as Array is { Length: > 0 })
+        if (shortcuts.TryGetValue("shortcuts", out var value) && value is Array { Length: > 0 })
         {
             await BindAsync(preferred, token);
             return;

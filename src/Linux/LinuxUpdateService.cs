@@ -219,9 +219,9 @@ sealed class LinuxUpdateService(SystemBus bus, Version installed, string directo
             }
 
             Connection connection = await bus.GetAsync(token).ConfigureAwait(false);
-            IBusProperties nm = connection.CreateProxy<IBusProperties>(
+            IBusProperties networkManager = connection.CreateProxy<IBusProperties>(
                 "org.freedesktop.NetworkManager", "/org/freedesktop/NetworkManager");
-            uint meteredProperty = await nm.GetAsync<uint>("org.freedesktop.NetworkManager", "Metered").WaitAsync(token).ConfigureAwait(false);
+            uint meteredProperty = await networkManager.GetAsync<uint>("org.freedesktop.NetworkManager", "Metered").WaitAsync(token).ConfigureAwait(false);
             // NetworkManager metered values 1 and 3 count as metered; 2 (NO), 4 (GUESS_NO) and 0
             // (UNKNOWN) do not.
             bool metered = meteredProperty is 1 or 3; // YES or GUESS_YES
@@ -231,7 +231,7 @@ sealed class LinuxUpdateService(SystemBus bus, Version installed, string directo
                 return;
             }
 
-            using var meteredWatch = await nm.WatchPropertiesChangedAsync(change =>
+            using var meteredWatch = await networkManager.WatchPropertiesChangedAsync(change =>
             {
                 // Only automatic downloads stop when the connection turns metered; a download
                 // started by the user keeps going.

@@ -13,7 +13,6 @@ internal static class LinuxWiFiOperations
 }
 internal sealed class LinuxWiFiAutomation(NetworkManagerConnections connections)
 {
-    private NetworkManagerConnections connections = connections;
     private DateTimeOffset _nextAttempt;
     private bool _running, _permissionDeferred;
     private readonly HashSet<string> _authorizationRequired = new(StringComparer.Ordinal);
@@ -109,13 +108,11 @@ internal sealed class LinuxWiFiAutomation(NetworkManagerConnections connections)
                 return automatic?null:"No better connectable Wi-Fi network is available.";
             }
             var target=candidates.First(c=>c.choice==choice);token.ThrowIfCancellationRequested();_permissionDeferred=false;
-            // Item1, Item2 and Item3 are the observation, adapter and profile of the tuple built
-            // above.
-            try{await connections.ConnectAsync(target.Item1,target.Item2,target.Item3,token,automatic);}
+            try{await connections.ConnectAsync(target.observation,target.adapter,target.profile,token,automatic);}
             catch(Exception ex) when(automatic&&ex.GetBaseException() is WiFiUserAuthorizationRequiredException)
-            { _authorizationRequired.Add(AuthorizationKey(target.Item1,target.Item3));
+            { _authorizationRequired.Add(AuthorizationKey(target.observation,target.profile));
               return"This network requires user authorization and is ineligible for automatic connection. Observation continues."; }
-            return"Connected to "+target.Item1.Name+".";
+            return"Connected to "+target.observation.Name+".";
         }
         finally{if(entered)LinuxWiFiOperations.Gate.Release();_running=false;}
     }

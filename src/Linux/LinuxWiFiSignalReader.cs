@@ -55,10 +55,10 @@ internal static class LinuxWiFiSignalReader
             var familyReply=Exchange(fd,16,3,1,Attribute(2,Encoding.ASCII.GetBytes("nl80211\0")),false,token).Single();
             // Attributes start after the 16-byte netlink header and the 4-byte generic header,
             // hence offset 20.
-            var family=Attributes(familyReply.AsMemory(20)).First(a=>a.Type==1).Value;
-            var family16=BinaryPrimitives.ReadUInt16LittleEndian(family.Span);
+            var familyIdBytes=Attributes(familyReply.AsMemory(20)).First(a=>a.Type==1).Value;
+            var familyId=BinaryPrimitives.ReadUInt16LittleEndian(familyIdBytes.Span);
             var interfaceAttribute=new byte[4];BinaryPrimitives.WriteUInt32LittleEndian(interfaceAttribute,interfaceIndex);
-            var replies=Exchange(fd,family16,32,2,Attribute(3,interfaceAttribute),true,token);
+            var replies=Exchange(fd,familyId,32,2,Attribute(3,interfaceAttribute),true,token);
             // BSSIDs compare case-insensitively; a duplicate BSSID keeps the last entry in the
             // dump.
             var result=new Dictionary<string,LinuxSignalReading>(StringComparer.OrdinalIgnoreCase);
@@ -122,22 +122,22 @@ internal static class LinuxWiFiSignalReader
         {
             token.ThrowIfCancellationRequested();
             if(Environment.TickCount64>deadline)throw new TimeoutException("The kernel scan-cache request timed out.");
-            var poll=new PollFd{Descriptor=fd,Events=0x0001};
+            var pollRequest=new PollFd{Descriptor=fd,Events=0x0001};
             // A 100 ms poll keeps cancellation and the 5-second deadline checked even when the
             // kernel sends nothing.
-            var ready=LinuxWiFiSignalReader.poll(ref poll,(nuint)1,100);
+            var ready=LinuxWiFiSignalReader.poll(ref pollRequest,(nuint)1,100);
             if(ready==0)continue;if(ready<0)throw new Win32Exception(Marshal.GetLastPInvokeError());
             // 0x20 is MSG_TRUNC, so recv returns the real datagram size, which exposes replies
             // larger than the buffer.
             var length=recv(fd,buffer,(nuint)buffer.Length,0x20);if(length<0)throw new Win32Exception(Marshal.GetLastPInvokeError());
             if(length>buffer.Length)throw new InvalidDataException("The kernel scan reply was truncated.");
-            var local=0;
-            while(local<length)
+            var offset=0;
+            while(offset<length)
             {
-                if(length-local<16)throw new InvalidDataException("Truncated netlink message.");
-                var messageLength=checked((int)BinaryPrimitives.ReadUInt32LittleEndian(buffer.AsSpan(local)));
-                if(messageLength<16||messageLength>length-local)throw new InvalidDataException("Invalid netlink message length.");
-                var span=buffer.AsSpan(local,messageLength);local+=(messageLength+3)&~3;
+                if(length-offset<16)throw new InvalidDataException("Truncated netlink message.");
+                var messageLength=checked((int)BinaryPrimitives.ReadUInt32LittleEndian(buffer.AsSpan(offset)));
+                if(messageLength<16||messageLength>length-offset)throw new InvalidDataException("Invalid netlink message length.");
+                var span=buffer.AsSpan(offset,messageLength);offset+=(messageLength+3)&~3;
                 // Messages with another sequence number belong to other requests and are skipped.
                 if(BinaryPrimitives.ReadUInt32LittleEndian(span[8..])!=sequence)continue;
                 var messageType=BinaryPrimitives.ReadUInt16LittleEndian(span[4..]);

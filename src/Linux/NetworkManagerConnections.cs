@@ -151,7 +151,7 @@ internal sealed class NetworkManagerConnections(SystemBus bus)
                         }
                     };
                     var result = await manager.AddAndActivateConnectionAsync(profileSettings, new ObjectPath(adapter.Path), new ObjectPath(target.ObjectPath)).ConfigureAwait(false);
-                    active = result.Item2;
+                    active = result.activeConnection;
                 }
                 return await WaitActivationAsync(active, rejectAuthorization: automatic).ConfigureAwait(false);
             },

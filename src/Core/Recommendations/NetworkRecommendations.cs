@@ -106,5 +106,5 @@ internal static class NetworkRecommendations
             .ThenBy(r => r.Result.Name, StringComparer.CurrentCulture).ThenBy(r => r.Result.Key, StringComparer.Ordinal).Select(r => r.Result)];
     }
 
-    private static string Part(int? value) => value?.ToString(CultureInfo.CurrentCulture) ?? "unknown (50)";
+    private static string Part(int? value) => value?.ToString(CultureInfo.CurrentCulture) ?? $"unknown ({Neutral})";
 }

@@ -245,7 +245,7 @@ namespace HotspotObserver
 					this.__ResourceOwner_1 = __ResourceOwner_1;
 					var __that = this;
 					var main_ns = this;
-					global::Microsoft.UI.Xaml.Controls.StackPanel nc1 = new global::Microsoft.UI.Xaml.Controls.StackPanel()
+					global::Microsoft.UI.Xaml.Controls.StackPanel rowPanel = new global::Microsoft.UI.Xaml.Controls.StackPanel()
 					{
 						// IsParsing stays true until CreationComplete, which keeps each element
 						// from reacting to property changes while it is still being built.
@@ -253,7 +253,7 @@ namespace HotspotObserver
 						Spacing = 4,
 						Margin = new global::Microsoft.UI.Xaml.Thickness(0,6,0,6)
 					};
-					nc1
+					rowPanel
 					.Children
 					.Add(
 						global::HotspotObserver.Ubuntu.GlobalStaticResources.__PreserveProperties(
@@ -312,7 +312,7 @@ namespace HotspotObserver
 							__p1.CreationComplete();
 						}))
 					);
-					nc1.Children.Add(
+					rowPanel.Children.Add(
 						global::HotspotObserver.Ubuntu.GlobalStaticResources.__PreserveProperties(
 						global::HotspotObserver.Ubuntu.StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47XamlApplyExtensions.StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47_XamlApply(
 						new global::Microsoft.UI.Xaml.Controls.Grid()
@@ -387,7 +387,7 @@ namespace HotspotObserver
 							__p1.CreationComplete();
 							}))
 					);
-					nc1
+					rowPanel
 					.Children
 					.Add(
 						global::HotspotObserver.Ubuntu.GlobalStaticResources.__PreserveProperties(
@@ -419,7 +419,7 @@ namespace HotspotObserver
 					main_ns.__rootInstance = 
 						global::HotspotObserver.Ubuntu.GlobalStaticResources.__PreserveProperties(
 						global::HotspotObserver.Ubuntu.StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47XamlApplyExtensions.StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47_XamlApply(
-						nc1, (global::Microsoft.UI.Xaml.Controls.StackPanel __p1) => {
+						rowPanel, (global::Microsoft.UI.Xaml.Controls.StackPanel __p1) => {
 						global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47);
 						__p1.CreationComplete();
 						}));
@@ -457,10 +457,10 @@ namespace HotspotObserver
 				/// Weak reference to the view; the view may be collected, in which case a click
 				/// does nothing.
 				/// </summary>
-				private global::Uno.UI.DataBinding.ManagedWeakReference hny;
+				private global::Uno.UI.DataBinding.ManagedWeakReference _target;
 				public  __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ9_StaPanΞ9_StaPanΞ4_GriΞ0_StaPanΞ3_ScrVieΞ0_IteCon_IteTemΞ0_DatTemΞ0_BorΞ0_StaPanΞ2_But_Cli_Click_Handler(global::Uno.UI.DataBinding.ManagedWeakReference target)
 				{
-					hny = target;
+					_target = target;
 				}
 				/// <summary>
 				/// Forwards the click only while the view is still alive; the cast keeps it silent
@@ -468,7 +468,7 @@ namespace HotspotObserver
 				/// </summary>
 				public void Invoke(  global::System.Object sender,  global::Microsoft.UI.Xaml.RoutedEventArgs e)
 				{
-					(hny.Target as global::HotspotObserver.StatisticsView)?.OnRemoveComparisonClicked(sender, e);
+					(_target.Target as global::HotspotObserver.StatisticsView)?.OnRemoveComparisonClicked(sender, e);
 				}
 			}
 		}

@@ -41,9 +41,9 @@ namespace HotspotObserver
 		/// </summary>
 		public class __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ2_HorFloPanΞ0_ComBox_SelCha_SelectionChanged_Handler
 		{
-			private global::Uno.UI.DataBinding.ManagedWeakReference hoc;
-			public __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ2_HorFloPanΞ0_ComBox_SelCha_SelectionChanged_Handler(global::Uno.UI.DataBinding.ManagedWeakReference target) => hoc = target;
-			public void Invoke(object sender, global::Microsoft.UI.Xaml.Controls.SelectionChangedEventArgs e) => (hoc.Target as StatisticsView)?.OnFilterChanged(sender, e);
+			private global::Uno.UI.DataBinding.ManagedWeakReference _target;
+			public __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ2_HorFloPanΞ0_ComBox_SelCha_SelectionChanged_Handler(global::Uno.UI.DataBinding.ManagedWeakReference target) => _target = target;
+			public void Invoke(object sender, global::Microsoft.UI.Xaml.Controls.SelectionChangedEventArgs e) => (_target.Target as StatisticsView)?.OnFilterChanged(sender, e);
 		}
 		/// <summary>
 		/// This handler also calls OnFilterChanged, so both category ComboBoxes share one handler.
@@ -51,9 +51,9 @@ namespace HotspotObserver
 		/// </summary>
 		public class __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ2_HorFloPanΞ1_ComBox_SelCha_SelectionChanged_Handler
 		{
-			private global::Uno.UI.DataBinding.ManagedWeakReference hod;
-			public __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ2_HorFloPanΞ1_ComBox_SelCha_SelectionChanged_Handler(global::Uno.UI.DataBinding.ManagedWeakReference target) => hod = target;
-			public void Invoke(object sender, global::Microsoft.UI.Xaml.Controls.SelectionChangedEventArgs e) => (hod.Target as StatisticsView)?.OnFilterChanged(sender, e);
+			private global::Uno.UI.DataBinding.ManagedWeakReference _target;
+			public __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ2_HorFloPanΞ1_ComBox_SelCha_SelectionChanged_Handler(global::Uno.UI.DataBinding.ManagedWeakReference target) => _target = target;
+			public void Invoke(object sender, global::Microsoft.UI.Xaml.Controls.SelectionChangedEventArgs e) => (_target.Target as StatisticsView)?.OnFilterChanged(sender, e);
 		}
 		/// <summary>
 		/// The item picker raises SelectionChanged with plain EventArgs rather than
@@ -62,9 +62,9 @@ namespace HotspotObserver
 		/// </summary>
 		public class __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ2_HorFloPanΞ2_StaItePic_SelCha_SelectionChanged_Handler
 		{
-			private global::Uno.UI.DataBinding.ManagedWeakReference hoe;
-			public __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ2_HorFloPanΞ2_StaItePic_SelCha_SelectionChanged_Handler(global::Uno.UI.DataBinding.ManagedWeakReference target) => hoe = target;
-			public void Invoke(object sender, global::System.EventArgs e) => (hoe.Target as StatisticsView)?.OnItemChanged(sender, e);
+			private global::Uno.UI.DataBinding.ManagedWeakReference _target;
+			public __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ2_HorFloPanΞ2_StaItePic_SelCha_SelectionChanged_Handler(global::Uno.UI.DataBinding.ManagedWeakReference target) => _target = target;
+			public void Invoke(object sender, global::System.EventArgs e) => (_target.Target as StatisticsView)?.OnItemChanged(sender, e);
 		}
 		/// <summary>
 		/// Opening and closing the item picker go to separate handlers. OnItemPickerOpened and
@@ -72,21 +72,21 @@ namespace HotspotObserver
 		/// </summary>
 		public class __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ2_HorFloPanΞ2_StaItePic_DroDowOpe_DropDownOpened_Handler
 		{
-			private global::Uno.UI.DataBinding.ManagedWeakReference hof;
-			public __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ2_HorFloPanΞ2_StaItePic_DroDowOpe_DropDownOpened_Handler(global::Uno.UI.DataBinding.ManagedWeakReference target) => hof = target;
-			public void Invoke(object sender, global::System.EventArgs e) => (hof.Target as StatisticsView)?.OnItemPickerOpened(sender, e);
+			private global::Uno.UI.DataBinding.ManagedWeakReference _target;
+			public __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ2_HorFloPanΞ2_StaItePic_DroDowOpe_DropDownOpened_Handler(global::Uno.UI.DataBinding.ManagedWeakReference target) => _target = target;
+			public void Invoke(object sender, global::System.EventArgs e) => (_target.Target as StatisticsView)?.OnItemPickerOpened(sender, e);
 		}
 		public class __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ2_HorFloPanΞ2_StaItePic_DroDowClo_DropDownClosed_Handler
 		{
-			private global::Uno.UI.DataBinding.ManagedWeakReference hog;
-			public __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ2_HorFloPanΞ2_StaItePic_DroDowClo_DropDownClosed_Handler(global::Uno.UI.DataBinding.ManagedWeakReference target) => hog = target;
-			public void Invoke(object sender, global::System.EventArgs e) => (hog.Target as StatisticsView)?.OnItemPickerClosed(sender, e);
+			private global::Uno.UI.DataBinding.ManagedWeakReference _target;
+			public __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ2_HorFloPanΞ2_StaItePic_DroDowClo_DropDownClosed_Handler(global::Uno.UI.DataBinding.ManagedWeakReference target) => _target = target;
+			public void Invoke(object sender, global::System.EventArgs e) => (_target.Target as StatisticsView)?.OnItemPickerClosed(sender, e);
 		}
 		public class __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ2_HorFloPanΞ3_But_Cli_Click_Handler
 		{
-			private global::Uno.UI.DataBinding.ManagedWeakReference hoh;
-			public __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ2_HorFloPanΞ3_But_Cli_Click_Handler(global::Uno.UI.DataBinding.ManagedWeakReference target) => hoh = target;
-			public void Invoke(object sender, global::Microsoft.UI.Xaml.RoutedEventArgs e) => (hoh.Target as StatisticsView)?.OnRefreshClicked(sender, e);
+			private global::Uno.UI.DataBinding.ManagedWeakReference _target;
+			public __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ2_HorFloPanΞ3_But_Cli_Click_Handler(global::Uno.UI.DataBinding.ManagedWeakReference target) => _target = target;
+			public void Invoke(object sender, global::Microsoft.UI.Xaml.RoutedEventArgs e) => (_target.Target as StatisticsView)?.OnRefreshClicked(sender, e);
 		}
 		/// <summary>
 		/// Both date pickers call OnDateChanged. The shared handler has to read the sender to know
@@ -95,15 +95,15 @@ namespace HotspotObserver
 		/// </summary>
 		public class __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ3_HorFloPanΞ0_CalDatPic_DatCha_DateChanged_Handler
 		{
-			private global::Uno.UI.DataBinding.ManagedWeakReference hoi;
-			public __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ3_HorFloPanΞ0_CalDatPic_DatCha_DateChanged_Handler(global::Uno.UI.DataBinding.ManagedWeakReference target) => hoi = target;
-			public void Invoke(global::Microsoft.UI.Xaml.Controls.CalendarDatePicker sender, global::Microsoft.UI.Xaml.Controls.CalendarDatePickerDateChangedEventArgs args) => (hoi.Target as StatisticsView)?.OnDateChanged(sender, args);
+			private global::Uno.UI.DataBinding.ManagedWeakReference _target;
+			public __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ3_HorFloPanΞ0_CalDatPic_DatCha_DateChanged_Handler(global::Uno.UI.DataBinding.ManagedWeakReference target) => _target = target;
+			public void Invoke(global::Microsoft.UI.Xaml.Controls.CalendarDatePicker sender, global::Microsoft.UI.Xaml.Controls.CalendarDatePickerDateChangedEventArgs args) => (_target.Target as StatisticsView)?.OnDateChanged(sender, args);
 		}
 		public class __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ3_HorFloPanΞ1_CalDatPic_DatCha_DateChanged_Handler
 		{
-			private global::Uno.UI.DataBinding.ManagedWeakReference hoj;
-			public __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ3_HorFloPanΞ1_CalDatPic_DatCha_DateChanged_Handler(global::Uno.UI.DataBinding.ManagedWeakReference target) => hoj = target;
-			public void Invoke(global::Microsoft.UI.Xaml.Controls.CalendarDatePicker sender, global::Microsoft.UI.Xaml.Controls.CalendarDatePickerDateChangedEventArgs args) => (hoj.Target as StatisticsView)?.OnDateChanged(sender, args);
+			private global::Uno.UI.DataBinding.ManagedWeakReference _target;
+			public __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ3_HorFloPanΞ1_CalDatPic_DatCha_DateChanged_Handler(global::Uno.UI.DataBinding.ManagedWeakReference target) => _target = target;
+			public void Invoke(global::Microsoft.UI.Xaml.Controls.CalendarDatePicker sender, global::Microsoft.UI.Xaml.Controls.CalendarDatePickerDateChangedEventArgs args) => (_target.Target as StatisticsView)?.OnDateChanged(sender, args);
 		}
 		/// <summary>
 		/// SelectorBar passes itself as a typed sender, so OnStatisticsTabChanged must accept a
@@ -111,15 +111,15 @@ namespace HotspotObserver
 		/// </summary>
 		public class __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ8_SelBar_SelCha_SelectionChanged_Handler
 		{
-			private global::Uno.UI.DataBinding.ManagedWeakReference hok;
-			public __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ8_SelBar_SelCha_SelectionChanged_Handler(global::Uno.UI.DataBinding.ManagedWeakReference target) => hok = target;
-			public void Invoke(global::Microsoft.UI.Xaml.Controls.SelectorBar sender, global::Microsoft.UI.Xaml.Controls.SelectorBarSelectionChangedEventArgs args) => (hok.Target as StatisticsView)?.OnStatisticsTabChanged(sender, args);
+			private global::Uno.UI.DataBinding.ManagedWeakReference _target;
+			public __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ8_SelBar_SelCha_SelectionChanged_Handler(global::Uno.UI.DataBinding.ManagedWeakReference target) => _target = target;
+			public void Invoke(global::Microsoft.UI.Xaml.Controls.SelectorBar sender, global::Microsoft.UI.Xaml.Controls.SelectorBarSelectionChangedEventArgs args) => (_target.Target as StatisticsView)?.OnStatisticsTabChanged(sender, args);
 		}
 		public class __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ9_StaPanΞ9_StaPanΞ2_But_Cli_Click_Handler
 		{
-			private global::Uno.UI.DataBinding.ManagedWeakReference hol;
-			public __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ9_StaPanΞ9_StaPanΞ2_But_Cli_Click_Handler(global::Uno.UI.DataBinding.ManagedWeakReference target) => hol = target;
-			public void Invoke(object sender, global::Microsoft.UI.Xaml.RoutedEventArgs e) => (hol.Target as StatisticsView)?.OnAddComparisonClicked(sender, e);
+			private global::Uno.UI.DataBinding.ManagedWeakReference _target;
+			public __UseConΞ0_GriΞ0_ScrVieΞ0_StaPanΞ9_StaPanΞ9_StaPanΞ2_But_Cli_Click_Handler(global::Uno.UI.DataBinding.ManagedWeakReference target) => _target = target;
+			public void Invoke(object sender, global::Microsoft.UI.Xaml.RoutedEventArgs e) => (_target.Target as StatisticsView)?.OnAddComparisonClicked(sender, e);
 		}
 		/// <summary>
 		/// This handler is attached to the StackPanel that holds the chart. It fires on every
@@ -128,9 +128,9 @@ namespace HotspotObserver
 		/// </summary>
 		public class __UseConΞ0_GriΞ0_ScrVieΞ0_StaPan_SizCha_SizeChanged_Handler
 		{
-			private global::Uno.UI.DataBinding.ManagedWeakReference hom;
-			public __UseConΞ0_GriΞ0_ScrVieΞ0_StaPan_SizCha_SizeChanged_Handler(global::Uno.UI.DataBinding.ManagedWeakReference target) => hom = target;
-			public void Invoke(object sender, global::Microsoft.UI.Xaml.SizeChangedEventArgs args) => (hom.Target as StatisticsView)?.OnChartSizeChanged(sender, args);
+			private global::Uno.UI.DataBinding.ManagedWeakReference _target;
+			public __UseConΞ0_GriΞ0_ScrVieΞ0_StaPan_SizCha_SizeChanged_Handler(global::Uno.UI.DataBinding.ManagedWeakReference target) => _target = target;
+			public void Invoke(object sender, global::Microsoft.UI.Xaml.SizeChangedEventArgs args) => (_target.Target as StatisticsView)?.OnChartSizeChanged(sender, args);
 		}
 		}
 		#pragma warning disable 114 // new keyword hiding

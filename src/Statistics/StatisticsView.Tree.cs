@@ -11,7 +11,7 @@ namespace HotspotObserver;
 
 /// <summary>
 /// The view tree of the Statistics tab, built in code. It calls the element set-up parts of the generated markup
-/// (ComponentBuilder, ContentBuilder, dn, Initialize*, Configure*) for the elements they name, so the named fields,
+/// (ComponentBuilder, ContentBuilder, NamedElementSetup, Initialize*, Configure*) for the elements they name, so the named fields,
 /// handlers and localized texts are wired the way those parts expect. StatisticsView.xaml is another view's markup and
 /// stays out of the build.
 /// </summary>
@@ -44,9 +44,9 @@ public sealed partial class StatisticsView
     private StackPanel _page;
     private readonly IStatisticsView_Bindings Bindings;
 
-    private sealed partial class dn
+    private sealed partial class NamedElementSetup
     {
-        public StatisticsView __that, byv;
+        public StatisticsView __that, view;
     }
 
     private readonly ObservationWorkspace _workspace;
@@ -70,7 +70,7 @@ public sealed partial class StatisticsView
     {
         var component = new ComponentBuilder { __that = this, owner = this };
         var content = new ContentBuilder();
-        var named = new dn { __that = this, byv = this };
+        var named = new NamedElementSetup { __that = this, view = this };
         var owner = ((IWeakReferenceProvider)this).WeakReference;
         NameScope.SetNameScope(this, __nameScope);
         __nameScope.Owner = this;
@@ -99,63 +99,63 @@ public sealed partial class StatisticsView
         (_component_21, _component_22, _component_23, _component_24, _component_25, _component_26) = (tabs[0], tabs[1], tabs[2], tabs[3], tabs[4], notice);
 
         // Filters: radio, period, item, refresh and export, then the custom dates.
-        var kind = With(new ComboBox { MinWidth = 160 }, named.byz);
-        var range = With(new ComboBox { MinWidth = 160 }, named.bza);
+        var kind = With(new ComboBox { MinWidth = 160 }, named.InitializeKindFilter);
+        var range = With(new ComboBox { MinWidth = 160 }, named.InitializeRangeFilter);
         foreach (var initialize in new Action<ComboBoxItem>[] { InitializeOptionItem1, InitializeOptionItem2 }) kind.Items.Add(With(new ComboBoxItem(), initialize));
         foreach (var initialize in new Action<ComboBoxItem>[] { InitializeOptionItem3, InitializeOptionItem4, InitializeOptionItem5, InitializeOptionItem6, InitializeOptionItem7 })
             range.Items.Add(With(new ComboBoxItem(), initialize));
         kind.SelectedIndex = 0;
         range.SelectedIndex = 1;
-        var picker = With(new StatisticsItemPicker { Width = 280, ItemsSource = _choices }, named.bzb);
+        var picker = With(new StatisticsItemPicker { Width = 280, ItemsSource = _choices }, named.InitializeItemFilter);
         var refresh = With(new Button { VerticalAlignment = VerticalAlignment.Bottom, Content = Panel(p => { p.Orientation = Orientation.Horizontal; p.Spacing = 8; },
-            With(new FontIcon { Glyph = "\uE72C" }, named.bzc), With(new TextBlock(), InitializeOptionsLabel)) }, named.bzd);
+            With(new FontIcon { Glyph = "\uE72C" }, named.InitializeRefreshIcon), With(new TextBlock(), InitializeOptionsLabel)) }, named.InitializeRefreshButton);
         _transfer.VerticalAlignment = VerticalAlignment.Bottom;
         _transfer.ExportRequested += OnExportRequested;
         _transfer.CopyRequested += OnCopyRequested;
-        var filters = With(new HorizontalFlowPanel { Spacing = 12 }, named.bze);
+        var filters = With(new HorizontalFlowPanel { Spacing = 12 }, named.InitializeFilterBar);
         foreach (var child in new UIElement[] { kind, range, picker, refresh, _transfer }) filters.Children.Add(child);
-        var dates = With(new HorizontalFlowPanel { Spacing = 12, Visibility = Visibility.Collapsed }, named.bzh);
-        dates.Children.Add(With(new CalendarDatePicker { Date = DateTimeOffset.Now.Date.AddDays(-7) }, named.bzf));
-        dates.Children.Add(With(new CalendarDatePicker { Date = DateTimeOffset.Now.Date }, named.bzg));
+        var dates = With(new HorizontalFlowPanel { Spacing = 12, Visibility = Visibility.Collapsed }, named.InitializeCustomDates);
+        dates.Children.Add(With(new CalendarDatePicker { Date = DateTimeOffset.Now.Date.AddDays(-7) }, named.InitializeFromDate));
+        dates.Children.Add(With(new CalendarDatePicker { Date = DateTimeOffset.Now.Date }, named.InitializeToDate));
 
         // Overview: highlights, coverage, visible items over time, comparison.
-        var highlights = With(new ItemsRepeater { ItemsSource = _highlights, Layout = new UniformGridLayout { MinItemWidth = 220, MinColumnSpacing = 12, MinRowSpacing = 12, ItemsStretch = UniformGridLayoutItemsStretch.Fill } }, named.bzm);
-        var coverageSurface = With(new Grid { ColumnSpacing = 12, RowSpacing = 8 }, named.bzr);
+        var highlights = With(new ItemsRepeater { ItemsSource = _highlights, Layout = new UniformGridLayout { MinItemWidth = 220, MinColumnSpacing = 12, MinRowSpacing = 12, ItemsStretch = UniformGridLayoutItemsStretch.Fill } }, named.InitializeHighlightsChart);
+        var coverageSurface = With(new Grid { ColumnSpacing = 12, RowSpacing = 8 }, named.InitializeCoverageChartSurface);
         coverageSurface.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(176) });
         coverageSurface.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
         for (var i = 0; i < 3; i++) coverageSurface.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
-        coverageSurface.Children.Add(With(new TextBlock { FontSize = 28, FontWeight = FontWeights.SemiBold }, named.bzp));
-        coverageSurface.Children.Add(With(new ItemsRepeater { ItemsSource = _coverage }, named.bzq));
-        var coverageImage = With(new Image { Height = 22, Stretch = Stretch.Fill }, named.bzo);
+        coverageSurface.Children.Add(With(new TextBlock { FontSize = 28, FontWeight = FontWeights.SemiBold }, named.InitializeCoveragePercent));
+        coverageSurface.Children.Add(With(new ItemsRepeater { ItemsSource = _coverage }, named.InitializeCoverageChart));
+        var coverageImage = With(new Image { Height = 22, Stretch = Stretch.Fill }, named.InitializeCoverageImage);
         Grid.SetRow(coverageImage, 2);
         Grid.SetColumnSpan(coverageImage, 2);
         coverageSurface.Children.Add(coverageImage);
-        var countSurface = With(new Grid { ColumnSpacing = 8 }, named.bzz);
+        var countSurface = With(new Grid { ColumnSpacing = 8 }, named.InitializeCountSurface);
         countSurface.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
         countSurface.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
         countSurface.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
         countSurface.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
-        countSurface.Children.Add(With(new TextBlock { VerticalAlignment = VerticalAlignment.Top }, named.bzv));
-        var countImage = With(new Image { Height = 180, Stretch = Stretch.Fill }, named.bzu);
-        var yAxis = With(new Border { Width = 1, HorizontalAlignment = HorizontalAlignment.Left }, named.bzw);
-        var xAxis = With(new Border { Height = 1, VerticalAlignment = VerticalAlignment.Bottom }, named.bzx);
+        countSurface.Children.Add(With(new TextBlock { VerticalAlignment = VerticalAlignment.Top }, named.InitializeCountScaleTop));
+        var countImage = With(new Image { Height = 180, Stretch = Stretch.Fill }, named.InitializeCountImage);
+        var yAxis = With(new Border { Width = 1, HorizontalAlignment = HorizontalAlignment.Left }, named.InitializeCountYAxis);
+        var xAxis = With(new Border { Height = 1, VerticalAlignment = VerticalAlignment.Bottom }, named.InitializeCountXAxis);
         var axis = new Grid();
-        axis.Children.Add(With(new TextBlock { HorizontalAlignment = HorizontalAlignment.Left }, named.caa));
-        axis.Children.Add(With(new TextBlock { HorizontalAlignment = HorizontalAlignment.Center }, named.cab));
-        axis.Children.Add(With(new TextBlock { HorizontalAlignment = HorizontalAlignment.Right }, named.cac));
+        axis.Children.Add(With(new TextBlock { HorizontalAlignment = HorizontalAlignment.Left }, named.InitializeCountAxisStart));
+        axis.Children.Add(With(new TextBlock { HorizontalAlignment = HorizontalAlignment.Center }, named.InitializeCountAxisMiddle));
+        axis.Children.Add(With(new TextBlock { HorizontalAlignment = HorizontalAlignment.Right }, named.InitializeCountAxisEnd));
         foreach (var element in new FrameworkElement[] { countImage, yAxis, xAxis, axis }) { Grid.SetColumn(element, 1); countSurface.Children.Add(element); }
         Grid.SetRow(axis, 1);
         var addComparison = new Button { Content = Panel(p => { p.Orientation = Orientation.Horizontal; p.Spacing = 8; }, With(new FontIcon { Glyph = "\uE710" }, ConfigureAddComparisonIcon)) };
         ConfigureAddComparison(addComparison);
-        var comparisonHint = With(With(new TextBlock { TextWrapping = TextWrapping.Wrap }, named.cae), ConfigureComparisonHint);
+        var comparisonHint = With(With(new TextBlock { TextWrapping = TextWrapping.Wrap }, named.InitializeComparisonHint), ConfigureComparisonHint);
         var cards = With(new ItemsControl { ItemsSource = _comparison, ItemTemplate = CreateComparisonCardTemplate(), ItemsPanel = CreateTimelineItemsPanelTemplate() }, ConfigureComparisonCards);
         var cardScroller = With(new ScrollViewer { Content = cards }, InitializeHorizontalScroller);
         var cardsSurface = With(Panel(null, With(new Image { Stretch = Stretch.Uniform, HorizontalAlignment = HorizontalAlignment.Left }, ConfigureComparisonImage), cardScroller), ConfigureComparisonCardsSurface);
         var overview = With(Panel(null,
-            headings[0], Host(With(new Grid(), named.bzn), highlights),
-            headings[1], Host(With(new Grid(), named.bzs), coverageSurface),
-            headings[2], With(new TextBlock { TextWrapping = TextWrapping.Wrap }, named.bzt), Host(With(new Grid(), named.bzy), countSurface),
-            With(new TextBlock { TextWrapping = TextWrapping.Wrap }, named.cad),
+            headings[0], Host(With(new Grid(), named.InitializeHighlightsRefreshHost), highlights),
+            headings[1], Host(With(new Grid(), named.InitializeCoverageChartRefreshHost), coverageSurface),
+            headings[2], With(new TextBlock { TextWrapping = TextWrapping.Wrap }, named.InitializeCountCaption), Host(With(new Grid(), named.InitializeCountImageRefreshHost), countSurface),
+            With(new TextBlock { TextWrapping = TextWrapping.Wrap }, named.InitializeCountFootnote),
             With(Panel(null, headings[4], addComparison, comparisonHint, Host(With(new Grid(), ConfigureComparisonCardsRefreshHost), cardsSurface)), ConfigureComparisonSection)), ConfigureOverviewPanel);
 
         // Presence: timelines, degree of presence, complete durations, disappearances.
@@ -199,11 +199,11 @@ public sealed partial class StatisticsView
             TimePatternsGrid, Host(With(new Grid(), ConfigureHeatmapRefreshHost), heatmap));
 
         _tabPanels.AddRange([overview, presence, signal, details, patterns]);
-        var tabBar = With(new SelectorBar(), named.bzl);
+        var tabBar = With(new SelectorBar(), named.InitializeStatisticsTabs);
         foreach (var tab in tabs) tabBar.Items.Add(tab);
         tabBar.SelectedItem = tabs[0];
-        _page = Panel(p => p.Padding = new Thickness(16), filters, dates, notice, With(new TextBlock { TextWrapping = TextWrapping.Wrap }, named.bzi),
-            With(new TextBlock { TextWrapping = TextWrapping.Wrap, FontSize = 16 }, named.bzj), With(new TextBlock { TextWrapping = TextWrapping.Wrap }, named.bzk), tabBar,
+        _page = Panel(p => p.Padding = new Thickness(16), filters, dates, notice, With(new TextBlock { TextWrapping = TextWrapping.Wrap }, named.InitializeRefreshStatus),
+            With(new TextBlock { TextWrapping = TextWrapping.Wrap, FontSize = 16 }, named.InitializeSummary), With(new TextBlock { TextWrapping = TextWrapping.Wrap }, named.InitializeRangeCaption), tabBar,
             overview, presence, signal, details, patterns);
         foreach (var panel in _tabPanels.Skip(1)) panel.Visibility = Visibility.Collapsed;
         _page.SizeChanged += new __StatisticsView_cea7d0d5a0c1644e33643b11bebe5c47.__UseConΞ0_GriΞ0_ScrVieΞ0_StaPan_SizCha_SizeChanged_Handler(owner).Invoke;

@@ -12,7 +12,7 @@ namespace HotspotObserver.Ubuntu
 {
     public sealed partial class MainPage : global::Microsoft.UI.Xaml.Controls.Page, global::System.ComponentModel.INotifyPropertyChanged
     {
-		private sealed partial class iw
+		private sealed partial class NamedElementSetup
 		{
 			private static Binding LocalizedBinding(string key)
 			{
@@ -43,7 +43,7 @@ namespace HotspotObserver.Ubuntu
 			internal void ApplyVisibleHotspotsDataTransferActions(DataTransferActions actions)
 			{
 				Grid.SetRow(actions, 2);
-				var owner = ((IWeakReferenceProvider)ebd).WeakReference;
+				var owner = ((IWeakReferenceProvider)page).WeakReference;
 				var exportHandler = new __MainPage_dec071949c7d0832876d5bc1f86d4aad.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ2_DatTraAct_ExpReq_ExportRequested_Handler(owner);
 				actions.ExportRequested += exportHandler.Invoke;
 				var copyHandler = new __MainPage_dec071949c7d0832876d5bc1f86d4aad.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ2_DatTraAct_CopReq_CopyRequested_Handler(owner);
@@ -54,7 +54,7 @@ namespace HotspotObserver.Ubuntu
 			internal void ApplyVisibleHotspotsTab(TabViewItem tab)
 			{
 				__that._component_1 = tab;
-				ebd.__nameScope.RegisterName("VisibleHotspotsTab", tab);
+				page.__nameScope.RegisterName("VisibleHotspotsTab", tab);
 				__that.VisibleHotspotsTab = tab;
 				tab.SetBinding(TabViewItem.HeaderProperty, LocalizedBinding("[S7676743b5c3f0c0d]"));
 				Complete(tab);
@@ -68,23 +68,23 @@ namespace HotspotObserver.Ubuntu
 
 			internal void ApplyActivityLogDevicesColumn(ColumnDefinition column)
 			{
-				ebd.__nameScope.RegisterName("ActivityLogDevicesColumn", column);
+				page.__nameScope.RegisterName("ActivityLogDevicesColumn", column);
 				__that.ActivityLogDevicesColumn = column;
 			}
 
 			internal void ApplyActivityLogColumn(ColumnDefinition column)
 			{
-				ebd.__nameScope.RegisterName("ActivityLogColumn", column);
+				page.__nameScope.RegisterName("ActivityLogColumn", column);
 				__that.ActivityLogColumn = column;
 			}
 
 			internal void ApplyActivityLogSearchTextBox(TextBox textBox)
 			{
-				ebd.__nameScope.RegisterName("ActivityLogSearchTextBox", textBox);
+				page.__nameScope.RegisterName("ActivityLogSearchTextBox", textBox);
 				__that.ActivityLogSearchTextBox = textBox;
 				textBox.SetBinding(AutomationProperties.NameProperty, LocalizedBinding("[Sf736be26800db80e]"));
 				textBox.SetBinding(TextBox.PlaceholderTextProperty, LocalizedBinding("[S1eaf52efa42b1675]"));
-				var textChangedHandler = new __MainPage_dec071949c7d0832876d5bc1f86d4aad.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ0_GriΞ0_GriΞ0_TexBox_TexCha_TextChanged_Handler(((IWeakReferenceProvider)ebd).WeakReference);
+				var textChangedHandler = new __MainPage_dec071949c7d0832876d5bc1f86d4aad.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ0_GriΞ0_GriΞ0_TexBox_TexCha_TextChanged_Handler(((IWeakReferenceProvider)page).WeakReference);
 				textBox.TextChanged += textChangedHandler.Invoke;
 				Complete(textBox);
 			}
@@ -98,17 +98,17 @@ namespace HotspotObserver.Ubuntu
 
 			internal void ApplyClearActivityLogSearchButton(Button button)
 			{
-				ebd.__nameScope.RegisterName("ClearActivityLogSearchButton", button);
+				page.__nameScope.RegisterName("ClearActivityLogSearchButton", button);
 				__that.ClearActivityLogSearchButton = button;
 				button.SetBinding(ToolTipService.ToolTipProperty, LocalizedBinding("[Sd42ea542065761d8]"));
-				var clickHandler = new __MainPage_dec071949c7d0832876d5bc1f86d4aad.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ0_GriΞ0_GriΞ1_But_Cli_Click_Handler(((IWeakReferenceProvider)ebd).WeakReference);
+				var clickHandler = new __MainPage_dec071949c7d0832876d5bc1f86d4aad.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ0_GriΞ0_GriΞ1_But_Cli_Click_Handler(((IWeakReferenceProvider)page).WeakReference);
 				button.Click += clickHandler.Invoke;
 				Complete(button);
 			}
 
 			internal void ApplyActivityLogList(ListView list)
 			{
-				ebd.__nameScope.RegisterName("ActivityLogList", list);
+				page.__nameScope.RegisterName("ActivityLogList", list);
 				__that.ActivityLogList = list;
 				Grid.SetRow(list, 1);
 				Complete(list);
@@ -116,7 +116,7 @@ namespace HotspotObserver.Ubuntu
 
 			internal void ApplyActivityLogDataTransferActions(DataTransferActions actions)
 			{
-				var owner = ((IWeakReferenceProvider)ebd).WeakReference;
+				var owner = ((IWeakReferenceProvider)page).WeakReference;
 				var exportHandler = new __MainPage_dec071949c7d0832876d5bc1f86d4aad.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ0_GriΞ2_HorFloPanΞ0_DatTraAct_ExpReq_ExportRequested_Handler(owner);
 				actions.ExportRequested += exportHandler.Invoke;
 				var copyHandler = new __MainPage_dec071949c7d0832876d5bc1f86d4aad.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ0_GriΞ2_HorFloPanΞ0_DatTraAct_CopReq_CopyRequested_Handler(owner);
@@ -134,7 +134,7 @@ namespace HotspotObserver.Ubuntu
 			internal void ApplyFirstActionButton(Button button)
 			{
 				button.SetBinding(AutomationProperties.NameProperty, LocalizedBinding("[S83b12c2216efb4fd]"));
-				var clickHandler = new __MainPage_dec071949c7d0832876d5bc1f86d4aad.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ0_GriΞ2_HorFloPanΞ1_But_Cli_Click_Handler(((IWeakReferenceProvider)ebd).WeakReference);
+				var clickHandler = new __MainPage_dec071949c7d0832876d5bc1f86d4aad.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ0_GriΞ2_HorFloPanΞ1_But_Cli_Click_Handler(((IWeakReferenceProvider)page).WeakReference);
 				button.Click += clickHandler.Invoke;
 				var toolTip = new ToolTip();
 				toolTip.IsParsing = true;
@@ -154,14 +154,14 @@ namespace HotspotObserver.Ubuntu
 			internal void ApplySecondActionButton(Button button)
 			{
 				button.SetBinding(ToolTipService.ToolTipProperty, LocalizedBinding("[S92abc17dec292afc]"));
-				var clickHandler = new __MainPage_dec071949c7d0832876d5bc1f86d4aad.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ0_GriΞ2_HorFloPanΞ3_But_Cli_Click_Handler(((IWeakReferenceProvider)ebd).WeakReference);
+				var clickHandler = new __MainPage_dec071949c7d0832876d5bc1f86d4aad.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ0_GriΞ2_HorFloPanΞ3_But_Cli_Click_Handler(((IWeakReferenceProvider)page).WeakReference);
 				button.Click += clickHandler.Invoke;
 				Complete(button);
 			}
 
 			internal void ApplyActivityLogActions(HorizontalFlowPanel panel)
 			{
-				ebd.__nameScope.RegisterName("ActivityLogActions", panel);
+				page.__nameScope.RegisterName("ActivityLogActions", panel);
 				__that.ActivityLogActions = panel;
 				Grid.SetRow(panel, 2);
 				Complete(panel);
@@ -169,7 +169,7 @@ namespace HotspotObserver.Ubuntu
 
 			internal void ApplyActivityLogPane(Grid pane)
 			{
-				ebd.__nameScope.RegisterName("ActivityLogPane", pane);
+				page.__nameScope.RegisterName("ActivityLogPane", pane);
 				__that.ActivityLogPane = pane;
 				Grid.SetColumn(pane, 2);
 				Complete(pane);
@@ -184,11 +184,11 @@ namespace HotspotObserver.Ubuntu
 
 			internal void ApplyActivityLogSplitter(ResizeGripGrid splitter)
 			{
-				ebd.__nameScope.RegisterName("ActivityLogSplitter", splitter);
+				page.__nameScope.RegisterName("ActivityLogSplitter", splitter);
 				__that.ActivityLogSplitter = splitter;
 				Grid.SetColumn(splitter, 1);
 				splitter.SetBinding(ToolTipService.ToolTipProperty, LocalizedBinding("[Sdb2449c745d4bc90]"));
-				var owner = ((IWeakReferenceProvider)ebd).WeakReference;
+				var owner = ((IWeakReferenceProvider)page).WeakReference;
 				var enteredHandler = new __MainPage_dec071949c7d0832876d5bc1f86d4aad.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ1_ResGriGri_PoiEnt_PointerEntered_Handler(owner);
 				splitter.PointerEntered += enteredHandler.Invoke;
 				var exitedHandler = new __MainPage_dec071949c7d0832876d5bc1f86d4aad.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ1_ResGriGri_PoiExi_PointerExited_Handler(owner);
@@ -213,7 +213,7 @@ namespace HotspotObserver.Ubuntu
 			internal void ApplyActivityLogProgramTab(TabViewItem tab)
 			{
 				__that._component_13 = tab;
-				ebd.__nameScope.RegisterName("ActivityLogProgramTab", tab);
+				page.__nameScope.RegisterName("ActivityLogProgramTab", tab);
 				__that.ActivityLogProgramTab = tab;
 				tab.SetBinding(TabViewItem.HeaderProperty, LocalizedBinding("[S3b17dc4ad073c6f0]"));
 				Complete(tab);
@@ -228,7 +228,7 @@ namespace HotspotObserver.Ubuntu
 			internal void ApplyActivityLogNetworksTab(TabViewItem tab)
 			{
 				__that._component_15 = tab;
-				ebd.__nameScope.RegisterName("ActivityLogNetworksTab", tab);
+				page.__nameScope.RegisterName("ActivityLogNetworksTab", tab);
 				__that.ActivityLogNetworksTab = tab;
 				tab.SetBinding(TabViewItem.HeaderProperty, LocalizedBinding("[Sb23d436fa803a9c6]"));
 				Complete(tab);
@@ -243,7 +243,7 @@ namespace HotspotObserver.Ubuntu
 			internal void ApplyActivityLogDevicesTab(TabViewItem tab)
 			{
 				__that._component_17 = tab;
-				ebd.__nameScope.RegisterName("ActivityLogDevicesTab", tab);
+				page.__nameScope.RegisterName("ActivityLogDevicesTab", tab);
 				__that.ActivityLogDevicesTab = tab;
 				tab.SetBinding(TabViewItem.HeaderProperty, LocalizedBinding("[Sd150d75fff883fca]"));
 				Complete(tab);

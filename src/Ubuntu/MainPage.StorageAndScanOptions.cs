@@ -2,9 +2,9 @@ namespace HotspotObserver.Ubuntu
 {
     public sealed partial class MainPage : global::Microsoft.UI.Xaml.Controls.Page, global::System.ComponentModel.INotifyPropertyChanged
     {
-		private sealed partial class iw
+		private sealed partial class NamedElementSetup
 		{
-			internal void efy(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
+			internal void ApplyStorageSectionTitle(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
 				// Every element is stored in a _component field first, so the page keeps a
 				// reference to it for the life of the page, before bindings or resources are
 				// attached.
@@ -34,7 +34,7 @@ namespace HotspotObserver.Ubuntu
 				// is still going on.
 				__p1.CreationComplete();
 			}
-			internal void efz(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
+			internal void ApplyStorageNote1Icon(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
 				this.__that._component_72 = __p1;
 				// Each icon gets its look only from InlineIconStyle; no glyph or binding is set
 				// here, so the style or markup provides the glyph.
@@ -42,7 +42,7 @@ namespace HotspotObserver.Ubuntu
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void ega(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
+			internal void ApplyStorageNote1Text(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
 				this.__that._component_73 = __p1;
 				__p1.SetBinding (
 					global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty,
@@ -60,13 +60,13 @@ namespace HotspotObserver.Ubuntu
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void egb(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
+			internal void ApplyStorageNote2Icon(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
 				this.__that._component_74 = __p1;
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void egc(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
+			internal void ApplyStorageNote2Text(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
 				this.__that._component_75 = __p1;
 				__p1.SetBinding (
 					global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty,
@@ -81,13 +81,13 @@ namespace HotspotObserver.Ubuntu
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void egd(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
+			internal void ApplyKeepActivityLogOnDiskIcon(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
 				this.__that._component_76 = __p1;
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void ege(global::Microsoft.UI.Xaml.Controls.CheckBox __p1) {
+			internal void ApplyKeepActivityLogOnDiskCheckBox(global::Microsoft.UI.Xaml.Controls.CheckBox __p1) {
 				this.__that._component_77 = __p1;
 				// The style is applied before the IsChecked binding is set, so a value from the
 				// binding is not replaced by a setter in BinaryOptionCheckBoxStyle.
@@ -106,7 +106,7 @@ namespace HotspotObserver.Ubuntu
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void egf(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
+			internal void ApplyKeepActivityLogOnDiskDescription(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
 				this.__that._component_78 = __p1;
 				__p1.SetBinding (
 					global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty,
@@ -121,13 +121,13 @@ namespace HotspotObserver.Ubuntu
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void egg(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
+			internal void ApplyStartAutomaticallyAtLogonIcon(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
 				this.__that._component_79 = __p1;
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void egh(global::Microsoft.UI.Xaml.Controls.CheckBox __p1) {
+			internal void ApplyStartAutomaticallyAtLogonCheckBox(global::Microsoft.UI.Xaml.Controls.CheckBox __p1) {
 				this.__that._component_80 = __p1;
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"BinaryOptionCheckBoxStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				__p1.SetBinding (
@@ -135,8 +135,8 @@ namespace HotspotObserver.Ubuntu
 					new global::Microsoft.UI.Xaml.Data.Binding 
 					{
 						// A two-way binding to StartAutomaticallyAtLogonOption. The status text
-						// built by egj reports the result of this setting through
-						// LogonStartupStatus, not through this box.
+						// built by ApplyLogonStartupStatusText reports the result of this setting
+						// through LogonStartupStatus, not through this box.
 						Path = (global::Microsoft.UI.Xaml.PropertyPath)(@"StartAutomaticallyAtLogonOption"),
 						Mode = global::Microsoft.UI.Xaml.Data.BindingMode.TwoWay
 					}
@@ -144,7 +144,7 @@ namespace HotspotObserver.Ubuntu
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void egi(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
+			internal void ApplyStartAutomaticallyAtLogonDescription(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
 				this.__that._component_81 = __p1;
 				__p1.SetBinding (
 					global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty,
@@ -159,7 +159,7 @@ namespace HotspotObserver.Ubuntu
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void egj(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
+			internal void ApplyLogonStartupStatusText(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
 				this.__that._component_82 = __p1;
 				__p1.SetBinding (
 					global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty,
@@ -178,7 +178,7 @@ namespace HotspotObserver.Ubuntu
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void egk(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
+			internal void ApplyScanningSectionTitle(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
 				this.__that._component_83 = __p1;
 				__p1.SetBinding (
 					global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty,
@@ -193,19 +193,19 @@ namespace HotspotObserver.Ubuntu
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void egl(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
+			internal void ApplyScanBluetoothIcon(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
 				this.__that._component_84 = __p1;
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void egm(global::Microsoft.UI.Xaml.Controls.CheckBox __p1) {
+			internal void ApplyScanBluetoothCheckBox(global::Microsoft.UI.Xaml.Controls.CheckBox __p1) {
 				this.__that._component_85 = __p1;
 				// The name is registered in the page's name scope before the field is set, so
 				// lookups by name and the ScanBluetoothCheckBox field refer to the same instance.
 				// Code elsewhere that uses the field needs this method to have run first,
 				// otherwise it gets null.
-				ebd.__nameScope.RegisterName("ScanBluetoothCheckBox", __p1);
+				page.__nameScope.RegisterName("ScanBluetoothCheckBox", __p1);
 				this.__that.ScanBluetoothCheckBox = __p1;
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"BinaryOptionCheckBoxStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				__p1.SetBinding (
@@ -222,7 +222,7 @@ namespace HotspotObserver.Ubuntu
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void egn(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
+			internal void ApplyScanBluetoothDescription(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
 				this.__that._component_86 = __p1;
 				__p1.SetBinding (
 					global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty,
@@ -237,13 +237,13 @@ namespace HotspotObserver.Ubuntu
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void ego(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
+			internal void ApplyForceRealBluetoothScansIcon(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
 				this.__that._component_87 = __p1;
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void egp(global::Microsoft.UI.Xaml.Controls.CheckBox __p1) {
+			internal void ApplyForceRealBluetoothScansCheckBox(global::Microsoft.UI.Xaml.Controls.CheckBox __p1) {
 				this.__that._component_88 = __p1;
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"BinaryOptionCheckBoxStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				// Two-way, like the other option boxes, but only meaningful to change while
@@ -272,7 +272,7 @@ namespace HotspotObserver.Ubuntu
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void egq(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
+			internal void ApplyForceRealBluetoothScansDescription(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
 				this.__that._component_89 = __p1;
 				__p1.SetBinding (
 					global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty,
@@ -287,18 +287,18 @@ namespace HotspotObserver.Ubuntu
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void egr(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
+			internal void ApplyScanWiFiIcon(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
 				this.__that._component_90 = __p1;
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void egs(global::Microsoft.UI.Xaml.Controls.CheckBox __p1) {
+			internal void ApplyScanWiFiCheckBox(global::Microsoft.UI.Xaml.Controls.CheckBox __p1) {
 				this.__that._component_91 = __p1;
 				// Registered by name and stored in ScanWiFiCheckBox because the IsEnabled bindings
 				// of the forced-scan and reachable-only boxes depend on the same option this box
 				// edits. The name must match what the page code expects.
-				ebd.__nameScope.RegisterName("ScanWiFiCheckBox", __p1);
+				page.__nameScope.RegisterName("ScanWiFiCheckBox", __p1);
 				this.__that.ScanWiFiCheckBox = __p1;
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"BinaryOptionCheckBoxStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				__p1.SetBinding (
@@ -314,7 +314,7 @@ namespace HotspotObserver.Ubuntu
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void egt(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
+			internal void ApplyScanWiFiDescription(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
 				this.__that._component_92 = __p1;
 				__p1.SetBinding (
 					global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty,
@@ -329,13 +329,13 @@ namespace HotspotObserver.Ubuntu
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void egu(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
+			internal void ApplyForceRealWiFiScansIcon(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
 				this.__that._component_93 = __p1;
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void egv(global::Microsoft.UI.Xaml.Controls.CheckBox __p1) {
+			internal void ApplyForceRealWiFiScansCheckBox(global::Microsoft.UI.Xaml.Controls.CheckBox __p1) {
 				this.__that._component_94 = __p1;
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"BinaryOptionCheckBoxStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				// Two-way binding for forced Wi-Fi scans; it can be edited only while Wi-Fi
@@ -362,7 +362,7 @@ namespace HotspotObserver.Ubuntu
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void egw(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
+			internal void ApplyForceRealWiFiScansDescription(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
 				this.__that._component_95 = __p1;
 				__p1.SetBinding (
 					global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty,
@@ -377,18 +377,18 @@ namespace HotspotObserver.Ubuntu
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void egx(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
+			internal void ApplyAccessibleWiFiOnlyIcon(global::Microsoft.UI.Xaml.Controls.FontIcon __p1) {
 				this.__that._component_96 = __p1;
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"InlineIconStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);
 				__p1.CreationComplete();
 			}
-			internal void egy(global::Microsoft.UI.Xaml.Controls.CheckBox __p1) {
+			internal void ApplyAccessibleWiFiOnlyCheckBox(global::Microsoft.UI.Xaml.Controls.CheckBox __p1) {
 				this.__that._component_97 = __p1;
 				// Same registration as the other named boxes. Only the Bluetooth, Wi-Fi and
 				// reachable-only boxes get a name; the log, logon and forced-scan boxes can be
 				// reached only through their _component fields.
-				ebd.__nameScope.RegisterName("AccessibleWiFiOnlyCheckBox", __p1);
+				page.__nameScope.RegisterName("AccessibleWiFiOnlyCheckBox", __p1);
 				this.__that.AccessibleWiFiOnlyCheckBox = __p1;
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1,global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty,(object)(string)"BinaryOptionCheckBoxStyle",isThemeResourceExtension:false, isHotReloadSupported:false, context: global::HotspotObserver.Ubuntu.GlobalStaticResources.__ParseContext_);
 				// Two-way binding to ObserveAccessibleWiFiOnly. Unlike the other options, the name

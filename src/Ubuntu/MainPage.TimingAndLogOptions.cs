@@ -4,7 +4,7 @@ namespace HotspotObserver.Ubuntu
 {
     public sealed partial class MainPage : global::Microsoft.UI.Xaml.Controls.Page, global::System.ComponentModel.INotifyPropertyChanged
     {
-        private sealed partial class gr
+        private sealed partial class OptionsLayoutSetup
         {
             /// <summary>
             /// Puts a localized label in the second grid column, with its text bound one way to the
@@ -14,7 +14,7 @@ namespace HotspotObserver.Ubuntu
             /// column 0 in the parent grid; if that grid defines fewer than two columns, the
             /// element is clamped into the last column and overlaps its neighbour.
             /// </summary>
-            internal void dqi(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
+            internal void ApplyTimingNote1Label(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
                 global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.FrameworkElement)__p1, 1);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S15da1af3ff704f8c]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				// Sets the base URI before CreationComplete, so relative resource paths resolve
@@ -26,91 +26,91 @@ namespace HotspotObserver.Ubuntu
             /// Layout grid with no bindings of its own. It only receives the page base URI and is
             /// then marked complete.
             /// </summary>
-            internal void dqj(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
+            internal void ApplyTimingNote1HeadingGrid(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// Container panel with no bindings of its own. It needs only the shared base URI and
             /// completion steps.
             /// </summary>
-            internal void dqk(global::Microsoft.UI.Xaml.Controls.StackPanel __p1) {
+            internal void ApplyTimingNote1Panel(global::Microsoft.UI.Xaml.Controls.StackPanel __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// Second localized label placed in column 1. It resolves the same LocalizedStrings
             /// resource as the other labels, but under its own key.
             /// </summary>
-            internal void dql(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
+            internal void ApplyTimingNote2Label(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
                 global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.FrameworkElement)__p1, 1);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S9b7123eec00398cd]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void dqm(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
+            internal void ApplyTimingNote2HeadingGrid(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void dqn(global::Microsoft.UI.Xaml.Controls.StackPanel __p1) {
+            internal void ApplyTimingNote2Panel(global::Microsoft.UI.Xaml.Controls.StackPanel __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// Localized label in column 1. If its key is missing from the resource, the indexer
             /// binding has nothing to show, and no exception reaches this code.
             /// </summary>
-            internal void dqo(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
+            internal void ApplyTimingModesLabel(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
                 global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.FrameworkElement)__p1, 1);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S82d8473879374e4c]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void dqp(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
+            internal void ApplyTimingModesHeadingGrid(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// Drop-down entry whose content is bound one way to a localized string. That lets the
             /// entry's text follow the current language without the item being rebuilt. The four
             /// entries set up after this one follow the same pattern, each with its own key.
             /// </summary>
-            internal void dqq(global::Microsoft.UI.Xaml.Controls.ComboBoxItem __p1) {
+            internal void ApplyTimingMode1Item(global::Microsoft.UI.Xaml.Controls.ComboBoxItem __p1) {
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.ContentControl.ContentProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S216c4bf78c12a41b]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// A further localized drop-down entry, set up in the same way as the one before it.
             /// </summary>
-            internal void dqr(global::Microsoft.UI.Xaml.Controls.ComboBoxItem __p1) {
+            internal void ApplyTimingMode2Item(global::Microsoft.UI.Xaml.Controls.ComboBoxItem __p1) {
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.ContentControl.ContentProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S7bf2205988bb96d6]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// A further localized drop-down entry, set up in the same way as the others.
             /// </summary>
-            internal void dqs(global::Microsoft.UI.Xaml.Controls.ComboBoxItem __p1) {
+            internal void ApplyTimingMode3Item(global::Microsoft.UI.Xaml.Controls.ComboBoxItem __p1) {
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.ContentControl.ContentProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S41dae6ef963cf542]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// The last of the four localized drop-down entries, set up in the same way.
             /// </summary>
-            internal void dqt(global::Microsoft.UI.Xaml.Controls.ComboBoxItem __p1) {
+            internal void ApplyTimingMode4Item(global::Microsoft.UI.Xaml.Controls.ComboBoxItem __p1) {
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.ContentControl.ContentProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[Sdc937b59892604f5]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void dqu(global::Microsoft.UI.Xaml.Controls.StackPanel __p1) {
+            internal void ApplyTimingModesPanel(global::Microsoft.UI.Xaml.Controls.StackPanel __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// Localized label in column 1 that sits beside the section that follows.
             /// </summary>
-            internal void dqv(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
+            internal void ApplyTimingNote3Label(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
                 global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.FrameworkElement)__p1, 1);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S7ce3a4aac562b038]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void dqw(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
+            internal void ApplyTimingNote3HeadingGrid(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void dqx(global::Microsoft.UI.Xaml.Controls.StackPanel __p1) {
+            internal void ApplyTimingNote3InnerPanel(global::Microsoft.UI.Xaml.Controls.StackPanel __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// Custom responsive panel. It is handled here exactly like the built-in panels: it
             /// gets only the base URI and then completion.
             /// </summary>
-            internal void dqy(global::HotspotObserver.ResponsiveColumnsPanel __p1) {
+            internal void ApplyTimingNote3Panel(global::HotspotObserver.ResponsiveColumnsPanel __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void dqz(global::Microsoft.UI.Xaml.Controls.StackPanel __p1) {
+            internal void ApplyTimingSectionPanel(global::Microsoft.UI.Xaml.Controls.StackPanel __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// Label for the scan-interval row, placed in column 1.
             /// </summary>
-            internal void dra(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
+            internal void ApplyScanIntervalLabel(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
                 global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.FrameworkElement)__p1, 1);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S9b47b6b06f53da8c]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void drb(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
+            internal void ApplyScanIntervalHeadingGrid(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// Scan-interval drop-down. Its item list comes from ScanIntervalOptions on the
@@ -120,20 +120,20 @@ namespace HotspotObserver.Ubuntu
             /// Both bindings are applied before completion, so the list is already in place when
             /// the stored value is matched against it.
             /// </summary>
-            internal void drc(global::Microsoft.UI.Xaml.Controls.ComboBox __p1) {
+            internal void ApplyScanIntervalCombo(global::Microsoft.UI.Xaml.Controls.ComboBox __p1) {
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.ItemsControl.ItemsSourceProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("ScanIntervalOptions")}); 
 				((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.Primitives.Selector.SelectedValueProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("ScanIntervalSeconds"), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.TwoWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void drd(global::HotspotObserver.ResponsiveColumnsPanel __p1) {
+            internal void ApplyScanIntervalPanel(global::HotspotObserver.ResponsiveColumnsPanel __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// Label for the volatility-threshold row, placed in column 1.
             /// </summary>
-            internal void dre(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
+            internal void ApplyVolatileThresholdLabel(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
                 global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.FrameworkElement)__p1, 1);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S9031bb7471c9244d]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void drf(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
+            internal void ApplyVolatileThresholdHeadingGrid(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// Volatility drop-down. Its items come from VolatileThresholdOptions and its selection
@@ -141,90 +141,90 @@ namespace HotspotObserver.Ubuntu
             /// straight back into the page's data. The items binding is set first so that the
             /// selection has options to match against.
             /// </summary>
-            internal void drg(global::Microsoft.UI.Xaml.Controls.ComboBox __p1) {
+            internal void ApplyVolatileThresholdCombo(global::Microsoft.UI.Xaml.Controls.ComboBox __p1) {
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.ItemsControl.ItemsSourceProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("VolatileThresholdOptions")}); 
 				((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.Primitives.Selector.SelectedValueProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("VolatileThresholdSeconds"), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.TwoWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void drh(global::HotspotObserver.ResponsiveColumnsPanel __p1) {
+            internal void ApplyVolatileThresholdPanel(global::HotspotObserver.ResponsiveColumnsPanel __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// Label for the reliable-presence row, placed in column 1.
             /// </summary>
-            internal void dri(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
+            internal void ApplyReliablePresenceLabel(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
                 global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.FrameworkElement)__p1, 1);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S7da5917c5ef048f0]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void drj(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
+            internal void ApplyReliablePresenceHeadingGrid(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// Reliable-presence drop-down. It uses the same pattern: ReliablePresenceOptions
             /// supplies the items, and ReliablePresenceSeconds holds the two-way selected value.
             /// The seconds value must appear among the options for it to show as selected.
             /// </summary>
-            internal void drk(global::Microsoft.UI.Xaml.Controls.ComboBox __p1) {
+            internal void ApplyReliablePresenceCombo(global::Microsoft.UI.Xaml.Controls.ComboBox __p1) {
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.ItemsControl.ItemsSourceProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("ReliablePresenceOptions")}); 
 				((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.Primitives.Selector.SelectedValueProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("ReliablePresenceSeconds"), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.TwoWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void drl(global::HotspotObserver.ResponsiveColumnsPanel __p1) {
+            internal void ApplyReliablePresencePanel(global::HotspotObserver.ResponsiveColumnsPanel __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void drm(global::Microsoft.UI.Xaml.Controls.StackPanel __p1) {
+            internal void ApplyLogOptionsPanel(global::Microsoft.UI.Xaml.Controls.StackPanel __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// Label for the ignored-event filter row, placed in column 1.
             /// </summary>
-            internal void drn(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
+            internal void ApplyIgnoredEventFilterLabel(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
                 global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.FrameworkElement)__p1, 1);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S9f364cdace0bd176]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void dro(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
+            internal void ApplyIgnoredEventFilterHeadingGrid(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// Filter drop-down. Unlike its neighbours, its selected value is a mode rather than a
             /// number of seconds. IgnoredEventFilterMode has to compare equal to one of the values
             /// in IgnoredEventFilterOptions for a selection to appear.
             /// </summary>
-            internal void drp(global::Microsoft.UI.Xaml.Controls.ComboBox __p1) {
+            internal void ApplyIgnoredEventFilterCombo(global::Microsoft.UI.Xaml.Controls.ComboBox __p1) {
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.ItemsControl.ItemsSourceProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("IgnoredEventFilterOptions")}); 
 				((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.Primitives.Selector.SelectedValueProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("IgnoredEventFilterMode"), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.TwoWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void drq(global::HotspotObserver.ResponsiveColumnsPanel __p1) {
+            internal void ApplyIgnoredEventFilterPanel(global::HotspotObserver.ResponsiveColumnsPanel __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// Label for the activity-log retention row, placed in column 1.
             /// </summary>
-            internal void drr(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
+            internal void ApplyActivityLogRetentionLabel(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
                 global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.FrameworkElement)__p1, 1);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S47f0c85b8a5f284c]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void drs(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
+            internal void ApplyActivityLogRetentionHeadingGrid(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// Retention drop-down. Its value is measured in minutes, unlike the three duration
             /// drop-downs above it, which use seconds. ActivityLogRetentionMinutes is written back
             /// two way when the user picks one of the ActivityLogRetentionOptions.
             /// </summary>
-            internal void drt(global::Microsoft.UI.Xaml.Controls.ComboBox __p1) {
+            internal void ApplyActivityLogRetentionCombo(global::Microsoft.UI.Xaml.Controls.ComboBox __p1) {
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.ItemsControl.ItemsSourceProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("ActivityLogRetentionOptions")}); 
 				((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.Primitives.Selector.SelectedValueProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("ActivityLogRetentionMinutes"), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.TwoWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void dru(global::HotspotObserver.ResponsiveColumnsPanel __p1) {
+            internal void ApplyActivityLogRetentionPanel(global::HotspotObserver.ResponsiveColumnsPanel __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// Label placed in column 1 and bound to its own localized key.
             /// </summary>
-            internal void drv(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
+            internal void ApplyLogNote1Label(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
                 global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.FrameworkElement)__p1, 1);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S1281041b2c5ad0b0]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void drw(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
+            internal void ApplyLogNote1HeadingGrid(global::Microsoft.UI.Xaml.Controls.Grid __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
-            internal void drx(global::HotspotObserver.ResponsiveColumnsPanel __p1) {
+            internal void ApplyLogNote1Panel(global::HotspotObserver.ResponsiveColumnsPanel __p1) {
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}
             /// <summary>
             /// Final localized label in this group, placed in column 1. It is finished with the
             /// same base URI and completion steps as every other element in this class.
             /// </summary>
-            internal void dry(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
+            internal void ApplyLogNote2Text(global::Microsoft.UI.Xaml.Controls.TextBlock __p1) {
                 global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.FrameworkElement)__p1, 1);
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).SetBinding(Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, (Microsoft.UI.Xaml.Data.BindingBase) new Microsoft.UI.Xaml.Data.Binding { Path = (Microsoft.UI.Xaml.PropertyPath) ("[S19feab548ec546b4]"), Source = (object) (global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(@"LocalizedStrings", typeof(global::System.Object), GlobalStaticResources.__ParseContext_)), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}); 
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad);		__p1.CreationComplete();			}

@@ -16,14 +16,14 @@ namespace HotspotObserver.Ubuntu
 	public sealed partial class MainPage : Page, INotifyPropertyChanged
 	{
 		[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Uno.UI.XamlCodeGenerator", "5.0.0.0")]
-		private sealed partial class iw
+		private sealed partial class NamedElementSetup
 		{
 			/// <summary>
 			/// Applies the shared "InlineIconStyle" to a FontIcon. The icon is stored in a
 			/// _component field so the page keeps a reference to it. The same pattern repeats for
 			/// every FontIcon in this group.
 			/// </summary>
-			internal void eex( global::Microsoft.UI.Xaml.Controls.FontIcon __p1 )
+			internal void ApplyKeepWiFiConnectedIcon( global::Microsoft.UI.Xaml.Controls.FontIcon __p1 )
 			{
 
 // The _component_ numbers run in creation order, from 47 up to 70 in this block. Reusing a number
@@ -45,13 +45,13 @@ __that._component_47 = __p1;
 			/// Sets up the "keep Wi-Fi connected" check box. It is registered by name, assigned to
 			/// the page field and bound two-way to KeepWiFiConnected.
 			/// </summary>
-			internal void eey( global::Microsoft.UI.Xaml.Controls.CheckBox __p1 )
+			internal void ApplyKeepWiFiConnectedCheckBox( global::Microsoft.UI.Xaml.Controls.CheckBox __p1 )
 			{
 
 __that._component_48 = __p1;
 // Registering in the name scope is what lets FindName and ElementName bindings locate this
 // control. The string has to match the field name and the x:Name used elsewhere.
-ebd.__nameScope.RegisterName("KeepWiFiConnectedCheckBox", __p1);
+page.__nameScope.RegisterName("KeepWiFiConnectedCheckBox", __p1);
 
 				__that. KeepWiFiConnectedCheckBox = __p1 ;
 
@@ -71,7 +71,7 @@ ebd.__nameScope.RegisterName("KeepWiFiConnectedCheckBox", __p1);
 			/// Builds a label whose text comes from the LocalizedStrings resource through an
 			/// indexer key. The foreground uses the theme's secondary brush.
 			/// </summary>
-			internal void eez( global::Microsoft.UI.Xaml.Controls.TextBlock __p1 )
+			internal void ApplyKeepWiFiConnectedDescription( global::Microsoft.UI.Xaml.Controls.TextBlock __p1 )
 			{
 
 __that._component_49 = __p1;
@@ -90,7 +90,7 @@ __that._component_49 = __p1;
 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).CreationComplete();
 			}
 
-			internal void efa( global::Microsoft.UI.Xaml.Controls.FontIcon __p1 )
+			internal void ApplyAutomaticallySwitchWiFiIcon( global::Microsoft.UI.Xaml.Controls.FontIcon __p1 )
 			{
 
 __that._component_50 = __p1;
@@ -106,11 +106,11 @@ __that._component_50 = __p1;
 			/// Sets up the "automatically switch Wi-Fi" check box. Its value also drives whether
 			/// the idle-only check box is enabled.
 			/// </summary>
-			internal void efb( global::Microsoft.UI.Xaml.Controls.CheckBox __p1 )
+			internal void ApplyAutomaticallySwitchWiFiCheckBox( global::Microsoft.UI.Xaml.Controls.CheckBox __p1 )
 			{
 
 __that._component_51 = __p1;
-ebd.__nameScope.RegisterName("AutomaticallySwitchWiFiCheckBox", __p1);
+page.__nameScope.RegisterName("AutomaticallySwitchWiFiCheckBox", __p1);
 
 				__that. AutomaticallySwitchWiFiCheckBox = __p1 ;
 
@@ -129,11 +129,11 @@ ebd.__nameScope.RegisterName("AutomaticallySwitchWiFiCheckBox", __p1);
 			/// Sets up the "switch only when idle" check box. It is usable only while automatic
 			/// switching is on.
 			/// </summary>
-			internal void efc( global::Microsoft.UI.Xaml.Controls.CheckBox __p1 )
+			internal void ApplySwitchWiFiOnlyWhenIdleCheckBox( global::Microsoft.UI.Xaml.Controls.CheckBox __p1 )
 			{
 
 __that._component_52 = __p1;
-ebd.__nameScope.RegisterName("SwitchWiFiOnlyWhenIdleCheckBox", __p1);
+page.__nameScope.RegisterName("SwitchWiFiOnlyWhenIdleCheckBox", __p1);
 
 				__that. SwitchWiFiOnlyWhenIdleCheckBox = __p1 ;
 
@@ -158,7 +158,7 @@ ebd.__nameScope.RegisterName("SwitchWiFiOnlyWhenIdleCheckBox", __p1);
 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).CreationComplete();
 			}
 
-			internal void efd( global::Microsoft.UI.Xaml.Controls.TextBlock __p1 )
+			internal void ApplyAutomaticallySwitchWiFiDescription( global::Microsoft.UI.Xaml.Controls.TextBlock __p1 )
 			{
 
 __that._component_53 = __p1;
@@ -172,7 +172,7 @@ __that._component_53 = __p1;
 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).CreationComplete();
 			}
 
-			internal void efe( global::Microsoft.UI.Xaml.Controls.FontIcon __p1 )
+			internal void ApplyAllowOpenWiFiNetworksIcon( global::Microsoft.UI.Xaml.Controls.FontIcon __p1 )
 			{
 
 __that._component_54 = __p1;
@@ -188,11 +188,11 @@ __that._component_54 = __p1;
 			/// Sets up the "allow open Wi-Fi networks" check box, bound two-way to
 			/// AllowOpenWiFiNetworks.
 			/// </summary>
-			internal void eff( global::Microsoft.UI.Xaml.Controls.CheckBox __p1 )
+			internal void ApplyAllowOpenWiFiNetworksCheckBox( global::Microsoft.UI.Xaml.Controls.CheckBox __p1 )
 			{
 
 __that._component_55 = __p1;
-ebd.__nameScope.RegisterName("AllowOpenWiFiNetworksCheckBox", __p1);
+page.__nameScope.RegisterName("AllowOpenWiFiNetworksCheckBox", __p1);
 
 				__that. AllowOpenWiFiNetworksCheckBox = __p1 ;
 
@@ -205,7 +205,7 @@ ebd.__nameScope.RegisterName("AllowOpenWiFiNetworksCheckBox", __p1);
 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).CreationComplete();
 			}
 
-			internal void efg( global::Microsoft.UI.Xaml.Controls.TextBlock __p1 )
+			internal void ApplyAllowOpenWiFiNetworksDescription( global::Microsoft.UI.Xaml.Controls.TextBlock __p1 )
 			{
 
 __that._component_56 = __p1;
@@ -219,7 +219,7 @@ __that._component_56 = __p1;
 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).CreationComplete();
 			}
 
-			internal void efh( global::Microsoft.UI.Xaml.Controls.FontIcon __p1 )
+			internal void ApplyOnlyKnownInternetWiFiNetworksIcon( global::Microsoft.UI.Xaml.Controls.FontIcon __p1 )
 			{
 
 __that._component_57 = __p1;
@@ -236,11 +236,11 @@ __that._component_57 = __p1;
 			/// OnlyKnownInternetWiFiNetworks. Nothing in this class links it to the open-networks
 			/// option, so both can be checked at once.
 			/// </summary>
-			internal void efi( global::Microsoft.UI.Xaml.Controls.CheckBox __p1 )
+			internal void ApplyOnlyKnownInternetWiFiNetworksCheckBox( global::Microsoft.UI.Xaml.Controls.CheckBox __p1 )
 			{
 
 __that._component_58 = __p1;
-ebd.__nameScope.RegisterName("OnlyKnownInternetWiFiNetworksCheckBox", __p1);
+page.__nameScope.RegisterName("OnlyKnownInternetWiFiNetworksCheckBox", __p1);
 
 				__that. OnlyKnownInternetWiFiNetworksCheckBox = __p1 ;
 
@@ -253,7 +253,7 @@ ebd.__nameScope.RegisterName("OnlyKnownInternetWiFiNetworksCheckBox", __p1);
 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).CreationComplete();
 			}
 
-			internal void efj( global::Microsoft.UI.Xaml.Controls.TextBlock __p1 )
+			internal void ApplyOnlyKnownInternetWiFiNetworksDescription( global::Microsoft.UI.Xaml.Controls.TextBlock __p1 )
 			{
 
 __that._component_59 = __p1;
@@ -271,9 +271,9 @@ __that._component_59 = __p1;
 			/// Names the responsive column panel that holds the automation options so code-behind
 			/// can reach it. No style or bindings are applied to it here.
 			/// </summary>
-			internal void efk( global::HotspotObserver.ResponsiveColumnsPanel __p1 )
+			internal void ApplyWiFiAutomationOptionsPanel( global::HotspotObserver.ResponsiveColumnsPanel __p1 )
 			{
-ebd.__nameScope.RegisterName("WiFiAutomationOptionsPanel", __p1);
+page.__nameScope.RegisterName("WiFiAutomationOptionsPanel", __p1);
 
 				__that. WiFiAutomationOptionsPanel = __p1 ;
  global::Uno.UI.FrameworkElementHelper.SetBaseUri( __p1, __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad );
@@ -282,7 +282,7 @@ ebd.__nameScope.RegisterName("WiFiAutomationOptionsPanel", __p1);
 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).CreationComplete();
 			}
 
-			internal void efl( global::Microsoft.UI.Xaml.Controls.FontIcon __p1 )
+			internal void ApplyWiFiHotkeyIcon( global::Microsoft.UI.Xaml.Controls.FontIcon __p1 )
 			{
 
 __that._component_60 = __p1;
@@ -298,15 +298,15 @@ __that._component_60 = __p1;
 			/// Sets up the hotkey combo box. It has no ItemsSource or SelectedValue binding, so its
 			/// items and selection must be supplied from XAML content or code-behind.
 			/// </summary>
-			internal void efm( global::Microsoft.UI.Xaml.Controls.ComboBox __p1 )
+			internal void ApplyWiFiHotkeyCombo( global::Microsoft.UI.Xaml.Controls.ComboBox __p1 )
 			{
-ebd.__nameScope.RegisterName("WiFiHotkeyCombo", __p1);
+page.__nameScope.RegisterName("WiFiHotkeyCombo", __p1);
 
 				__that. WiFiHotkeyCombo = __p1 ;
 
 				// The handler holds the page only through a weak reference. The combo box's event
 				// subscription therefore does not keep the page alive after navigation.
-				var selectionChangedHandler = new MainPage.__MainPage_dec071949c7d0832876d5bc1f86d4aad.__PagΞ0_GriΞ1_TabVieΞ7_TabVieIteΞ0_ScrVieΞ0_StaPanΞ0_ResColPanΞ0_StaPanΞ1_StaPanΞ1_StaPanΞ1_ResColPanΞ0_StaPanΞ0_ComBox_SelCha_SelectionChanged_Handler(((global::Uno.UI.DataBinding.IWeakReferenceProvider)ebd).WeakReference);
+				var selectionChangedHandler = new MainPage.__MainPage_dec071949c7d0832876d5bc1f86d4aad.__PagΞ0_GriΞ1_TabVieΞ7_TabVieIteΞ0_ScrVieΞ0_StaPanΞ0_ResColPanΞ0_StaPanΞ1_StaPanΞ1_StaPanΞ1_ResColPanΞ0_StaPanΞ0_ComBox_SelCha_SelectionChanged_Handler(((global::Uno.UI.DataBinding.IWeakReferenceProvider)page).WeakReference);
 // SelectionChanged fires for every selection change, including ones made in code. The handler has
 // to tolerate programmatic changes as well as user picks.
 __p1.SelectionChanged += new global::Microsoft.UI.Xaml.Controls.SelectionChangedEventHandler(selectionChangedHandler.Invoke);
@@ -320,11 +320,11 @@ __p1.SelectionChanged += new global::Microsoft.UI.Xaml.Controls.SelectionChanged
 			/// Status text shown next to the hotkey picker. It is named and has no text binding, so
 			/// its content is set from code-behind.
 			/// </summary>
-			internal void efn( global::Microsoft.UI.Xaml.Controls.TextBlock __p1 )
+			internal void ApplyWiFiHotkeyStatus( global::Microsoft.UI.Xaml.Controls.TextBlock __p1 )
 			{
 
 __that._component_61 = __p1;
-ebd.__nameScope.RegisterName("WiFiHotkeyStatus", __p1);
+page.__nameScope.RegisterName("WiFiHotkeyStatus", __p1);
 
 				__that. WiFiHotkeyStatus = __p1 ;
 
@@ -335,7 +335,7 @@ ebd.__nameScope.RegisterName("WiFiHotkeyStatus", __p1);
 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).CreationComplete();
 			}
 
-			internal void efo( global::Microsoft.UI.Xaml.Controls.FontIcon __p1 )
+			internal void ApplyWiFiRatingWeightIcon( global::Microsoft.UI.Xaml.Controls.FontIcon __p1 )
 			{
 
 __that._component_62 = __p1;
@@ -351,9 +351,9 @@ __that._component_62 = __p1;
 			/// Sets up the rating-weight combo box. Both its choices and its selection come from
 			/// the DataContext.
 			/// </summary>
-			internal void efp( global::Microsoft.UI.Xaml.Controls.ComboBox __p1 )
+			internal void ApplyWiFiRatingWeightCombo( global::Microsoft.UI.Xaml.Controls.ComboBox __p1 )
 			{
-ebd.__nameScope.RegisterName("WiFiRatingWeightCombo", __p1);
+page.__nameScope.RegisterName("WiFiRatingWeightCombo", __p1);
 
 				__that. WiFiRatingWeightCombo = __p1 ;
 
@@ -378,7 +378,7 @@ ebd.__nameScope.RegisterName("WiFiRatingWeightCombo", __p1);
 			/// Localized label, OneTime, using the secondary theme brush. The same pattern repeats
 			/// for the remaining TextBlocks down to _component_70.
 			/// </summary>
-			internal void efq( global::Microsoft.UI.Xaml.Controls.TextBlock __p1 )
+			internal void ApplyWiFiRatingWeightDescription( global::Microsoft.UI.Xaml.Controls.TextBlock __p1 )
 			{
 
 __that._component_63 = __p1;
@@ -392,7 +392,7 @@ __that._component_63 = __p1;
 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).CreationComplete();
 			}
 
-			internal void efr( global::Microsoft.UI.Xaml.Controls.TextBlock __p1 )
+			internal void ApplyWiFiAutomationNote1Text( global::Microsoft.UI.Xaml.Controls.TextBlock __p1 )
 			{
 
 __that._component_64 = __p1;
@@ -406,7 +406,7 @@ __that._component_64 = __p1;
 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).CreationComplete();
 			}
 
-			internal void efs( global::Microsoft.UI.Xaml.Controls.FontIcon __p1 )
+			internal void ApplyWiFiAutomationNote2Icon( global::Microsoft.UI.Xaml.Controls.FontIcon __p1 )
 			{
 
 __that._component_65 = __p1;
@@ -418,7 +418,7 @@ __that._component_65 = __p1;
 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).CreationComplete();
 			}
 
-			internal void eft( global::Microsoft.UI.Xaml.Controls.TextBlock __p1 )
+			internal void ApplyWiFiAutomationNote2Text( global::Microsoft.UI.Xaml.Controls.TextBlock __p1 )
 			{
 
 __that._component_66 = __p1;
@@ -432,7 +432,7 @@ __that._component_66 = __p1;
 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).CreationComplete();
 			}
 
-			internal void efu( global::Microsoft.UI.Xaml.Controls.FontIcon __p1 )
+			internal void ApplyWiFiAutomationNote3Icon( global::Microsoft.UI.Xaml.Controls.FontIcon __p1 )
 			{
 
 __that._component_67 = __p1;
@@ -444,7 +444,7 @@ __that._component_67 = __p1;
 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).CreationComplete();
 			}
 
-			internal void efv( global::Microsoft.UI.Xaml.Controls.TextBlock __p1 )
+			internal void ApplyWiFiAutomationNote3Text( global::Microsoft.UI.Xaml.Controls.TextBlock __p1 )
 			{
 
 __that._component_68 = __p1;
@@ -458,7 +458,7 @@ __that._component_68 = __p1;
 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).CreationComplete();
 			}
 
-			internal void efw( global::Microsoft.UI.Xaml.Controls.FontIcon __p1 )
+			internal void ApplyWiFiAutomationNote4Icon( global::Microsoft.UI.Xaml.Controls.FontIcon __p1 )
 			{
 
 __that._component_69 = __p1;
@@ -470,7 +470,7 @@ __that._component_69 = __p1;
 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).CreationComplete();
 			}
 
-			internal void efx( global::Microsoft.UI.Xaml.Controls.TextBlock __p1 )
+			internal void ApplyWiFiAutomationNote4Text( global::Microsoft.UI.Xaml.Controls.TextBlock __p1 )
 			{
 
 __that._component_70 = __p1;

@@ -7,13 +7,13 @@ namespace HotspotObserver.Ubuntu;
 /// <summary>
 /// What the generated MainPage markup code expects the page to hold: the page name scope, the
 /// elements it names (x:Name), the component slots that keep other built elements reachable,
-/// and the two apply-callback holders iw and gr.
+/// and the two apply-callback holders NamedElementSetup and OptionsLayoutSetup.
 /// </summary>
 public sealed partial class MainPage
 {
     private readonly NameScope __nameScope = new();
 
-    // Component slots filled by the iw apply callbacks.
+    // Component slots filled by the NamedElementSetup apply callbacks.
     private TabViewItem _component_1, _component_13, _component_15, _component_17;
     private FontIconSource _component_6, _component_12, _component_14, _component_16;
     private FontIcon _component_8, _component_9, _component_10, _component_47, _component_50, _component_54, _component_57, _component_60, _component_62, _component_65, _component_67, _component_69, _component_72, _component_74, _component_76, _component_79, _component_84, _component_87, _component_90, _component_93, _component_96;
@@ -48,14 +48,14 @@ public sealed partial class MainPage
     private HyperlinkButton WindowsLanguageSettingsLink;
     private RotateTransform AboutRefreshRotation;
 
-    private sealed partial class iw
+    private sealed partial class NamedElementSetup
     {
         private const string __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad = "ms-appx:///MainPage.xaml";
         internal MainPage __that;
-        internal MainPage ebd;
+        internal MainPage page;
     }
 
-    private sealed partial class gr
+    private sealed partial class OptionsLayoutSetup
     {
         private const string __baseUri_MainPage_dec071949c7d0832876d5bc1f86d4aad = "ms-appx:///MainPage.xaml";
     }

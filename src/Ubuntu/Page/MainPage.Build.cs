@@ -11,8 +11,9 @@ namespace HotspotObserver.Ubuntu;
 
 /// <summary>
 /// The page builder: the root grid, the main TabView and the content of each tab, built from the
-/// committed pieces (the generated apply callbacks iw/gr, the generated handler classes and data
-/// templates, and the hand-written Initialize*/SetUp*/Apply* helpers) instead of a MainPage.xaml.
+/// checked-in pieces (the generated apply callbacks NamedElementSetup/OptionsLayoutSetup, the
+/// generated handler classes and data templates, and the hand-written Initialize*/SetUp*/Apply*
+/// helpers) instead of a MainPage.xaml.
 /// Tab content is moved out of the TabView into one host grid by RetainedTabContent.
 /// </summary>
 public sealed partial class MainPage
@@ -28,7 +29,7 @@ public sealed partial class MainPage
     private Grid _visiblePanes;
     private ItemsControl _newsList;
 
-    private ManagedWeakReference W => ((IWeakReferenceProvider)this).WeakReference;
+    private ManagedWeakReference WeakPage => ((IWeakReferenceProvider)this).WeakReference;
 
     private static T Add<T>(Panel parent, T child) where T : UIElement { parent.Children.Add(child); return child; }
 
@@ -67,21 +68,21 @@ public sealed partial class MainPage
         NameScope.SetNameScope(this, __nameScope);
         __nameScope.Owner = this;
         DataContext = this;
-        var iw = new iw { __that = this, ebd = this };
-        var gr = new gr();
+        var named = new NamedElementSetup { __that = this, page = this };
+        var layout = new OptionsLayoutSetup();
 
         var root = NewGrid("a *");
-        root.KeyboardAccelerators.Add(Accelerator(VirtualKey.Tab, VirtualKeyModifiers.Control, new S.__PagΞ0_Gri_KeyAccΞ0_KeyAcc_Inv_Invoked_Handler(W).Invoke));
-        root.KeyboardAccelerators.Add(Accelerator(VirtualKey.Tab, VirtualKeyModifiers.Control | VirtualKeyModifiers.Shift, new S.__PagΞ0_Gri_KeyAccΞ1_KeyAcc_Inv_Invoked_Handler(W).Invoke));
-        root.KeyboardAccelerators.Add(Accelerator(VirtualKey.F5, VirtualKeyModifiers.None, new S.__PagΞ0_Gri_KeyAccΞ2_KeyAcc_Inv_Invoked_Handler(W).Invoke));
+        root.KeyboardAccelerators.Add(Accelerator(VirtualKey.Tab, VirtualKeyModifiers.Control, new S.__PagΞ0_Gri_KeyAccΞ0_KeyAcc_Inv_Invoked_Handler(WeakPage).Invoke));
+        root.KeyboardAccelerators.Add(Accelerator(VirtualKey.Tab, VirtualKeyModifiers.Control | VirtualKeyModifiers.Shift, new S.__PagΞ0_Gri_KeyAccΞ1_KeyAcc_Inv_Invoked_Handler(WeakPage).Invoke));
+        root.KeyboardAccelerators.Add(Accelerator(VirtualKey.F5, VirtualKeyModifiers.None, new S.__PagΞ0_Gri_KeyAccΞ2_KeyAcc_Inv_Invoked_Handler(WeakPage).Invoke));
         _tabHost = Add(root, Place(new Grid(), 1));
         root.Loaded += ContentGridLoaded;
 
         MainTabs = Add(root, Place(new TabView { IsAddTabButtonVisible = false, TabWidthMode = TabViewWidthMode.SizeToContent }, 0));
-        MainTabs.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVie_SelCha_SelectionChanged_Handler(W).Invoke;
+        MainTabs.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVie_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
 
-        AddTab("Observed", BuildVisibleHotspotsTab(iw));
-        AddTab("ActivityLog", BuildActivityLogTab(iw));
+        AddTab("Observed", BuildVisibleHotspotsTab(named));
+        AddTab("ActivityLog", BuildActivityLogTab(named));
 
         var recommendations = new TabViewItem { IconSource = TabIcon("\uE734") };
         InitializeRecommendationsTab(recommendations);
@@ -119,7 +120,7 @@ public sealed partial class MainPage
         tools.Content = toolsView;
         AddTab("Tools", tools);
 
-        AddTab("Options", BuildOptionsTab(iw, gr));
+        AddTab("Options", BuildOptionsTab(named, layout));
 
         var feedbackIcon = TabIcon("\uED15");
         SetUpTabIconSource(feedbackIcon);
@@ -154,10 +155,10 @@ public sealed partial class MainPage
         return accelerator;
     }
 
-    private TabViewItem BuildVisibleHotspotsTab(iw iw)
+    private TabViewItem BuildVisibleHotspotsTab(NamedElementSetup named)
     {
         var icon = TabIcon("\uE701");
-        iw.ApplyVisibleHotspotsTabIcon(icon);
+        named.ApplyVisibleHotspotsTabIcon(icon);
         var tab = new TabViewItem { IsParsing = true, IconSource = icon };
         var grid = NewGrid("a a * a");
         grid.Padding = new Thickness(12);
@@ -166,14 +167,14 @@ public sealed partial class MainPage
         var toolbar = Add(grid, NewGrid("", "* a"));
         var filters = Add(toolbar, new HorizontalFlowPanel { Spacing = 8 });
         _signalFilter = Add(filters, new ComboBox { ItemsSource = SignalFilterChoices, DisplayMemberPath = nameof(Choice.Label), MinWidth = 140 });
-        _signalFilter.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ0_GriΞ0_HorFloPanΞ0_ComBox_SelCha_SelectionChanged_Handler(W).Invoke;
+        _signalFilter.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ0_GriΞ0_HorFloPanΞ0_ComBox_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
         _sortOrder = Add(filters, new ComboBox { ItemsSource = SortChoices, DisplayMemberPath = nameof(Choice.Label), MinWidth = 140 });
-        _sortOrder.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ0_GriΞ0_HorFloPanΞ1_ComBox_SelCha_SelectionChanged_Handler(W).Invoke;
+        _sortOrder.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ0_GriΞ0_HorFloPanΞ1_ComBox_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
         var search = Add(filters, NewGrid("", "* a"));
         _onlineSearch = Add(search, new TextBox { MinWidth = 220 });
-        _onlineSearch.TextChanged += new S.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ0_GriΞ0_HorFloPanΞ2_GriΞ0_TexBox_TexCha_TextChanged_Handler(W).Invoke;
+        _onlineSearch.TextChanged += new S.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ0_GriΞ0_HorFloPanΞ2_GriΞ0_TexBox_TexCha_TextChanged_Handler(WeakPage).Invoke;
         var clear = Add(search, Place(new Button { Content = new FontIcon { Glyph = "\uE711", FontSize = 12 } }, 0, 1));
-        clear.Click += new S.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ0_GriΞ0_HorFloPanΞ2_GriΞ1_But_Cli_Click_Handler(W).Invoke;
+        clear.Click += new S.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ0_GriΞ0_HorFloPanΞ2_GriΞ1_But_Cli_Click_Handler(WeakPage).Invoke;
         var scanContent = new StackPanel { Orientation = Orientation.Horizontal, Spacing = 8 };
         scanContent.Children.Add(new TextBlock { Text = _scanNowButtonText });
         var countdown = new TextBlock { Opacity = 0.7 };
@@ -181,13 +182,13 @@ public sealed partial class MainPage
         scanContent.Children.Add(countdown);
         _scanNowButton = Add(toolbar, Place(new Button { Content = scanContent }, 0, 1));
         _scanNowButton.SetBinding(Control.IsEnabledProperty, new Binding { Path = new PropertyPath(nameof(IsScanNowEnabled)) });
-        _scanNowButton.Click += new S.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ0_GriΞ1_But_Cli_Click_Handler(W).Invoke;
+        _scanNowButton.Click += new S.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ0_GriΞ1_But_Cli_Click_Handler(WeakPage).Invoke;
 
         _adapterAvailabilityPanel = Add(grid, Place(new AdapterAvailabilityPanel(), 1));
 
         _visiblePanes = Add(grid, Place(NewGrid("", "2* 1*"), 2));
         _visiblePanes.ColumnSpacing = 12;
-        _visiblePanes.SizeChanged += new S.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ1_Gri_SizCha_SizeChanged_Handler(W).Invoke;
+        _visiblePanes.SizeChanged += new S.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ1_Gri_SizCha_SizeChanged_Handler(WeakPage).Invoke;
         var listHost = Add(_visiblePanes, new Grid());
         DevicesList = new ListView
         {
@@ -196,7 +197,7 @@ public sealed partial class MainPage
             ItemTemplate = Template((owner, settings) => new S.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ1_GriΞ0_GriΞ0_LisVie_IteTemΞ0_DatTem().Build(this, settings)),
         };
         DevicesList.ItemContainerStyle = StretchedItems();
-        DevicesList.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ1_GriΞ0_GriΞ0_LisVie_SelCha_SelectionChanged_Handler(W).Invoke;
+        DevicesList.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ1_GriΞ0_GriΞ0_LisVie_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
         _onlineView = DevicesList;
         RegisterRefresh("Observed", listHost, DevicesList);
         _channels = new ChannelUsageView();
@@ -204,10 +205,10 @@ public sealed partial class MainPage
         var channelPane = Add(_visiblePanes, Place(new ScrollViewer { Content = _channels }, 0, 1));
 
         var actions = new DataTransferActions { IsParsing = true };
-        iw.ApplyVisibleHotspotsDataTransferActions(actions);
+        named.ApplyVisibleHotspotsDataTransferActions(actions);
         _visibleTransferActions = Add(grid, Place(actions, 3));
         tab.Content = grid;
-        iw.ApplyVisibleHotspotsTab(tab);
+        named.ApplyVisibleHotspotsTab(tab);
         return tab;
     }
 
@@ -220,30 +221,30 @@ public sealed partial class MainPage
         return style;
     }
 
-    private TabViewItem BuildActivityLogTab(iw iw)
+    private TabViewItem BuildActivityLogTab(NamedElementSetup named)
     {
         var tab = new TabViewItem { IconSource = TabIcon("\uE81C") };
         InitializeActivityLogTab(tab);
         var grid = new Grid { Padding = new Thickness(12), ColumnSpacing = 4 };
         InitializeActivityLogGrid(grid);
         var logColumn = new ColumnDefinition { Width = new GridLength(2, GridUnitType.Star) };
-        iw.ApplyActivityLogColumn(logColumn);
+        named.ApplyActivityLogColumn(logColumn);
         grid.ColumnDefinitions.Add(logColumn);
         grid.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
         var devicesColumn = new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) };
-        iw.ApplyActivityLogDevicesColumn(devicesColumn);
+        named.ApplyActivityLogDevicesColumn(devicesColumn);
         grid.ColumnDefinitions.Add(devicesColumn);
 
         var log = Add(grid, NewGrid("a * a"));
         log.RowSpacing = 8;
         var search = Add(log, NewGrid("", "* a"));
         var searchBox = new TextBox { IsParsing = true };
-        iw.ApplyActivityLogSearchTextBox(searchBox);
+        named.ApplyActivityLogSearchTextBox(searchBox);
         Add(search, searchBox);
         var clearIcon = new FontIcon { IsParsing = true, Glyph = "\uE711" };
-        iw.ApplyClearSearchIcon(clearIcon);
+        named.ApplyClearSearchIcon(clearIcon);
         var clear = new Button { IsParsing = true, Content = clearIcon };
-        iw.ApplyClearActivityLogSearchButton(clear);
+        named.ApplyClearActivityLogSearchButton(clear);
         Add(search, Place(clear, 0, 1));
         var list = new ListView
         {
@@ -254,31 +255,31 @@ public sealed partial class MainPage
             ItemContainerStyle = StretchedItems(),
         };
         list.Loading += ActivityLogListLoaded;
-        iw.ApplyActivityLogList(list);
+        named.ApplyActivityLogList(list);
         Add(log, list);
         var actions = new HorizontalFlowPanel { IsParsing = true, Spacing = 8 };
         _activityLogTransferActions = new DataTransferActions { IsParsing = true };
-        iw.ApplyActivityLogDataTransferActions(_activityLogTransferActions);
+        named.ApplyActivityLogDataTransferActions(_activityLogTransferActions);
         Add(actions, _activityLogTransferActions);
         var firstIcon = new FontIcon { IsParsing = true, Glyph = "\uE74D" };
-        iw.ApplyFirstActionIcon(firstIcon);
+        named.ApplyFirstActionIcon(firstIcon);
         var first = new Button { IsParsing = true, Content = firstIcon };
-        iw.ApplyFirstActionButton(first);
+        named.ApplyFirstActionButton(first);
         Add(actions, first);
         Add(actions, new AppBarSeparator());
         var secondIcon = new FontIcon { IsParsing = true, Glyph = "\uE74B" };
-        iw.ApplySecondActionIcon(secondIcon);
+        named.ApplySecondActionIcon(secondIcon);
         var second = new Button { IsParsing = true, Content = secondIcon };
-        iw.ApplySecondActionButton(second);
+        named.ApplySecondActionButton(second);
         Add(actions, second);
-        iw.ApplyActivityLogActions(actions);
+        named.ApplyActivityLogActions(actions);
         Add(log, actions);
 
         var splitter = new ResizeGripGrid { IsParsing = true, Width = 8, Background = new SolidColorBrush(Microsoft.UI.Colors.Transparent) };
         var line = new Border { IsParsing = true, Width = 1, HorizontalAlignment = HorizontalAlignment.Center };
-        iw.ApplySplitterBorder(line);
+        named.ApplySplitterBorder(line);
         splitter.Children.Add(line);
-        iw.ApplyActivityLogSplitter(splitter);
+        named.ApplyActivityLogSplitter(splitter);
         Add(grid, splitter);
 
         var pane = NewGrid("a a * a");
@@ -286,20 +287,20 @@ public sealed partial class MainPage
         pane.RowSpacing = 8;
         var groups = new TabView { IsAddTabButtonVisible = false, TabWidthMode = TabViewWidthMode.SizeToContent };
         InitializeActivityLogGroupingTabs(groups);
-        groups.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ0_TabVie_SelCha_SelectionChanged_Handler(W).Invoke;
-        groups.TabItems.Add(GroupTab(iw.ApplyActivityLogProgramTabIcon, iw.ApplyActivityLogProgramTab, "\uE7EF", ActivityLogGroupKind.Program));
-        groups.TabItems.Add(GroupTab(iw.ApplyActivityLogNetworksTabIcon, iw.ApplyActivityLogNetworksTab, "\uE701", ActivityLogGroupKind.NetworkName));
-        groups.TabItems.Add(GroupTab(iw.ApplyActivityLogDevicesTabIcon, iw.ApplyActivityLogDevicesTab, "\uE702", ActivityLogGroupKind.ShortDeviceId));
+        groups.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ0_TabVie_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
+        groups.TabItems.Add(GroupTab(named.ApplyActivityLogProgramTabIcon, named.ApplyActivityLogProgramTab, "\uE7EF", ActivityLogGroupKind.Program));
+        groups.TabItems.Add(GroupTab(named.ApplyActivityLogNetworksTabIcon, named.ApplyActivityLogNetworksTab, "\uE701", ActivityLogGroupKind.NetworkName));
+        groups.TabItems.Add(GroupTab(named.ApplyActivityLogDevicesTabIcon, named.ApplyActivityLogDevicesTab, "\uE702", ActivityLogGroupKind.ShortDeviceId));
         groups.TabItems.Add(GroupTab(_ => { }, InitializeActivityLogPlacesTab, "\uE707", ActivityLogGroupKind.Place));
         Add(pane, groups);
         var deviceSearch = Add(pane, Place(NewGrid("", "* a"), 1));
         var deviceSearchBox = new TextBox();
         InitializeActivityLogDeviceSearchTextBox(deviceSearchBox);
-        deviceSearchBox.TextChanged += new S.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ1_GriΞ0_TexBox_TexCha_TextChanged_Handler(W).Invoke;
+        deviceSearchBox.TextChanged += new S.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ1_GriΞ0_TexBox_TexCha_TextChanged_Handler(WeakPage).Invoke;
         Add(deviceSearch, deviceSearchBox);
         var clearDevice = new Button { Content = new FontIcon { Glyph = "\uE711", FontSize = 12 } };
         InitializeClearActivityLogDeviceSearchButton(clearDevice);
-        clearDevice.Click += new S.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ1_GriΞ1_But_Cli_Click_Handler(W).Invoke;
+        clearDevice.Click += new S.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ1_GriΞ1_But_Cli_Click_Handler(WeakPage).Invoke;
         Add(deviceSearch, Place(clearDevice, 0, 1));
         var devicesHost = new Grid();
         InitializeActivityLogDevicesListRefreshHost(devicesHost);
@@ -312,14 +313,14 @@ public sealed partial class MainPage
             ItemContainerStyle = StretchedItems(),
         };
         InitializeActivityLogDevicesList(devices);
-        devices.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ2_GriΞ0_LisVie_SelCha_SelectionChanged_Handler(W).Invoke;
+        devices.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ2_GriΞ0_LisVie_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
         RegisterRefresh("ActivityLogGroups", devicesHost, devices);
         _activityLogGroupTransferActions = new DataTransferActions();
         InitializeActivityLogDataTransferActions(_activityLogGroupTransferActions);
-        _activityLogGroupTransferActions.ExportRequested += new S.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ3_DatTraAct_ExpReq_ExportRequested_Handler(W).Invoke;
-        _activityLogGroupTransferActions.CopyRequested += new S.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ3_DatTraAct_CopReq_CopyRequested_Handler(W).Invoke;
+        _activityLogGroupTransferActions.ExportRequested += new S.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ3_DatTraAct_ExpReq_ExportRequested_Handler(WeakPage).Invoke;
+        _activityLogGroupTransferActions.CopyRequested += new S.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ3_DatTraAct_CopReq_CopyRequested_Handler(WeakPage).Invoke;
         Add(pane, _activityLogGroupTransferActions);
-        iw.ApplyActivityLogPane(pane);
+        named.ApplyActivityLogPane(pane);
         Add(grid, pane);
         tab.Content = grid;
         return tab;
@@ -330,7 +331,7 @@ public sealed partial class MainPage
         var icon = TabIcon(glyph);
         applyIcon(icon);
         var tab = new TabViewItem { IconSource = icon, IsClosable = false, Tag = kind };
-        if (apply.Target is iw) tab.IsParsing = true;
+        if (apply.Target is NamedElementSetup) tab.IsParsing = true;
         apply(tab);
         return tab;
     }
@@ -349,7 +350,7 @@ public sealed partial class MainPage
         var header = Add(grid, new HorizontalFlowPanel { Spacing = 12 });
         var kinds = new TabView { IsAddTabButtonVisible = false, TabWidthMode = TabViewWidthMode.SizeToContent };
         InitializeProfilesTabs(kinds);
-        kinds.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ0_HorFloPanΞ0_TabVie_SelCha_SelectionChanged_Handler(W).Invoke;
+        kinds.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ0_HorFloPanΞ0_TabVie_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
         foreach (var (init, glyph) in new (Action<TabViewItem>, string)[] { (InitializeProfileNetworksTab, "\uE701"), (InitializeProfileDevicesTab, "\uE702"), (InitializeProfilePlacesTab, "\uE707") })
         {
             var kindTab = new TabViewItem { IconSource = TabIcon(glyph), IsClosable = false };
@@ -362,11 +363,11 @@ public sealed partial class MainPage
         var search = Add(searchHost, NewGrid("", "* a"));
         var searchBox = new TextBox { MinWidth = 220 };
         InitializeProfileSearchTextBox(searchBox);
-        searchBox.TextChanged += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ0_HorFloPanΞ1_GriΞ0_GriΞ0_TexBox_TexCha_TextChanged_Handler(W).Invoke;
+        searchBox.TextChanged += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ0_HorFloPanΞ1_GriΞ0_GriΞ0_TexBox_TexCha_TextChanged_Handler(WeakPage).Invoke;
         Add(search, searchBox);
         var clear = new Button { Content = new FontIcon { Glyph = "\uE711", FontSize = 12 } };
         SetUpClearProfileSearchButton(clear);
-        clear.Click += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ0_HorFloPanΞ1_GriΞ0_GriΞ1_But_Cli_Click_Handler(W).Invoke;
+        clear.Click += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ0_HorFloPanΞ1_GriΞ0_GriΞ1_But_Cli_Click_Handler(WeakPage).Invoke;
         Add(search, Place(clear, 0, 1));
         Add(header, searchHost);
 
@@ -376,19 +377,19 @@ public sealed partial class MainPage
         SetUpProfilesListRefreshHost(listHost);
         var list = new ListView { ItemsSource = _desktopProfiles, SelectionMode = ListViewSelectionMode.Single, ItemTemplate = Template((_, _) => BuildProfileItemTemplate()) };
         SetUpProfilesList(list);
-        list.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ0_GriΞ0_LisVie_SelCha_SelectionChanged_Handler(W).Invoke;
+        list.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ0_GriΞ0_LisVie_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
         RegisterRefresh("Profiles", listHost, list);
         items.Children.Add(listHost);
         var details = new ProfileDetailsView();
         SetUpProfileDetailsPanel(details);
-        details.ProfileProfileClicked += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_ProProCli_ProfileProfileClicked_Handler(W).Invoke;
-        details.ProfileLogClicked += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_ProLogCli_ProfileLogClicked_Handler(W).Invoke;
-        details.ReobserveProfileLinkClicked += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_ReoProLinCli_ReobserveProfileLinkClicked_Handler(W).Invoke;
-        details.ProfileAddressProfileClicked += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_ProAddProCli_ProfileAddressProfileClicked_Handler(W).Invoke;
-        details.ProfileAddressLogClicked += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_ProAddLogCli_ProfileAddressLogClicked_Handler(W).Invoke;
-        details.ReobserveProfileAddressClicked += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_ReoProAddCli_ReobserveProfileAddressClicked_Handler(W).Invoke;
-        details.ViewItemStatisticsClicked += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_VieIteStaCli_ViewItemStatisticsClicked_Handler(W).Invoke;
-        details.DeleteProfileClicked += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_DelProCli_DeleteProfileClicked_Handler(W).Invoke;
+        details.ProfileProfileClicked += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_ProProCli_ProfileProfileClicked_Handler(WeakPage).Invoke;
+        details.ProfileLogClicked += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_ProLogCli_ProfileLogClicked_Handler(WeakPage).Invoke;
+        details.ReobserveProfileLinkClicked += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_ReoProLinCli_ReobserveProfileLinkClicked_Handler(WeakPage).Invoke;
+        details.ProfileAddressProfileClicked += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_ProAddProCli_ProfileAddressProfileClicked_Handler(WeakPage).Invoke;
+        details.ProfileAddressLogClicked += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_ProAddLogCli_ProfileAddressLogClicked_Handler(WeakPage).Invoke;
+        details.ReobserveProfileAddressClicked += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_ReoProAddCli_ReobserveProfileAddressClicked_Handler(WeakPage).Invoke;
+        details.ViewItemStatisticsClicked += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_VieIteStaCli_ViewItemStatisticsClicked_Handler(WeakPage).Invoke;
+        details.DeleteProfileClicked += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_DelProCli_DeleteProfileClicked_Handler(WeakPage).Invoke;
         items.Children.Add(details);
         Add(grid, items);
         var places = new PlacesView { Visibility = Visibility.Collapsed };
@@ -398,8 +399,8 @@ public sealed partial class MainPage
         _locationBar = Add(grid, Place(new LocationBar { Visibility = Visibility.Collapsed }, 3));
         var transfer = new DataTransferActions();
         SetUpProfileTransferActions(transfer);
-        transfer.ExportRequested += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ3_DatTraAct_ExpReq_ExportRequested_Handler(W).Invoke;
-        transfer.CopyRequested += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ3_DatTraAct_CopReq_CopyRequested_Handler(W).Invoke;
+        transfer.ExportRequested += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ3_DatTraAct_ExpReq_ExportRequested_Handler(WeakPage).Invoke;
+        transfer.CopyRequested += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ3_DatTraAct_CopReq_CopyRequested_Handler(WeakPage).Invoke;
         Add(grid, transfer);
         tab.Content = grid;
         return tab;

@@ -5,15 +5,15 @@ using Microsoft.UI.Xaml.Media;
 namespace HotspotObserver.Ubuntu;
 
 /// <summary>
-/// Options and About tabs of the page builder. The generated apply callbacks (iw.eex..egy,
-/// gr.dqi..dtv) come in the order of the lost markup; each section below takes them in that order.
+/// Options and About tabs of the page builder. The generated apply callbacks (NamedElementSetup,
+/// OptionsLayoutSetup) come in markup order; each section below takes them in that order.
 /// </summary>
 public sealed partial class MainPage
 {
     /// <summary>The generated apply callbacks end with CreationComplete, which needs IsParsing set at creation.</summary>
     private static T Parsing<T>(T element, Delegate apply) where T : FrameworkElement
     {
-        if (apply.Target is iw or gr) element.IsParsing = true;
+        if (apply.Target is NamedElementSetup or OptionsLayoutSetup) element.IsParsing = true;
         return element;
     }
 
@@ -55,7 +55,7 @@ public sealed partial class MainPage
         return row;
     }
 
-    /// <summary>A gr-style heading row: an icon in column 0, the callback places the text in column 1.</summary>
+    /// <summary>An OptionsLayoutSetup-style heading row: an icon in column 0, the callback places the text in column 1.</summary>
     private static Grid Heading(Action<Grid> applyGrid, Action<TextBlock> applyText, string glyph = "\uE946")
     {
         var grid = Parsing(NewGrid("", "a *"), applyGrid);
@@ -86,7 +86,7 @@ public sealed partial class MainPage
         return combo;
     }
 
-    private TabViewItem BuildOptionsTab(iw iw, gr gr)
+    private TabViewItem BuildOptionsTab(NamedElementSetup named, OptionsLayoutSetup layout)
     {
         var icon = TabIcon("\uE713");
         SetUpTabIconSource(icon);
@@ -95,13 +95,13 @@ public sealed partial class MainPage
 
         // Language, translation.
         var languagePicker = Combo(SetUpLanguagePicker);
-        languagePicker.DropDownOpened += new S.__PagΞ0_GriΞ1_TabVieΞ7_TabVieIteΞ0_ScrVieΞ0_StaPanΞ0_ResColPanΞ0_StaPanΞ0_StaPanΞ1_ResColPanΞ0_ComBox_DroDowOpe_DropDownOpened_Handler(W).Invoke;
+        languagePicker.DropDownOpened += new S.__PagΞ0_GriΞ1_TabVieΞ7_TabVieIteΞ0_ScrVieΞ0_StaPanΞ0_ResColPanΞ0_StaPanΞ0_StaPanΞ1_ResColPanΞ0_ComBox_DroDowOpe_DropDownOpened_Handler(WeakPage).Invoke;
         var languageLink = new HyperlinkButton { Content = new FontIcon { Glyph = "\uE774" } };
         SetUpWindowsLanguageSettingsLink(languageLink);
-        languageLink.Click += new S.__PagΞ0_GriΞ1_TabVieΞ7_TabVieIteΞ0_ScrVieΞ0_StaPanΞ0_ResColPanΞ0_StaPanΞ0_StaPanΞ1_ResColPanΞ1_StaPanΞ1_HypBut_Cli_Click_Handler(W).Invoke;
+        languageLink.Click += new S.__PagΞ0_GriΞ1_TabVieΞ7_TabVieIteΞ0_ScrVieΞ0_StaPanΞ0_ResColPanΞ0_StaPanΞ0_StaPanΞ1_ResColPanΞ1_StaPanΞ1_HypBut_Cli_Click_Handler(WeakPage).Invoke;
         var contribute = new Button { Content = Icon(SetUpSecondSectionIcon, "\uE8C1") };
         SetUpSecondSectionButton(contribute);
-        contribute.Click += new S.__PagΞ0_GriΞ1_TabVieΞ7_TabVieIteΞ0_ScrVieΞ0_StaPanΞ0_ResColPanΞ0_StaPanΞ0_StaPanΞ2_ResColPanΞ0_But_Cli_Click_Handler(W).Invoke;
+        contribute.Click += new S.__PagΞ0_GriΞ1_TabVieΞ7_TabVieIteΞ0_ScrVieΞ0_StaPanΞ0_ResColPanΞ0_StaPanΞ0_StaPanΞ2_ResColPanΞ0_But_Cli_Click_Handler(WeakPage).Invoke;
         var languageHeader = OptionRow(Icon(SetUpLanguageSectionIcon, "\uF2B7"), Text(SetUpLanguageSectionTitle));
         var language = new StackPanel { Spacing = 8, Children =
         {
@@ -111,64 +111,64 @@ public sealed partial class MainPage
         } };
 
         // Wi-Fi automation.
-        var hotkey = Combo(iw.efm, labelled: false);
-        hotkey.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ7_TabVieIteΞ0_ScrVieΞ0_StaPanΞ0_ResColPanΞ0_StaPanΞ1_StaPanΞ1_StaPanΞ1_ResColPanΞ0_StaPanΞ0_ComBox_SelCha_SelectionChanged_Handler(W).Invoke;
-        var automationRows = Panel<ResponsiveColumnsPanel>(iw.efk,
-            OptionRow(Icon(iw.eex), Check(iw.eey), Text(iw.eez)),
-            OptionRow(Icon(iw.efa), Check(iw.efb), Check(iw.efc), Text(iw.efd)),
-            OptionRow(Icon(iw.efe), Check(iw.eff), Text(iw.efg)),
-            OptionRow(Icon(iw.efh), Check(iw.efi), Text(iw.efj)));
+        var hotkey = Combo(named.ApplyWiFiHotkeyCombo, labelled: false);
+        hotkey.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ7_TabVieIteΞ0_ScrVieΞ0_StaPanΞ0_ResColPanΞ0_StaPanΞ1_StaPanΞ1_StaPanΞ1_ResColPanΞ0_StaPanΞ0_ComBox_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
+        var automationRows = Panel<ResponsiveColumnsPanel>(named.ApplyWiFiAutomationOptionsPanel,
+            OptionRow(Icon(named.ApplyKeepWiFiConnectedIcon), Check(named.ApplyKeepWiFiConnectedCheckBox), Text(named.ApplyKeepWiFiConnectedDescription)),
+            OptionRow(Icon(named.ApplyAutomaticallySwitchWiFiIcon), Check(named.ApplyAutomaticallySwitchWiFiCheckBox), Check(named.ApplySwitchWiFiOnlyWhenIdleCheckBox), Text(named.ApplyAutomaticallySwitchWiFiDescription)),
+            OptionRow(Icon(named.ApplyAllowOpenWiFiNetworksIcon), Check(named.ApplyAllowOpenWiFiNetworksCheckBox), Text(named.ApplyAllowOpenWiFiNetworksDescription)),
+            OptionRow(Icon(named.ApplyOnlyKnownInternetWiFiNetworksIcon), Check(named.ApplyOnlyKnownInternetWiFiNetworksCheckBox), Text(named.ApplyOnlyKnownInternetWiFiNetworksDescription)));
         var automation = new StackPanel { Spacing = 8, Children =
         {
             Text(SetUpNextSectionTitle),
             automationRows,
-            OptionRow(Icon(iw.efl, "\uE765"), hotkey, Text(iw.efn)),
-            OptionRow(Icon(iw.efo, "\uE9D9"), Combo(iw.efp), Text(iw.efq)),
-            Text(iw.efr),
-            OptionRow(Icon(iw.efs), Text(iw.eft)),
-            OptionRow(Icon(iw.efu), Text(iw.efv)),
-            OptionRow(Icon(iw.efw), Text(iw.efx)),
+            OptionRow(Icon(named.ApplyWiFiHotkeyIcon, "\uE765"), hotkey, Text(named.ApplyWiFiHotkeyStatus)),
+            OptionRow(Icon(named.ApplyWiFiRatingWeightIcon, "\uE9D9"), Combo(named.ApplyWiFiRatingWeightCombo), Text(named.ApplyWiFiRatingWeightDescription)),
+            Text(named.ApplyWiFiAutomationNote1Text),
+            OptionRow(Icon(named.ApplyWiFiAutomationNote2Icon), Text(named.ApplyWiFiAutomationNote2Text)),
+            OptionRow(Icon(named.ApplyWiFiAutomationNote3Icon), Text(named.ApplyWiFiAutomationNote3Text)),
+            OptionRow(Icon(named.ApplyWiFiAutomationNote4Icon), Text(named.ApplyWiFiAutomationNote4Text)),
         } };
 
         // Storage, start-up and scanning.
         var storage = new StackPanel { Spacing = 8, Children =
         {
-            Text(iw.efy),
-            OptionRow(Icon(iw.efz), Text(iw.ega)),
-            OptionRow(Icon(iw.egb), Text(iw.egc)),
-            OptionRow(Icon(iw.egd, "\uE74E"), Check(iw.ege), Text(iw.egf)),
-            OptionRow(Icon(iw.egg, "\uE7E8"), Check(iw.egh), Text(iw.egi), Text(iw.egj)),
-            Text(iw.egk),
-            OptionRow(Icon(iw.egl, "\uE702"), Check(iw.egm), Text(iw.egn)),
-            OptionRow(Icon(iw.ego, "\uE702"), Check(iw.egp), Text(iw.egq)),
-            OptionRow(Icon(iw.egr, "\uE701"), Check(iw.egs), Text(iw.egt)),
-            OptionRow(Icon(iw.egu, "\uE701"), Check(iw.egv), Text(iw.egw)),
-            OptionRow(Icon(iw.egx, "\uE701"), Check(iw.egy)),
+            Text(named.ApplyStorageSectionTitle),
+            OptionRow(Icon(named.ApplyStorageNote1Icon), Text(named.ApplyStorageNote1Text)),
+            OptionRow(Icon(named.ApplyStorageNote2Icon), Text(named.ApplyStorageNote2Text)),
+            OptionRow(Icon(named.ApplyKeepActivityLogOnDiskIcon, "\uE74E"), Check(named.ApplyKeepActivityLogOnDiskCheckBox), Text(named.ApplyKeepActivityLogOnDiskDescription)),
+            OptionRow(Icon(named.ApplyStartAutomaticallyAtLogonIcon, "\uE7E8"), Check(named.ApplyStartAutomaticallyAtLogonCheckBox), Text(named.ApplyStartAutomaticallyAtLogonDescription), Text(named.ApplyLogonStartupStatusText)),
+            Text(named.ApplyScanningSectionTitle),
+            OptionRow(Icon(named.ApplyScanBluetoothIcon, "\uE702"), Check(named.ApplyScanBluetoothCheckBox), Text(named.ApplyScanBluetoothDescription)),
+            OptionRow(Icon(named.ApplyForceRealBluetoothScansIcon, "\uE702"), Check(named.ApplyForceRealBluetoothScansCheckBox), Text(named.ApplyForceRealBluetoothScansDescription)),
+            OptionRow(Icon(named.ApplyScanWiFiIcon, "\uE701"), Check(named.ApplyScanWiFiCheckBox), Text(named.ApplyScanWiFiDescription)),
+            OptionRow(Icon(named.ApplyForceRealWiFiScansIcon, "\uE701"), Check(named.ApplyForceRealWiFiScansCheckBox), Text(named.ApplyForceRealWiFiScansDescription)),
+            OptionRow(Icon(named.ApplyAccessibleWiFiOnlyIcon, "\uE701"), Check(named.ApplyAccessibleWiFiOnlyCheckBox)),
         } };
 
-        // Observation timing and the log (gr.dqi..dry).
+        // Observation timing and the log (OptionsLayoutSetup).
         var modes = new ComboBox { MinWidth = 200 };
-        foreach (var apply in new Action<ComboBoxItem>[] { gr.dqq, gr.dqr, gr.dqs, gr.dqt })
+        foreach (var apply in new Action<ComboBoxItem>[] { layout.ApplyTimingMode1Item, layout.ApplyTimingMode2Item, layout.ApplyTimingMode3Item, layout.ApplyTimingMode4Item })
         {
             var item = new ComboBoxItem { IsParsing = true };
             apply(item);
             modes.Items.Add(item);
         }
-        var timing = Panel<StackPanel>(gr.dqz,
-            Panel<StackPanel>(gr.dqk, Heading(gr.dqj, gr.dqi)),
-            Panel<StackPanel>(gr.dqn, Heading(gr.dqm, gr.dql)),
-            Panel<StackPanel>(gr.dqu, Heading(gr.dqp, gr.dqo), modes),
-            Panel<ResponsiveColumnsPanel>(gr.dqy, Panel<StackPanel>(gr.dqx, Heading(gr.dqw, gr.dqv))),
-            Panel<ResponsiveColumnsPanel>(gr.drd, Heading(gr.drb, gr.dra), Combo(gr.drc)),
-            Panel<ResponsiveColumnsPanel>(gr.drh, Heading(gr.drf, gr.dre), Combo(gr.drg)),
-            Panel<ResponsiveColumnsPanel>(gr.drl, Heading(gr.drj, gr.dri), Combo(gr.drk)));
+        var timing = Panel<StackPanel>(layout.ApplyTimingSectionPanel,
+            Panel<StackPanel>(layout.ApplyTimingNote1Panel, Heading(layout.ApplyTimingNote1HeadingGrid, layout.ApplyTimingNote1Label)),
+            Panel<StackPanel>(layout.ApplyTimingNote2Panel, Heading(layout.ApplyTimingNote2HeadingGrid, layout.ApplyTimingNote2Label)),
+            Panel<StackPanel>(layout.ApplyTimingModesPanel, Heading(layout.ApplyTimingModesHeadingGrid, layout.ApplyTimingModesLabel), modes),
+            Panel<ResponsiveColumnsPanel>(layout.ApplyTimingNote3Panel, Panel<StackPanel>(layout.ApplyTimingNote3InnerPanel, Heading(layout.ApplyTimingNote3HeadingGrid, layout.ApplyTimingNote3Label))),
+            Panel<ResponsiveColumnsPanel>(layout.ApplyScanIntervalPanel, Heading(layout.ApplyScanIntervalHeadingGrid, layout.ApplyScanIntervalLabel), Combo(layout.ApplyScanIntervalCombo)),
+            Panel<ResponsiveColumnsPanel>(layout.ApplyVolatileThresholdPanel, Heading(layout.ApplyVolatileThresholdHeadingGrid, layout.ApplyVolatileThresholdLabel), Combo(layout.ApplyVolatileThresholdCombo)),
+            Panel<ResponsiveColumnsPanel>(layout.ApplyReliablePresencePanel, Heading(layout.ApplyReliablePresenceHeadingGrid, layout.ApplyReliablePresenceLabel), Combo(layout.ApplyReliablePresenceCombo)));
         var log = new StackPanel { Spacing = 8, Children =
         {
-            Panel<StackPanel>(gr.drm,
-                Panel<ResponsiveColumnsPanel>(gr.drq, Heading(gr.dro, gr.drn), Combo(gr.drp)),
-                Panel<ResponsiveColumnsPanel>(gr.dru, Heading(gr.drs, gr.drr), Combo(gr.drt)),
-                Panel<ResponsiveColumnsPanel>(gr.drx, Heading(gr.drw, gr.drv))),
-            Text(gr.dry),
+            Panel<StackPanel>(layout.ApplyLogOptionsPanel,
+                Panel<ResponsiveColumnsPanel>(layout.ApplyIgnoredEventFilterPanel, Heading(layout.ApplyIgnoredEventFilterHeadingGrid, layout.ApplyIgnoredEventFilterLabel), Combo(layout.ApplyIgnoredEventFilterCombo)),
+                Panel<ResponsiveColumnsPanel>(layout.ApplyActivityLogRetentionPanel, Heading(layout.ApplyActivityLogRetentionHeadingGrid, layout.ApplyActivityLogRetentionLabel), Combo(layout.ApplyActivityLogRetentionCombo)),
+                Panel<ResponsiveColumnsPanel>(layout.ApplyLogNote1Panel, Heading(layout.ApplyLogNote1HeadingGrid, layout.ApplyLogNote1Label))),
+            Text(layout.ApplyLogNote2Text),
         } };
 
         // Notifications (MainPage.NotificationOptions.cs elements, then the member options).
@@ -179,28 +179,28 @@ public sealed partial class MainPage
         SetUpMemberNotificationOptions((CheckBox)members[0], (TextBlock)members[1], (CheckBox)members[2], (TextBlock)members[3], (CheckBox)members[4], (TextBlock)members[5]);
         foreach (var element in members) notifications.Children.Add(element);
 
-        // Explanations (gr.drz..dtv).
-        var explanations = Panel<StackPanel>(gr.dta,
-            Panel<ResponsiveColumnsPanel>(gr.dsa, Heading(gr.drz, _ => { })),
-            Panel<StackPanel>(gr.dsc, Panel<StackPanel>(gr.dsb, Heading(_ => { }, gr.dsd))),
-            Panel<ResponsiveColumnsPanel>(gr.dsf, Heading(gr.dse, gr.dsg)),
-            Panel<StackPanel>(gr.dsj, Panel<ResponsiveColumnsPanel>(gr.dsi, Heading(gr.dsh, gr.dsk))),
-            Panel<ResponsiveColumnsPanel>(gr.dsm, Heading(gr.dsl, gr.dsn)),
-            Panel<ResponsiveColumnsPanel>(gr.dsp, Heading(gr.dso, gr.dsq)),
-            Panel<StackPanel>(gr.dst, Panel<ResponsiveColumnsPanel>(gr.dss, Heading(gr.dsr, _ => { }))),
-            Panel<ResponsiveColumnsPanel>(gr.dsw, Text(gr.dsu), Text(gr.dsv)),
-            Panel<ResponsiveColumnsPanel>(gr.dsy, Text(gr.dsx)),
-            Panel<StackPanel>(gr.dsz, Heading(gr.dtc, gr.dtb)),
-            Panel<ResponsiveColumnsPanel>(gr.dte, Text(gr.dtd)),
-            Panel<ResponsiveColumnsPanel>(gr.dtg, Text(gr.dtf)),
-            Panel<ResponsiveColumnsPanel>(gr.dti, Text(gr.dth)),
-            Panel<ResponsiveColumnsPanel>(gr.dtk, Text(gr.dtj)),
-            Panel<ResponsiveColumnsPanel>(gr.dtm, Text(gr.dtl)),
-            Panel<ResponsiveColumnsPanel>(gr.dto, Text(gr.dtn)),
-            Panel<ResponsiveColumnsPanel>(gr.dtq, Text(gr.dtp)),
-            Panel<ResponsiveColumnsPanel>(gr.dts, Text(gr.dtr)),
-            Panel<ResponsiveColumnsPanel>(gr.dtu, Text(gr.dtt)),
-            Text(gr.dtv));
+        // Explanations (OptionsLayoutSetup).
+        var explanations = Panel<StackPanel>(layout.ApplyExplanationsPanel,
+            Panel<ResponsiveColumnsPanel>(layout.ApplyExplanation1Panel, Heading(layout.ApplyExplanation1HeadingGrid, _ => { })),
+            Panel<StackPanel>(layout.ApplyExplanation2Panel, Panel<StackPanel>(layout.ApplyExplanation2InnerPanel, Heading(_ => { }, layout.ApplyExplanation2Label))),
+            Panel<ResponsiveColumnsPanel>(layout.ApplyExplanation3Panel, Heading(layout.ApplyExplanation3HeadingGrid, layout.ApplyExplanation3Label)),
+            Panel<StackPanel>(layout.ApplyExplanation4Panel, Panel<ResponsiveColumnsPanel>(layout.ApplyExplanation4InnerPanel, Heading(layout.ApplyExplanation4HeadingGrid, layout.ApplyExplanation4Label))),
+            Panel<ResponsiveColumnsPanel>(layout.ApplyExplanation5Panel, Heading(layout.ApplyExplanation5HeadingGrid, layout.ApplyExplanation5Label)),
+            Panel<ResponsiveColumnsPanel>(layout.ApplyExplanation6Panel, Heading(layout.ApplyExplanation6HeadingGrid, layout.ApplyExplanation6Label)),
+            Panel<StackPanel>(layout.ApplyExplanation7Panel, Panel<ResponsiveColumnsPanel>(layout.ApplyExplanation7InnerPanel, Heading(layout.ApplyExplanation7HeadingGrid, _ => { }))),
+            Panel<ResponsiveColumnsPanel>(layout.ApplyExplanation8Panel, Text(layout.ApplyExplanation8FirstText), Text(layout.ApplyExplanation8SecondText)),
+            Panel<ResponsiveColumnsPanel>(layout.ApplyExplanation9Panel, Text(layout.ApplyExplanation9Text)),
+            Panel<StackPanel>(layout.ApplyExplanation10Panel, Heading(layout.ApplyExplanation10HeadingGrid, layout.ApplyExplanation10Label)),
+            Panel<ResponsiveColumnsPanel>(layout.ApplyExplanation11Panel, Text(layout.ApplyExplanation11Text)),
+            Panel<ResponsiveColumnsPanel>(layout.ApplyExplanation12Panel, Text(layout.ApplyExplanation12Text)),
+            Panel<ResponsiveColumnsPanel>(layout.ApplyExplanation13Panel, Text(layout.ApplyExplanation13Text)),
+            Panel<ResponsiveColumnsPanel>(layout.ApplyExplanation14Panel, Text(layout.ApplyExplanation14Text)),
+            Panel<ResponsiveColumnsPanel>(layout.ApplyExplanation15Panel, Text(layout.ApplyExplanation15Text)),
+            Panel<ResponsiveColumnsPanel>(layout.ApplyExplanation16Panel, Text(layout.ApplyExplanation16Text)),
+            Panel<ResponsiveColumnsPanel>(layout.ApplyExplanation17Panel, Text(layout.ApplyExplanation17Text)),
+            Panel<ResponsiveColumnsPanel>(layout.ApplyExplanation18Panel, Text(layout.ApplyExplanation18Text)),
+            Panel<ResponsiveColumnsPanel>(layout.ApplyExplanation19Panel, Text(layout.ApplyExplanation19Text)),
+            Text(layout.ApplyExplanation20Text));
 
         var sections = new ResponsiveColumnsPanel { MinColumnWidth = 420, MaxColumns = 2, Spacing = 24 };
         SetUpOptionsSections(sections);
@@ -209,7 +209,7 @@ public sealed partial class MainPage
 
         var reset = new Button { Content = new FontIcon { Glyph = "\uE72C" } };
         SetUpOptionsActionButton(reset, null);
-        reset.Click += new S.__PagΞ0_GriΞ1_TabVieΞ7_TabVieIteΞ0_ScrVieΞ0_StaPanΞ1_ResColPanΞ0_But_Cli_Click_Handler(W).Invoke;
+        reset.Click += new S.__PagΞ0_GriΞ1_TabVieΞ7_TabVieIteΞ0_ScrVieΞ0_StaPanΞ1_ResColPanΞ0_But_Cli_Click_Handler(WeakPage).Invoke;
         var footerCaption = new TextBlock { TextWrapping = TextWrapping.WrapWholeWords };
         SetUpOptionsFooterCaption(footerCaption);
         var footer = new StackPanel { Children = { Panel<ResponsiveColumnsPanel>(None, reset, footerCaption) } };
@@ -228,10 +228,10 @@ public sealed partial class MainPage
         SetUpAboutUpdateGlyph(glyph);
         var refresh = new HyperlinkButton { Content = new FontIcon { Glyph = "\uE72C", FontSize = 12 } };
         SetUpAboutRefreshButton(refresh, null);
-        refresh.Click += new S.__PagΞ0_GriΞ1_TabVieΞ9_TabVieIteΞ0_ResColPanΞ0_ScrVieΞ0_BorΞ0_StaPanΞ0_GriΞ1_StaPanΞ1_HorFloPanΞ1_StaPanΞ0_HypBut_Cli_Click_Handler(W).Invoke;
+        refresh.Click += new S.__PagΞ0_GriΞ1_TabVieΞ9_TabVieIteΞ0_ResColPanΞ0_ScrVieΞ0_BorΞ0_StaPanΞ0_GriΞ1_StaPanΞ1_HorFloPanΞ1_StaPanΞ0_HypBut_Cli_Click_Handler(WeakPage).Invoke;
         var install = new HyperlinkButton();
         SetUpInstallUpdateButton(install, null);
-        install.Click += new S.__PagΞ0_GriΞ1_TabVieΞ9_TabVieIteΞ0_ResColPanΞ0_ScrVieΞ0_BorΞ0_StaPanΞ0_GriΞ1_StaPanΞ1_HorFloPanΞ2_HypBut_Cli_Click_Handler(W).Invoke;
+        install.Click += new S.__PagΞ0_GriΞ1_TabVieΞ9_TabVieIteΞ0_ResColPanΞ0_ScrVieΞ0_BorΞ0_StaPanΞ0_GriΞ1_StaPanΞ1_HorFloPanΞ2_HypBut_Cli_Click_Handler(WeakPage).Invoke;
         var status = new StackPanel { Spacing = 2, Children = { refresh } };
         ApplyAboutUpdateStatusPanel(status);
         var details = Panel<StackPanel>(ApplyDetailsColumn, Text(ApplyAboutVersionText),
@@ -245,7 +245,7 @@ public sealed partial class MainPage
 
         var contact = new HyperlinkButton();
         SetUpAboutLinkButton(contact);
-        contact.Click += new S.__PagΞ0_GriΞ1_TabVieΞ9_TabVieIteΞ0_ResColPanΞ0_ScrVieΞ0_BorΞ0_StaPanΞ6_BorΞ0_StaPanΞ0_HorFloPanΞ1_HypBut_Cli_Click_Handler(W).Invoke;
+        contact.Click += new S.__PagΞ0_GriΞ1_TabVieΞ9_TabVieIteΞ0_ResColPanΞ0_ScrVieΞ0_BorΞ0_StaPanΞ6_BorΞ0_StaPanΞ0_HorFloPanΞ1_HypBut_Cli_Click_Handler(WeakPage).Invoke;
         var accent = new FontIcon { Glyph = "\uE715" };
         SetUpAccentSymbolIcon(accent);
         var contactBox = new Border { Padding = new Thickness(12), Child = new StackPanel { Spacing = 6, Children = { accent, new HorizontalFlowPanel { Children = { contact } } } } };

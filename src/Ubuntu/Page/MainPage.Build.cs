@@ -19,7 +19,7 @@ namespace HotspotObserver.Ubuntu;
 public sealed partial class MainPage
 {
     /// <summary>Short name for the generated scope class, so its nested handler and template types read shorter.</summary>
-    private sealed class S : __MainPage_dec071949c7d0832876d5bc1f86d4aad { }
+    private sealed class Scope : __MainPage_dec071949c7d0832876d5bc1f86d4aad { }
 
     private TabView MainTabs;
     private Grid _tabHost;
@@ -61,7 +61,7 @@ public sealed partial class MainPage
 
     /// <summary>The related-ID row of a group card (generated template of MainPage.RelatedIdTemplate.cs).</summary>
     private UIElement BuildActivityLogRelatedIdItem()
-        => new S.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ2_GriΞ0_LisVie_IteTemΞ0_DatTemΞ0_ResColPanΞ0_StaPanΞ7_IteCon_IteTemΞ0_DatTem().Build(this, null);
+        => new Scope.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ2_GriΞ0_LisVie_IteTemΞ0_DatTemΞ0_ResColPanΞ0_StaPanΞ7_IteCon_IteTemΞ0_DatTem().Build(this, null);
 
     private void BuildPage()
     {
@@ -72,14 +72,14 @@ public sealed partial class MainPage
         var layout = new OptionsLayoutSetup();
 
         var root = NewGrid("a *");
-        root.KeyboardAccelerators.Add(Accelerator(VirtualKey.Tab, VirtualKeyModifiers.Control, new S.__PagΞ0_Gri_KeyAccΞ0_KeyAcc_Inv_Invoked_Handler(WeakPage).Invoke));
-        root.KeyboardAccelerators.Add(Accelerator(VirtualKey.Tab, VirtualKeyModifiers.Control | VirtualKeyModifiers.Shift, new S.__PagΞ0_Gri_KeyAccΞ1_KeyAcc_Inv_Invoked_Handler(WeakPage).Invoke));
-        root.KeyboardAccelerators.Add(Accelerator(VirtualKey.F5, VirtualKeyModifiers.None, new S.__PagΞ0_Gri_KeyAccΞ2_KeyAcc_Inv_Invoked_Handler(WeakPage).Invoke));
+        root.KeyboardAccelerators.Add(Accelerator(VirtualKey.Tab, VirtualKeyModifiers.Control, new Scope.__PagΞ0_Gri_KeyAccΞ0_KeyAcc_Inv_Invoked_Handler(WeakPage).Invoke));
+        root.KeyboardAccelerators.Add(Accelerator(VirtualKey.Tab, VirtualKeyModifiers.Control | VirtualKeyModifiers.Shift, new Scope.__PagΞ0_Gri_KeyAccΞ1_KeyAcc_Inv_Invoked_Handler(WeakPage).Invoke));
+        root.KeyboardAccelerators.Add(Accelerator(VirtualKey.F5, VirtualKeyModifiers.None, new Scope.__PagΞ0_Gri_KeyAccΞ2_KeyAcc_Inv_Invoked_Handler(WeakPage).Invoke));
         _tabHost = Add(root, Place(new Grid(), 1));
         root.Loaded += ContentGridLoaded;
 
         MainTabs = Add(root, Place(new TabView { IsAddTabButtonVisible = false, TabWidthMode = TabViewWidthMode.SizeToContent }, 0));
-        MainTabs.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVie_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
+        MainTabs.SelectionChanged += new Scope.__PagΞ0_GriΞ1_TabVie_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
 
         AddTab("Observed", BuildVisibleHotspotsTab(named));
         AddTab("ActivityLog", BuildActivityLogTab(named));
@@ -167,14 +167,14 @@ public sealed partial class MainPage
         var toolbar = Add(grid, NewGrid("", "* a"));
         var filters = Add(toolbar, new HorizontalFlowPanel { Spacing = 8 });
         _signalFilter = Add(filters, new ComboBox { ItemsSource = SignalFilterChoices, DisplayMemberPath = nameof(Choice.Label), MinWidth = 140 });
-        _signalFilter.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ0_GriΞ0_HorFloPanΞ0_ComBox_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
+        _signalFilter.SelectionChanged += new Scope.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ0_GriΞ0_HorFloPanΞ0_ComBox_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
         _sortOrder = Add(filters, new ComboBox { ItemsSource = SortChoices, DisplayMemberPath = nameof(Choice.Label), MinWidth = 140 });
-        _sortOrder.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ0_GriΞ0_HorFloPanΞ1_ComBox_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
+        _sortOrder.SelectionChanged += new Scope.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ0_GriΞ0_HorFloPanΞ1_ComBox_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
         var search = Add(filters, NewGrid("", "* a"));
         _onlineSearch = Add(search, new TextBox { MinWidth = 220 });
-        _onlineSearch.TextChanged += new S.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ0_GriΞ0_HorFloPanΞ2_GriΞ0_TexBox_TexCha_TextChanged_Handler(WeakPage).Invoke;
+        _onlineSearch.TextChanged += new Scope.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ0_GriΞ0_HorFloPanΞ2_GriΞ0_TexBox_TexCha_TextChanged_Handler(WeakPage).Invoke;
         var clear = Add(search, Place(new Button { Content = new FontIcon { Glyph = "\uE711", FontSize = 12 } }, 0, 1));
-        clear.Click += new S.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ0_GriΞ0_HorFloPanΞ2_GriΞ1_But_Cli_Click_Handler(WeakPage).Invoke;
+        clear.Click += new Scope.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ0_GriΞ0_HorFloPanΞ2_GriΞ1_But_Cli_Click_Handler(WeakPage).Invoke;
         var scanContent = new StackPanel { Orientation = Orientation.Horizontal, Spacing = 8 };
         scanContent.Children.Add(new TextBlock { Text = _scanNowButtonText });
         var countdown = new TextBlock { Opacity = 0.7 };
@@ -182,22 +182,22 @@ public sealed partial class MainPage
         scanContent.Children.Add(countdown);
         _scanNowButton = Add(toolbar, Place(new Button { Content = scanContent }, 0, 1));
         _scanNowButton.SetBinding(Control.IsEnabledProperty, new Binding { Path = new PropertyPath(nameof(IsScanNowEnabled)) });
-        _scanNowButton.Click += new S.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ0_GriΞ1_But_Cli_Click_Handler(WeakPage).Invoke;
+        _scanNowButton.Click += new Scope.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ0_GriΞ1_But_Cli_Click_Handler(WeakPage).Invoke;
 
         _adapterAvailabilityPanel = Add(grid, Place(new AdapterAvailabilityPanel(), 1));
 
         _visiblePanes = Add(grid, Place(NewGrid("", "2* 1*"), 2));
         _visiblePanes.ColumnSpacing = 12;
-        _visiblePanes.SizeChanged += new S.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ1_Gri_SizCha_SizeChanged_Handler(WeakPage).Invoke;
+        _visiblePanes.SizeChanged += new Scope.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ1_Gri_SizCha_SizeChanged_Handler(WeakPage).Invoke;
         var listHost = Add(_visiblePanes, new Grid());
         DevicesList = new ListView
         {
             ItemsSource = _displayedOnline,
             SelectionMode = ListViewSelectionMode.Single,
-            ItemTemplate = Template((owner, settings) => new S.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ1_GriΞ0_GriΞ0_LisVie_IteTemΞ0_DatTem().Build(this, settings)),
+            ItemTemplate = Template((owner, settings) => new Scope.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ1_GriΞ0_GriΞ0_LisVie_IteTemΞ0_DatTem().Build(this, settings)),
         };
         DevicesList.ItemContainerStyle = StretchedItems();
-        DevicesList.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ1_GriΞ0_GriΞ0_LisVie_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
+        DevicesList.SelectionChanged += new Scope.__PagΞ0_GriΞ1_TabVieΞ0_TabVieIteΞ0_GriΞ1_GriΞ0_GriΞ0_LisVie_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
         _onlineView = DevicesList;
         RegisterRefresh("Observed", listHost, DevicesList);
         _channels = new ChannelUsageView();
@@ -251,7 +251,7 @@ public sealed partial class MainPage
             IsParsing = true,
             ItemsSource = _desktopEvents,
             SelectionMode = ListViewSelectionMode.None,
-            ItemTemplate = Template((owner, settings) => new S.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ0_GriΞ1_LisVie_IteTemΞ0_DatTem().Build(this, settings)),
+            ItemTemplate = Template((owner, settings) => new Scope.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ0_GriΞ1_LisVie_IteTemΞ0_DatTem().Build(this, settings)),
             ItemContainerStyle = StretchedItems(),
         };
         list.Loading += ActivityLogListLoaded;
@@ -287,7 +287,7 @@ public sealed partial class MainPage
         pane.RowSpacing = 8;
         var groups = new TabView { IsAddTabButtonVisible = false, TabWidthMode = TabViewWidthMode.SizeToContent };
         InitializeActivityLogGroupingTabs(groups);
-        groups.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ0_TabVie_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
+        groups.SelectionChanged += new Scope.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ0_TabVie_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
         groups.TabItems.Add(GroupTab(named.ApplyActivityLogProgramTabIcon, named.ApplyActivityLogProgramTab, "\uE7EF", ActivityLogGroupKind.Program));
         groups.TabItems.Add(GroupTab(named.ApplyActivityLogNetworksTabIcon, named.ApplyActivityLogNetworksTab, "\uE701", ActivityLogGroupKind.NetworkName));
         groups.TabItems.Add(GroupTab(named.ApplyActivityLogDevicesTabIcon, named.ApplyActivityLogDevicesTab, "\uE702", ActivityLogGroupKind.ShortDeviceId));
@@ -296,11 +296,11 @@ public sealed partial class MainPage
         var deviceSearch = Add(pane, Place(NewGrid("", "* a"), 1));
         var deviceSearchBox = new TextBox();
         InitializeActivityLogDeviceSearchTextBox(deviceSearchBox);
-        deviceSearchBox.TextChanged += new S.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ1_GriΞ0_TexBox_TexCha_TextChanged_Handler(WeakPage).Invoke;
+        deviceSearchBox.TextChanged += new Scope.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ1_GriΞ0_TexBox_TexCha_TextChanged_Handler(WeakPage).Invoke;
         Add(deviceSearch, deviceSearchBox);
         var clearDevice = new Button { Content = new FontIcon { Glyph = "\uE711", FontSize = 12 } };
         InitializeClearActivityLogDeviceSearchButton(clearDevice);
-        clearDevice.Click += new S.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ1_GriΞ1_But_Cli_Click_Handler(WeakPage).Invoke;
+        clearDevice.Click += new Scope.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ1_GriΞ1_But_Cli_Click_Handler(WeakPage).Invoke;
         Add(deviceSearch, Place(clearDevice, 0, 1));
         var devicesHost = new Grid();
         InitializeActivityLogDevicesListRefreshHost(devicesHost);
@@ -313,12 +313,12 @@ public sealed partial class MainPage
             ItemContainerStyle = StretchedItems(),
         };
         InitializeActivityLogDevicesList(devices);
-        devices.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ2_GriΞ0_LisVie_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
+        devices.SelectionChanged += new Scope.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ2_GriΞ0_LisVie_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
         RegisterRefresh("ActivityLogGroups", devicesHost, devices);
         _activityLogGroupTransferActions = new DataTransferActions();
         InitializeActivityLogDataTransferActions(_activityLogGroupTransferActions);
-        _activityLogGroupTransferActions.ExportRequested += new S.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ3_DatTraAct_ExpReq_ExportRequested_Handler(WeakPage).Invoke;
-        _activityLogGroupTransferActions.CopyRequested += new S.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ3_DatTraAct_CopReq_CopyRequested_Handler(WeakPage).Invoke;
+        _activityLogGroupTransferActions.ExportRequested += new Scope.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ3_DatTraAct_ExpReq_ExportRequested_Handler(WeakPage).Invoke;
+        _activityLogGroupTransferActions.CopyRequested += new Scope.__PagΞ0_GriΞ1_TabVieΞ1_TabVieIteΞ0_GriΞ2_GriΞ3_DatTraAct_CopReq_CopyRequested_Handler(WeakPage).Invoke;
         Add(pane, _activityLogGroupTransferActions);
         named.ApplyActivityLogPane(pane);
         Add(grid, pane);
@@ -350,7 +350,7 @@ public sealed partial class MainPage
         var header = Add(grid, new HorizontalFlowPanel { Spacing = 12 });
         var kinds = new TabView { IsAddTabButtonVisible = false, TabWidthMode = TabViewWidthMode.SizeToContent };
         InitializeProfilesTabs(kinds);
-        kinds.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ0_HorFloPanΞ0_TabVie_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
+        kinds.SelectionChanged += new Scope.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ0_HorFloPanΞ0_TabVie_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
         foreach (var (init, glyph) in new (Action<TabViewItem>, string)[] { (InitializeProfileNetworksTab, "\uE701"), (InitializeProfileDevicesTab, "\uE702"), (InitializeProfilePlacesTab, "\uE707") })
         {
             var kindTab = new TabViewItem { IconSource = TabIcon(glyph), IsClosable = false };
@@ -363,11 +363,11 @@ public sealed partial class MainPage
         var search = Add(searchHost, NewGrid("", "* a"));
         var searchBox = new TextBox { MinWidth = 220 };
         InitializeProfileSearchTextBox(searchBox);
-        searchBox.TextChanged += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ0_HorFloPanΞ1_GriΞ0_GriΞ0_TexBox_TexCha_TextChanged_Handler(WeakPage).Invoke;
+        searchBox.TextChanged += new Scope.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ0_HorFloPanΞ1_GriΞ0_GriΞ0_TexBox_TexCha_TextChanged_Handler(WeakPage).Invoke;
         Add(search, searchBox);
         var clear = new Button { Content = new FontIcon { Glyph = "\uE711", FontSize = 12 } };
         SetUpClearProfileSearchButton(clear);
-        clear.Click += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ0_HorFloPanΞ1_GriΞ0_GriΞ1_But_Cli_Click_Handler(WeakPage).Invoke;
+        clear.Click += new Scope.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ0_HorFloPanΞ1_GriΞ0_GriΞ1_But_Cli_Click_Handler(WeakPage).Invoke;
         Add(search, Place(clear, 0, 1));
         Add(header, searchHost);
 
@@ -377,19 +377,19 @@ public sealed partial class MainPage
         SetUpProfilesListRefreshHost(listHost);
         var list = new ListView { ItemsSource = _desktopProfiles, SelectionMode = ListViewSelectionMode.Single, ItemTemplate = Template((_, _) => BuildProfileItemTemplate()) };
         SetUpProfilesList(list);
-        list.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ0_GriΞ0_LisVie_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
+        list.SelectionChanged += new Scope.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ0_GriΞ0_LisVie_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
         RegisterRefresh("Profiles", listHost, list);
         items.Children.Add(listHost);
         var details = new ProfileDetailsView();
         SetUpProfileDetailsPanel(details);
-        details.ProfileProfileClicked += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_ProProCli_ProfileProfileClicked_Handler(WeakPage).Invoke;
-        details.ProfileLogClicked += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_ProLogCli_ProfileLogClicked_Handler(WeakPage).Invoke;
-        details.ReobserveProfileLinkClicked += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_ReoProLinCli_ReobserveProfileLinkClicked_Handler(WeakPage).Invoke;
-        details.ProfileAddressProfileClicked += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_ProAddProCli_ProfileAddressProfileClicked_Handler(WeakPage).Invoke;
-        details.ProfileAddressLogClicked += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_ProAddLogCli_ProfileAddressLogClicked_Handler(WeakPage).Invoke;
-        details.ReobserveProfileAddressClicked += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_ReoProAddCli_ReobserveProfileAddressClicked_Handler(WeakPage).Invoke;
-        details.ViewItemStatisticsClicked += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_VieIteStaCli_ViewItemStatisticsClicked_Handler(WeakPage).Invoke;
-        details.DeleteProfileClicked += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_DelProCli_DeleteProfileClicked_Handler(WeakPage).Invoke;
+        details.ProfileProfileClicked += new Scope.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_ProProCli_ProfileProfileClicked_Handler(WeakPage).Invoke;
+        details.ProfileLogClicked += new Scope.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_ProLogCli_ProfileLogClicked_Handler(WeakPage).Invoke;
+        details.ReobserveProfileLinkClicked += new Scope.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_ReoProLinCli_ReobserveProfileLinkClicked_Handler(WeakPage).Invoke;
+        details.ProfileAddressProfileClicked += new Scope.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_ProAddProCli_ProfileAddressProfileClicked_Handler(WeakPage).Invoke;
+        details.ProfileAddressLogClicked += new Scope.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_ProAddLogCli_ProfileAddressLogClicked_Handler(WeakPage).Invoke;
+        details.ReobserveProfileAddressClicked += new Scope.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_ReoProAddCli_ReobserveProfileAddressClicked_Handler(WeakPage).Invoke;
+        details.ViewItemStatisticsClicked += new Scope.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_VieIteStaCli_ViewItemStatisticsClicked_Handler(WeakPage).Invoke;
+        details.DeleteProfileClicked += new Scope.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ1_ResColPanΞ1_ProDetVie_DelProCli_DeleteProfileClicked_Handler(WeakPage).Invoke;
         items.Children.Add(details);
         Add(grid, items);
         var places = new PlacesView { Visibility = Visibility.Collapsed };
@@ -399,8 +399,8 @@ public sealed partial class MainPage
         _locationBar = Add(grid, Place(new LocationBar { Visibility = Visibility.Collapsed }, 3));
         var transfer = new DataTransferActions();
         SetUpProfileTransferActions(transfer);
-        transfer.ExportRequested += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ3_DatTraAct_ExpReq_ExportRequested_Handler(WeakPage).Invoke;
-        transfer.CopyRequested += new S.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ3_DatTraAct_CopReq_CopyRequested_Handler(WeakPage).Invoke;
+        transfer.ExportRequested += new Scope.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ3_DatTraAct_ExpReq_ExportRequested_Handler(WeakPage).Invoke;
+        transfer.CopyRequested += new Scope.__PagΞ0_GriΞ1_TabVieΞ5_TabVieIteΞ0_GriΞ3_DatTraAct_CopReq_CopyRequested_Handler(WeakPage).Invoke;
         Add(grid, transfer);
         tab.Content = grid;
         return tab;

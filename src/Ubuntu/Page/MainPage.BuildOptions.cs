@@ -95,13 +95,13 @@ public sealed partial class MainPage
 
         // Language, translation.
         var languagePicker = Combo(SetUpLanguagePicker);
-        languagePicker.DropDownOpened += new S.__PagΞ0_GriΞ1_TabVieΞ7_TabVieIteΞ0_ScrVieΞ0_StaPanΞ0_ResColPanΞ0_StaPanΞ0_StaPanΞ1_ResColPanΞ0_ComBox_DroDowOpe_DropDownOpened_Handler(WeakPage).Invoke;
+        languagePicker.DropDownOpened += new Scope.__PagΞ0_GriΞ1_TabVieΞ7_TabVieIteΞ0_ScrVieΞ0_StaPanΞ0_ResColPanΞ0_StaPanΞ0_StaPanΞ1_ResColPanΞ0_ComBox_DroDowOpe_DropDownOpened_Handler(WeakPage).Invoke;
         var languageLink = new HyperlinkButton { Content = new FontIcon { Glyph = "\uE774" } };
         SetUpWindowsLanguageSettingsLink(languageLink);
-        languageLink.Click += new S.__PagΞ0_GriΞ1_TabVieΞ7_TabVieIteΞ0_ScrVieΞ0_StaPanΞ0_ResColPanΞ0_StaPanΞ0_StaPanΞ1_ResColPanΞ1_StaPanΞ1_HypBut_Cli_Click_Handler(WeakPage).Invoke;
+        languageLink.Click += new Scope.__PagΞ0_GriΞ1_TabVieΞ7_TabVieIteΞ0_ScrVieΞ0_StaPanΞ0_ResColPanΞ0_StaPanΞ0_StaPanΞ1_ResColPanΞ1_StaPanΞ1_HypBut_Cli_Click_Handler(WeakPage).Invoke;
         var contribute = new Button { Content = Icon(SetUpSecondSectionIcon, "\uE8C1") };
         SetUpSecondSectionButton(contribute);
-        contribute.Click += new S.__PagΞ0_GriΞ1_TabVieΞ7_TabVieIteΞ0_ScrVieΞ0_StaPanΞ0_ResColPanΞ0_StaPanΞ0_StaPanΞ2_ResColPanΞ0_But_Cli_Click_Handler(WeakPage).Invoke;
+        contribute.Click += new Scope.__PagΞ0_GriΞ1_TabVieΞ7_TabVieIteΞ0_ScrVieΞ0_StaPanΞ0_ResColPanΞ0_StaPanΞ0_StaPanΞ2_ResColPanΞ0_But_Cli_Click_Handler(WeakPage).Invoke;
         var languageHeader = OptionRow(Icon(SetUpLanguageSectionIcon, "\uF2B7"), Text(SetUpLanguageSectionTitle));
         var language = new StackPanel { Spacing = 8, Children =
         {
@@ -112,7 +112,7 @@ public sealed partial class MainPage
 
         // Wi-Fi automation.
         var hotkey = Combo(named.ApplyWiFiHotkeyCombo, labelled: false);
-        hotkey.SelectionChanged += new S.__PagΞ0_GriΞ1_TabVieΞ7_TabVieIteΞ0_ScrVieΞ0_StaPanΞ0_ResColPanΞ0_StaPanΞ1_StaPanΞ1_StaPanΞ1_ResColPanΞ0_StaPanΞ0_ComBox_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
+        hotkey.SelectionChanged += new Scope.__PagΞ0_GriΞ1_TabVieΞ7_TabVieIteΞ0_ScrVieΞ0_StaPanΞ0_ResColPanΞ0_StaPanΞ1_StaPanΞ1_StaPanΞ1_ResColPanΞ0_StaPanΞ0_ComBox_SelCha_SelectionChanged_Handler(WeakPage).Invoke;
         var automationRows = Panel<ResponsiveColumnsPanel>(named.ApplyWiFiAutomationOptionsPanel,
             OptionRow(Icon(named.ApplyKeepWiFiConnectedIcon), Check(named.ApplyKeepWiFiConnectedCheckBox), Text(named.ApplyKeepWiFiConnectedDescription)),
             OptionRow(Icon(named.ApplyAutomaticallySwitchWiFiIcon), Check(named.ApplyAutomaticallySwitchWiFiCheckBox), Check(named.ApplySwitchWiFiOnlyWhenIdleCheckBox), Text(named.ApplyAutomaticallySwitchWiFiDescription)),
@@ -209,7 +209,7 @@ public sealed partial class MainPage
 
         var reset = new Button { Content = new FontIcon { Glyph = "\uE72C" } };
         SetUpOptionsActionButton(reset, null);
-        reset.Click += new S.__PagΞ0_GriΞ1_TabVieΞ7_TabVieIteΞ0_ScrVieΞ0_StaPanΞ1_ResColPanΞ0_But_Cli_Click_Handler(WeakPage).Invoke;
+        reset.Click += new Scope.__PagΞ0_GriΞ1_TabVieΞ7_TabVieIteΞ0_ScrVieΞ0_StaPanΞ1_ResColPanΞ0_But_Cli_Click_Handler(WeakPage).Invoke;
         var footerCaption = new TextBlock { TextWrapping = TextWrapping.WrapWholeWords };
         SetUpOptionsFooterCaption(footerCaption);
         var footer = new StackPanel { Children = { Panel<ResponsiveColumnsPanel>(None, reset, footerCaption) } };
@@ -228,10 +228,10 @@ public sealed partial class MainPage
         SetUpAboutUpdateGlyph(glyph);
         var refresh = new HyperlinkButton { Content = new FontIcon { Glyph = "\uE72C", FontSize = 12 } };
         SetUpAboutRefreshButton(refresh, null);
-        refresh.Click += new S.__PagΞ0_GriΞ1_TabVieΞ9_TabVieIteΞ0_ResColPanΞ0_ScrVieΞ0_BorΞ0_StaPanΞ0_GriΞ1_StaPanΞ1_HorFloPanΞ1_StaPanΞ0_HypBut_Cli_Click_Handler(WeakPage).Invoke;
+        refresh.Click += new Scope.__PagΞ0_GriΞ1_TabVieΞ9_TabVieIteΞ0_ResColPanΞ0_ScrVieΞ0_BorΞ0_StaPanΞ0_GriΞ1_StaPanΞ1_HorFloPanΞ1_StaPanΞ0_HypBut_Cli_Click_Handler(WeakPage).Invoke;
         var install = new HyperlinkButton();
         SetUpInstallUpdateButton(install, null);
-        install.Click += new S.__PagΞ0_GriΞ1_TabVieΞ9_TabVieIteΞ0_ResColPanΞ0_ScrVieΞ0_BorΞ0_StaPanΞ0_GriΞ1_StaPanΞ1_HorFloPanΞ2_HypBut_Cli_Click_Handler(WeakPage).Invoke;
+        install.Click += new Scope.__PagΞ0_GriΞ1_TabVieΞ9_TabVieIteΞ0_ResColPanΞ0_ScrVieΞ0_BorΞ0_StaPanΞ0_GriΞ1_StaPanΞ1_HorFloPanΞ2_HypBut_Cli_Click_Handler(WeakPage).Invoke;
         var status = new StackPanel { Spacing = 2, Children = { refresh } };
         ApplyAboutUpdateStatusPanel(status);
         var details = Panel<StackPanel>(ApplyDetailsColumn, Text(ApplyAboutVersionText),
@@ -245,7 +245,7 @@ public sealed partial class MainPage
 
         var contact = new HyperlinkButton();
         SetUpAboutLinkButton(contact);
-        contact.Click += new S.__PagΞ0_GriΞ1_TabVieΞ9_TabVieIteΞ0_ResColPanΞ0_ScrVieΞ0_BorΞ0_StaPanΞ6_BorΞ0_StaPanΞ0_HorFloPanΞ1_HypBut_Cli_Click_Handler(WeakPage).Invoke;
+        contact.Click += new Scope.__PagΞ0_GriΞ1_TabVieΞ9_TabVieIteΞ0_ResColPanΞ0_ScrVieΞ0_BorΞ0_StaPanΞ6_BorΞ0_StaPanΞ0_HorFloPanΞ1_HypBut_Cli_Click_Handler(WeakPage).Invoke;
         var accent = new FontIcon { Glyph = "\uE715" };
         SetUpAccentSymbolIcon(accent);
         var contactBox = new Border { Padding = new Thickness(12), Child = new StackPanel { Spacing = 6, Children = { accent, new HorizontalFlowPanel { Children = { contact } } } } };
@@ -268,7 +268,7 @@ public sealed partial class MainPage
         _newsList = new ItemsControl
         {
             ItemsSource = _news,
-            ItemTemplate = Template((owner, settings) => new S.__PagΞ0_GriΞ1_TabVieΞ9_TabVieIteΞ0_ResColPanΞ1_ScrVieΞ0_BorΞ0_GriΞ0_StaPanΞ1_GriΞ0_IteCon_IteTemΞ0_DatTem().Build(this, settings)),
+            ItemTemplate = Template((owner, settings) => new Scope.__PagΞ0_GriΞ1_TabVieΞ9_TabVieIteΞ0_ResColPanΞ1_ScrVieΞ0_BorΞ0_GriΞ0_StaPanΞ1_GriΞ0_IteCon_IteTemΞ0_DatTem().Build(this, settings)),
         };
         var news = NewGrid();
         news.Children.Add(new StackPanel { Children = { new Grid { Children = { _newsList } } } });

@@ -81,11 +81,9 @@ internal static class DesktopWorkspaceManager
         var monitoringTransitions = await ReadTextEntryAsync(archive, "monitoring-transitions.json") ?? "[]";
 
         // Order matters: the parsed entries go into the database first, then the same text goes to
-        // the portable archive and is written over databasePath. A parse failure here throws
-        // before any file on disk is overwritten.
+        // the portable archive. A parse failure here throws before any file on disk is overwritten.
         await DesktopObservationDatabaseManager.ReplaceAllEntriesAsync(databasePath, ShareFormats.DeviceHistoryCodec.ParseEntries(knownDevices));
         await DesktopObservationDatabaseManager.ReplacePortableArchiveAsync(knownDevices);
-        await WriteTextAsync(databasePath, knownDevices);
         await WriteTextAsync(volatilityPath, volatility);
         await WriteTextAsync(settingsPath, settings);
         // A blank or whitespace-only activity log becomes an empty array instead of being handed

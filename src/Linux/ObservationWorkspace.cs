@@ -49,7 +49,8 @@ internal sealed class ObservationWorkspace
         // first and Exists reflects its result.
         await Task.Run(() => DesktopDataMigration.Resume(_path), token).ConfigureAwait(false);
         _storage = new(_directory);
-        if (_storage.Exists)
+        var stored = _storage.Exists;
+        if (stored)
         {
             Data = await Task.Run(() => DesktopWorkspaceMapping.Read(_storage.Load(), LicenseAcceptanceStore.IsAccepted(_directory)), token).ConfigureAwait(false);
         }
@@ -79,8 +80,9 @@ internal sealed class ObservationWorkspace
         // The key format must match Key(RadioObservation), "Kind:Address", or lookups from scans
         // would create duplicate profiles.
         foreach (var profile in Data.Profiles) _profiles[profile.Kind + ":" + profile.Address] = profile;
-        // History entries may refer to devices that have no profile row yet.
-        foreach (var item in Data.History.Where(e => e.Kind != null && e.HotspotName != null && e.HotspotAddress != null && !_profiles.ContainsKey(e.Kind + ":" + e.HotspotAddress)).ToArray())
+        // A legacy file's history may refer to devices that have no profile row yet. The store
+        // keeps every profile, so there a missing row was removed by the user and stays removed.
+        foreach (var item in Data.History.Where(e => !stored && e.Kind != null && e.HotspotName != null && e.HotspotAddress != null && !_profiles.ContainsKey(e.Kind + ":" + e.HotspotAddress)).ToArray())
             EnsureProfile(new(item.Kind!.Value, item.HotspotName!, item.HotspotAddress!, "", null, item.Timestamp, "", "", "", ""));
     }
 

@@ -17,6 +17,7 @@ public sealed class ProfilesAndPlacesTests
     {
         using var folder = new TempFolder();
         var workspace = await AcceptedAsync(folder.Path);
+        workspace.Data.Settings.KeepActivityLogOnDisk = true;
         workspace.Scan(T0, WiFi("Home", Home, -50), WiFi("Cafe", Cafe, -60));
         workspace.Scan(T0, Bluetooth("Phone", Phone, -40));
         workspace.SetStoredProfile(WirelessDeviceKind.WiFiNetwork, "Cafe", "Wi-Fi: Cafe", "Espresso bar", important: true, ignored: false);
@@ -35,11 +36,13 @@ public sealed class ProfilesAndPlacesTests
         Assert.Equal(["Home"], await Rows(WirelessDeviceKind.WiFiNetwork, ""));
         Assert.Empty(await Rows(WirelessDeviceKind.Bluetooth, ""));
 
-        // The deletion of a network holds in the store until the network is seen again.
+        // The deletion of a network holds in the store until the network is seen again, and the
+        // saved history brings no deleted device back.
         await workspace.SaveAsync();
         workspace = new ObservationWorkspace(Path.Combine(folder.Path, "ubuntu-observations.json"));
         await workspace.LoadAsync();
         Assert.Equal(["Home"], await Rows(WirelessDeviceKind.WiFiNetwork, ""));
+        Assert.Empty(await Rows(WirelessDeviceKind.Bluetooth, ""));
         workspace.Scan(T0.AddMinutes(1), WiFi("Cafe", Cafe, -60));
         Assert.Equal(["Cafe", "Home"], await Rows(WirelessDeviceKind.WiFiNetwork, ""));
     }

@@ -82,8 +82,9 @@ internal sealed class ObservationWorkspace
         foreach (var profile in Data.Profiles) _profiles[profile.Kind + ":" + profile.Address] = profile;
         // A legacy file's history may refer to devices that have no profile row yet. The store
         // keeps every profile, so there a missing row was removed by the user and stays removed.
-        foreach (var item in Data.History.Where(e => !stored && e.Kind != null && e.HotspotName != null && e.HotspotAddress != null && !_profiles.ContainsKey(e.Kind + ":" + e.HotspotAddress)).ToArray())
-            EnsureProfile(new(item.Kind!.Value, item.HotspotName!, item.HotspotAddress!, "", null, item.Timestamp, "", "", "", ""));
+        if (!stored)
+            foreach (var item in Data.History.Where(e => e.Kind != null && e.HotspotName != null && e.HotspotAddress != null && !_profiles.ContainsKey(e.Kind + ":" + e.HotspotAddress)).ToArray())
+                EnsureProfile(new(item.Kind!.Value, item.HotspotName!, item.HotspotAddress!, "", null, item.Timestamp, "", "", "", ""));
     }
 
     /// <summary>Rejects data that came from a different or partially compatible desktop workspace model.</summary>
